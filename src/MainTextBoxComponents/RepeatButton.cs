@@ -22,7 +22,7 @@ namespace SolriFen.MainTextBoxComponents
         private bool clickOnce = false;
         private Timer timer;
         private int initialDelay = 100;
-        private int repeatDelay;
+        private int repeatDelay = 50;
         private bool rotateText = false;
 
         public bool RotateText

@@ -1,0 +1,11 @@
+using System;
+
+namespace SolriFen.HelpSystem
+{
+    /// <summary>
+    /// Carried by HelpSystemEventHandler.
+    /// </summary>
+    public class HelpSystemEventArgs : EventArgs
+    {
+    }
+}

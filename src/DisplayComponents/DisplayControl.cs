@@ -5,8 +5,9 @@ using SolriFen.Utilities;
 using AC_MiddleTierPublic;
 using AC_DisplayControl;
 using SolriFen.Properties;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 using AC_MiddleTier;
+using ITrace = AC_MiddleTierPublic.ITrace;
 
 namespace SolriFen.DisplayComponents
 {

@@ -4,6 +4,8 @@ using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic;
 using AC_DisplayControl;
 using SolriFen.Utilities;
+using IChannel = AC_MiddleTierPublic.IChannel;
+using ITrace = AC_MiddleTierPublic.ITrace;
 
 namespace SolriFen.DisplayComponents
 {
@@ -59,9 +61,8 @@ namespace SolriFen.DisplayComponents
         }
         public void ClearDcTraceMathStatusInfo()
         {
-            // With this value each loop below runs only for index 0, so only the first channel is
-            // processed.
-            int numberChannels = 0;
+            // The loops below run up to and including this index, so every channel is processed.
+            int numberChannels = DisplayControls.Count - 1;
 
             NIVNAModel nivnaModel = NIVNAModel.VNA_CONNECTOR_4Ch;
             nivnaModel = m_objectFactory.GetNIVNAModel();

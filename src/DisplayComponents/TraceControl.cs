@@ -1380,7 +1380,7 @@ namespace SolriFen.DisplayComponents
                     val += GetAppropriateResolString(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohm , lvl);
                     break;
                 case MTEnum.GraphTypeEnum.IMPEDANCE_ADMITTANCE_REAL_IMAG:
-                    val = GetAppropriateResolString(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohm, lvl) ;
+                    val += GetAppropriateResolString(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohm, lvl) ;
                     val += "," + GetAppropriateResolString(AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.Ohm, lvl2);
                     break;
                 default: break;
@@ -1409,8 +1409,8 @@ namespace SolriFen.DisplayComponents
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.POL_LOG_MAG: gType = "Log Pol";      break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.POL_LOG_REAL_IMAG:       gType = "Log Pol,RI";        break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.POL_LINEAR_REAL_IMAG: gType = "Lin Pol,RI"; break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.POWER_OUT: gType = "Pwr In";           break;
-                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.POWER_IN: gType = "Pwr Out";            break;
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.POWER_OUT: gType = "Pwr Out";           break;
+                case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.POWER_IN: gType = "Pwr In";            break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.REAL: gType = "Real";           break;
                 case AC_MiddleTierPublic.MTEnum.GraphTypeEnum.R_AND_I: gType = "R+I";            break;
 

@@ -1,0 +1,41 @@
+// Stand-in for the instrument's event log (AC_EventLog): entries are appended to EventLog.txt in
+// the user's application-data folder.
+using System;
+using System.IO;
+
+namespace AC_EventLog
+{
+    public class ManagedEventLog
+    {
+        public enum LogSources { GuiMain, GUI, FPGfx, ToolBar }
+
+        private static readonly ManagedEventLog instance = new ManagedEventLog("EventLog.txt");
+        private readonly string fileName;
+
+        protected ManagedEventLog(string fileName)
+        {
+            this.fileName = fileName;
+        }
+
+        public static ManagedEventLog GetInstance()
+        {
+            return instance;
+        }
+
+        public string LogFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SolriFen", fileName);
+
+        public void WriteErrorFromSource(LogSources source, string message)
+        {
+            Write("Error", source + ": " + message);
+        }
+
+        protected void Write(string kind, string message)
+        {
+            lock (this)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(LogFile));
+                File.AppendAllText(LogFile, DateTime.Now.ToString("s") + " " + kind + " " + message + Environment.NewLine);
+            }
+        }
+    }
+}

@@ -1,0 +1,125 @@
+// Stand-in for the instrument's middle tier (AC_MiddleTierPublic): the system control, its
+// configuration and diagnostics. It keeps what is set and raises the change events; it
+// measures nothing.
+using System;
+using AC_MiddleTierPublic.MTEnum;
+
+namespace AC_MiddleTierPublic
+{
+    public interface ISystemControl
+    {
+        Diagnostics Diagnostics { get; }
+        SystemConfiguration Configuration { get; }
+        SystemStateEnum SystemState { get; set; }
+        IChannelCollection ChannelCollection { get; }
+        bool IsDisplayFrequencyLabel { get; set; }
+
+        event EventHandler<OneParamEventArg<bool>> DisplayFrequencyLabelEvent;
+        event EventHandler<OneParamEventArg<ChannelEnum>> RecallRequestedEventHandle;
+        event EventHandler<OneParamEventArg<bool>> TDOptionChangedEvent;
+    }
+
+    public class SystemControl : ISystemControl
+    {
+        private bool isDisplayFrequencyLabel = true;
+
+        public SystemControl(NIVNAModel model)
+        {
+            Configuration = new SystemConfiguration();
+            ChannelCollection = new ChannelCollection(Configuration.MaxChannelAvailable, model);
+        }
+
+        public Diagnostics Diagnostics { get; } = new Diagnostics();
+        public SystemConfiguration Configuration { get; }
+        public SystemStateEnum SystemState { get; set; }
+        public IChannelCollection ChannelCollection { get; }
+
+        public bool IsDisplayFrequencyLabel
+        {
+            get { return isDisplayFrequencyLabel; }
+            set
+            {
+                isDisplayFrequencyLabel = value;
+                DisplayFrequencyLabelEvent?.Invoke(this, new OneParamEventArg<bool>(value));
+            }
+        }
+
+        public event EventHandler<OneParamEventArg<bool>> DisplayFrequencyLabelEvent;
+        public event EventHandler<OneParamEventArg<ChannelEnum>> RecallRequestedEventHandle;
+        public event EventHandler<OneParamEventArg<bool>> TDOptionChangedEvent;
+    }
+
+    public class SystemConfiguration
+    {
+        public int MaxChannelAvailable { get; } = 16;
+        public bool IsExternalPortsTestSetOn { get; set; }
+    }
+
+    public class Diagnostics
+    {
+        public TroubleShooting TroubleShooting { get; } = new TroubleShooting();
+    }
+
+    public class TroubleShooting
+    {
+        private TroubleShootingMode troubleshootingMode = TroubleShootingMode.NotInTroubleshootingMode;
+        private bool isDacSweep;
+
+        public DacListControl DacListControl { get; } = new DacListControl();
+
+        /// <summary>Setting a mode other than NotInTroubleshootingMode enters troubleshooting.</summary>
+        public TroubleShootingMode TroubleshootingMode
+        {
+            get { return troubleshootingMode; }
+            set
+            {
+                bool wasIn = troubleshootingMode != TroubleShootingMode.NotInTroubleshootingMode;
+                bool isIn = value != TroubleShootingMode.NotInTroubleshootingMode;
+                troubleshootingMode = value;
+                if (wasIn != isIn)
+                    InTroubleShootingModeChange?.Invoke(this, new OneParamEventArg<bool>(isIn));
+                TroubleShootingModeChange?.Invoke(this, new OneParamEventArg<TroubleShootingMode>(value));
+            }
+        }
+
+        public bool IsDacSweep
+        {
+            get { return isDacSweep; }
+            set
+            {
+                isDacSweep = value;
+                IsDacSweepChange?.Invoke(this, new OneParamEventArg<bool>(value));
+            }
+        }
+
+        public event EventHandler<OneParamEventArg<TroubleShootingMode>> TroubleShootingModeChange;
+        public event EventHandler<OneParamEventArg<bool>> IsDacSweepChange;
+        public event EventHandler<OneParamEventArg<bool>> InTroubleShootingModeChange;
+    }
+
+    public class DacListControl
+    {
+        private uint startDacNumber;
+        private uint stopDacNumber;
+
+        public uint StartDacNumber
+        {
+            get { return startDacNumber; }
+            set { startDacNumber = value; RaiseRange(); }
+        }
+
+        public uint StopDacNumber
+        {
+            get { return stopDacNumber; }
+            set { stopDacNumber = value; RaiseRange(); }
+        }
+
+        private void RaiseRange()
+        {
+            DacSweepRangeChange?.Invoke(this, new SweepRangeEventArgs<uint>(startDacNumber, stopDacNumber,
+                (startDacNumber + stopDacNumber) / 2, stopDacNumber - startDacNumber));
+        }
+
+        public event EventHandler<SweepRangeEventArgs<uint>> DacSweepRangeChange;
+    }
+}

@@ -9,4 +9,15 @@ namespace SolriFen.GUIEnum
     /// The instrument family the GUI is dressed for; the InstrumentType setting holds its value.
     /// </summary>
     public enum InstrumentType { VectorStar = 0, Vesuvius, VesuviusT }
+
+    /// <summary>
+    /// The toolbar's buttons; each value is the button's image index.
+    /// </summary>
+    public enum ImageIndeces
+    {
+        Frequency, Power, Marker, Scale, Channel, Trace, Display, Response, Calibration, Preset,
+        Measurement, Application, Average, Sweep, Print, File, Help, System, ChannelMax, ChannelNext,
+        ChannelPrev, TraceMax, TraceNext, TracePrev, MarkerPeak, MarkerPeakLeft, MarkerPeakRight,
+        MarkerMax, MarkerMin, MarkerOff, Hold, Continue
+    }
 }

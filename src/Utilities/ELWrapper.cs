@@ -8,6 +8,11 @@ namespace SolriFen.Utilities
     /// </summary>
     public static class ELWrapper
     {
+        public static void WriteErrorToEventLog(string message)
+        {
+            ManagedEventLog.GetInstance().WriteErrorFromSource(ManagedEventLog.LogSources.GuiMain, message);
+        }
+
         public static void WriteErrorToEventLog(string message, Exception exception)
         {
             ManagedEventLog.GetInstance().WriteErrorFromSource(ManagedEventLog.LogSources.GuiMain, message + " " + exception);

@@ -42,7 +42,7 @@ namespace AC_MiddleTier
             ISystemControl system;
             if (!systems.TryGetValue(key ?? "", out system))
             {
-                system = new SystemControl(Model);
+                system = new SystemControl(Model, key);
                 systems[key ?? ""] = system;
             }
             return system;

@@ -34,7 +34,7 @@ namespace AC_MiddleTierPublic
     public interface ITransmissionReflection : IApplication
     {
         LinearSegmentedSweep LinearSegmentedSweep { get; }
-        RFCalibrator RFCalibrator { get; }
+        PostProcessing.IRFCalibrator RFCalibrator { get; }
         LogFrequencySweep LogFrequencySweep { get; }
         Sweep.ILinearPowerSweep LinearPowerSweep { get; }
     }
@@ -57,7 +57,7 @@ namespace AC_MiddleTierPublic
         public ReferencePlane ReferencePlane { get; } = new ReferencePlane();
         public SweepTime SweepTime { get; } = new SweepTime();
         public LinearSegmentedSweep LinearSegmentedSweep { get; } = new LinearSegmentedSweep();
-        public RFCalibrator RFCalibrator { get; } = new RFCalibrator();
+        public PostProcessing.IRFCalibrator RFCalibrator { get; } = new PostProcessing.RFCalibrator();
         public LogFrequencySweep LogFrequencySweep { get; } = new LogFrequencySweep();
         public Sweep.ILinearPowerSweep LinearPowerSweep { get; } = new Sweep.LinearPowerSweep();
 
@@ -337,20 +337,5 @@ namespace AC_MiddleTierPublic
     public class SegmentedRange
     {
         public event EventHandler UpdateRangeEvent;
-    }
-
-    public class RFCalibrator
-    {
-        private RFCalApplyStatusEnum calCorrectedStatus = RFCalApplyStatusEnum.NoCalSet;
-
-        public bool InHybridCal { get; set; }
-
-        public RFCalApplyStatusEnum CalCorrectedStatus
-        {
-            get { return calCorrectedStatus; }
-            set { calCorrectedStatus = value; RFCalCorrectedEvent?.Invoke(this, new ThreeParamEventArgs<RFCalApplyStatusEnum>(value)); }
-        }
-
-        public event EventHandler<ThreeParamEventArgs<RFCalApplyStatusEnum>> RFCalCorrectedEvent;
     }
 }

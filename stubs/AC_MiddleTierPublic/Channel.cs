@@ -9,6 +9,7 @@ namespace AC_MiddleTierPublic
     public interface IChannelCollection
     {
         IChannel this[int index] { get; }
+        IChannel ActiveChannel { get; }
         ChannelSubChannelLayoutEnum ChannelLayout { get; set; }
         ChannelEnum ActiveChannelNumber { get; set; }
 
@@ -29,6 +30,7 @@ namespace AC_MiddleTierPublic
         }
 
         public IChannel this[int index] => channels[index];
+        public IChannel ActiveChannel => channels[(int)activeChannelNumber];
 
         public ChannelSubChannelLayoutEnum ChannelLayout
         {

@@ -12,7 +12,9 @@ namespace AC_MiddleTierPublic.MTEnum
         VNA_CONNECTOR_2CH = TwoPortOrTwoPortAndAux,
         FourPort,
         ANALYZER_NAME_VNA_4CH = FourPort,
-        VNA_CONNECTOR_4Ch = FourPort
+        VNA_CONNECTOR_4Ch = FourPort,
+        VNA_100,
+        VNA_20
     }
 
     public enum ChannelEnum { Undefined = -1, First = 0, Second, Third, Fourth, Fifth, Sixth, Seventh, Eighth, Ninth, Tenth, Eleventh, Twelfth, Thirteenth, Fourteenth, Fifteenth, Sixteenth }
@@ -49,9 +51,40 @@ namespace AC_MiddleTierPublic.MTEnum
 
     public enum PortNumberEnum
     {
-        Port1 = 1, Port2, Port3, Port4,
-        PORT_1 = Port1, PORT_2 = Port2, PORT_3 = Port3, PORT_4 = Port4
+        Port1 = 0, Port2, Port3, Port4,
+        PORT_1 = Port1, PORT_2 = Port2, PORT_3 = Port3, PORT_4 = Port4,
+        FIRST_PORT = Port1, SECOND_PORT = Port2, THIRD_PORT = Port3, FOURTH_PORT = Port4
     }
+
+    /// <summary>
+    /// The cal methods under the names the GUI's files give them: SOLT (FourPort, T8) and
+    /// TwelveTerm (QA2) use the SOLX kits, SSLT (TwoPort, TOSM) the SSLT kits and SSST (SOLR,
+    /// COSM) the SSST kits.
+    /// </summary>
+    public enum CalMethod
+    {
+        SOLT, TwelveTerm, SSLT, SSST, OnePort, USER,
+        FourPort = SOLT, T8 = SOLT, QA2 = TwelveTerm, TwoPort = SSLT, TOSM = SSLT, SOLR = SSST, COSM = SSST
+    }
+
+    public enum LineType
+    {
+        Coax, Coax75, Microstrip, Waveguide, CPW, FreeSpace, NonDisp, Stripline, NOT_SET,
+        Coaxial = Coax, COAXIAL = Coax, Coax50 = Coax,
+        Microstrip50 = Microstrip, WaveGuide = Waveguide, CoPlanarWaveGuide = CPW
+    }
+
+    public enum ConnectorSex { Male, Female, User, Pin, MALE = Male }
+
+    public enum LoadType { Broadband_Load }
+
+    public enum LoadSelection { Fixed, Slide, Sliding_Load }
+
+    public enum CalType { TransFwd, TransRev, TransFwdAndRev, OnePathTwoPortFwd, OnePathTwoPortRev }
+
+    public enum ResponseCalType { }
+
+    public enum Model { Michigan, Colorado, Nevada, Utah, MilliMeterWave }
 
     public enum ParamDefEnum { _M_1_ }
 

@@ -2,6 +2,7 @@
 // configuration and diagnostics. It keeps what is set and raises the change events; it
 // measures nothing.
 using System;
+using System.IO;
 using AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic
@@ -13,6 +14,10 @@ namespace AC_MiddleTierPublic
         SystemStateEnum SystemState { get; set; }
         IChannelCollection ChannelCollection { get; }
         bool IsDisplayFrequencyLabel { get; set; }
+        SystemPath SystemPath { get; }
+        bool IsSimulationMode { get; }
+        NIVNAModel NIVNAModel { get; }
+        string Identifier { get; }
 
         event EventHandler<OneParamEventArg<bool>> DisplayFrequencyLabelEvent;
         event EventHandler<OneParamEventArg<ChannelEnum>> RecallRequestedEventHandle;
@@ -23,11 +28,23 @@ namespace AC_MiddleTierPublic
     {
         private bool isDisplayFrequencyLabel = true;
 
-        public SystemControl(NIVNAModel model)
+        public SystemControl(NIVNAModel model, string identifier)
         {
+            NIVNAModel = model;
+            Identifier = identifier;
             Configuration = new SystemConfiguration();
             ChannelCollection = new ChannelCollection(Configuration.MaxChannelAvailable, model);
         }
+
+        public SystemPath SystemPath { get; } = new SystemPath();
+
+        /// <summary>The stand-in drives no hardware.</summary>
+        public bool IsSimulationMode => true;
+
+        public NIVNAModel NIVNAModel { get; }
+
+        /// <summary>The key the system control was made for.</summary>
+        public string Identifier { get; }
 
         public Diagnostics Diagnostics { get; } = new Diagnostics();
         public SystemConfiguration Configuration { get; }
@@ -53,6 +70,27 @@ namespace AC_MiddleTierPublic
     {
         public int MaxChannelAvailable { get; } = 16;
         public bool IsExternalPortsTestSetOn { get; set; }
+        public string DSPVersionNumber { get; set; } = "";
+        public Model ModelType { get; set; } = Model.Michigan;
+        public string SerialNum { get; set; } = "";
+        public bool Is100KSetup { get; set; }
+    }
+
+    /// <summary>The folders the program keeps its files in, under the user's application-data folder; they exist once asked for.</summary>
+    public class SystemPath
+    {
+        private static readonly string root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SolriFen");
+
+        private static string Folder(string name)
+        {
+            string path = name == null ? root : Path.Combine(root, name);
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        public string DefaultData => Folder(null);
+        public string TempPath => Folder("Temp");
+        public string SerializationPath => Folder("Serialization");
     }
 
     public class Diagnostics

@@ -200,7 +200,7 @@ namespace AC_MiddleTierPublic
             paramName = value;
             int code = (int)value;
             if (code >= 11 && code <= 44)
-                drivingPort = (PortNumberEnum)(code % 10);
+                drivingPort = (PortNumberEnum)(code % 10 - 1);
         }
 
         public PortNumberEnum DrivingPort

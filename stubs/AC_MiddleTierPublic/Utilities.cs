@@ -15,6 +15,8 @@ namespace AC_MiddleTierPublic.Utilities
 
         public enum TerminatorPrefix { None, Tera, Giga, Mega, Kilo, Milli, Micro, Nano, Pico, Femto }
 
+        public static readonly string GreekOmega = "\u03A9";
+
         public static readonly string[] TerminatorTypeString = { "s", "Hz", "", "dBm", "s", "m", "V", "\u00B0", "dB", "\u03A9" };
 
         public static readonly string[] TerminatorPrefixString = { "", "T", "G", "M", "k", "m", "\u00B5", "n", "p", "f" };

@@ -5,7 +5,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using ObneTec;
+using AC_MiddleTierPublic;
 using SolriFen.Base;
 using DriverWrapper_Krakatoa;
 using DriverWrapper_Vesuvius;
@@ -62,7 +62,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// Any nonzero InstrumentType selects the first branding. Zero selects the second, which
         /// keeps the model and serial fields visible and hides identifier.
         /// </summary>
-        public void SetSoftwareVersion(String pcVersion, String dspVersion, bool isSimulation, ObneTec.MTEnum.Model model)
+        public void SetSoftwareVersion(String pcVersion, String dspVersion, bool isSimulation, AC_MiddleTierPublic.MTEnum.Model model)
         {
             if (0 != Properties.Settings.Default.InstrumentType)
             {
@@ -131,11 +131,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     float driverVersion = 0.0f;
                     string drivVerStr = String.Empty;
 
-                    if(SystemControl.NIVNAModel == ObneTec.MTEnum.NIVNAModel.VNA_100)
+                    if(SystemControl.NIVNAModel == AC_MiddleTierPublic.MTEnum.NIVNAModel.VNA_100)
                     {
                         driverVersion = KrakatoaDriverWrapper.WD_Driver_Device_Driver_Version();
                     }
-                    else if(SystemControl.NIVNAModel == ObneTec.MTEnum.NIVNAModel.VNA_20)
+                    else if(SystemControl.NIVNAModel == AC_MiddleTierPublic.MTEnum.NIVNAModel.VNA_20)
                     {
                         driverVersion = VesuviusDriverWrapper.WD_Vesuvius_Device_Driver_Version();
                     }
@@ -177,7 +177,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 this.maxNumPointsVal.Text = "3201";
             }
 
-            if(SystemControl.NIVNAModel == ObneTec.MTEnum.NIVNAModel.VNA_100)
+            if(SystemControl.NIVNAModel == AC_MiddleTierPublic.MTEnum.NIVNAModel.VNA_100)
             {
                 this.maxNumPointsVal.Text = "20001";
             }

@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using ObneTec.PostProcessing;
-using ObneTec.Utilities;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.Utilities;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
@@ -17,8 +17,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// These three fields are static, so every dialog derived from this class shares one
         /// method, line type and calibrator. SOLT and CPW hold until the first event arrives.
         /// </summary>
-        private static ObneTec.MTEnum.CalMethod calMethod = ObneTec.MTEnum.CalMethod.SOLT;
-        private static ObneTec.MTEnum.LineType lineType = ObneTec.MTEnum.LineType.CPW;
+        private static AC_MiddleTierPublic.MTEnum.CalMethod calMethod = AC_MiddleTierPublic.MTEnum.CalMethod.SOLT;
+        private static AC_MiddleTierPublic.MTEnum.LineType lineType = AC_MiddleTierPublic.MTEnum.LineType.CPW;
         private static IRFCalibrator calibrator;
         private ConnectorList Connector;
 
@@ -32,7 +32,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             Connector = this.m_Connector;
         }
 
-        public virtual ObneTec.MTEnum.CalMethod CalMethod
+        public virtual AC_MiddleTierPublic.MTEnum.CalMethod CalMethod
         {
             get
             {
@@ -47,7 +47,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
         }
 
-        public virtual ObneTec.MTEnum.LineType LineType
+        public virtual AC_MiddleTierPublic.MTEnum.LineType LineType
         {
             get
             {
@@ -98,16 +98,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             // This cast throws InvalidCastException if the event is raised with any other argument
             // type.
-            ObneTec.ThreeParamEventArgs<ObneTec.MTEnum.CalMethod> args =
-                (ObneTec.ThreeParamEventArgs<ObneTec.MTEnum.CalMethod>)e;
+            AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalMethod> args =
+                (AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.CalMethod>)e;
 
             this.CalMethod = args.ParamValue;
         }
 
         private void calibrator_LineTypeEvent(object sender, EventArgs e)
         {
-            ObneTec.ThreeParamEventArgs<ObneTec.MTEnum.LineType> args =
-                (ObneTec.ThreeParamEventArgs<ObneTec.MTEnum.LineType>)e;
+            AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LineType> args =
+                (AC_MiddleTierPublic.ThreeParamEventArgs<AC_MiddleTierPublic.MTEnum.LineType>)e;
 
             this.LineType = args.ParamValue;
         }
@@ -138,8 +138,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             bool retVal = false;
 
             //if TRL, need to check against Thru and Line only
-            if ((this.LineType == ObneTec.MTEnum.LineType.CPW) ||
-                (this.LineType == ObneTec.MTEnum.LineType.Microstrip))
+            if (this.LineType == AC_MiddleTierPublic.MTEnum.LineType.CPW)
             {
                 saveCalKitConnectorList savedList = new saveCalKitConnectorList();
 

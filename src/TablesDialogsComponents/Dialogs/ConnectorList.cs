@@ -496,7 +496,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     {
                         case MTEnum.CalMethod.FourPort:
                         case MTEnum.CalMethod.TwelveTerm:
-                            connectorType = getCoaxSOLXList();
+                            connectorType = getCoaxSOLXDetailListVesuvius();
                             break;
                         case MTEnum.CalMethod.TwoPort:
                             connectorType = getCoaxSSLList();

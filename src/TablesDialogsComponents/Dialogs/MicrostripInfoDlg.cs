@@ -2,9 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ObneTec.Utilities;
-using ObneTec.Utilities.TupleClasses;
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

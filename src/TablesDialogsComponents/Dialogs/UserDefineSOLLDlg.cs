@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
-using ObneTec;                     //MTProperty(in this case)
-using ObneTec.MTEnum;
-using ObneTec.PostProcessing.Calibration;
-using ObneTec.Utilities;
-using ObneTec.Calibrator;
+using AC_MiddleTierPublic;                     //MTProperty(in this case)
+using AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.Calibrator;
 
 using SolriFen.Events;
 using SolriFen.Dialogs;
@@ -430,7 +430,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // coefficients are still applied.
                 if (oldLabel != tempLabel)
                 {
-                    validateLabel();
+                    if (!validateLabel())
+                        return;
                 }
                 // updateThisForm closes the form, so the clearing below runs after Close.
                 updateThisForm();
@@ -446,14 +447,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// <summary>
         /// Check the validity of the calkit connector name before changing it.
         /// </summary>
-        private void validateLabel()
+        private bool validateLabel()
         {
             // Validate SOLTs
             if (IsLabelDuplicated(tempLabel) == false)
             {
                 // The blank check uses the raw text, while the duplicate check uses the label
-                // without its suffix. If either check fails, the kit label stays as it was. This
-                // method shows no message itself, and apply still writes the coefficients.
+                // without its suffix. If either check fails, the kit label stays as it was, and
+                // apply writes nothing and leaves the dialog open.
                 if (IsLabelBlank(connectorLabelPE.Text) == false)
                 {
                     if ((LineType == LineType.Coax) || (LineType == LineType.Waveguide))
@@ -471,9 +472,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     // Raised only when a new label was actually stored.
                     ValueChangedEventArg er = new ValueChangedEventArg(tempLabel);
                     this.OnValueChanged(er);
+                    return true;
                 }
             }
-        
+            return false;
         }
 
         private void SendSlidingLoadToMT()

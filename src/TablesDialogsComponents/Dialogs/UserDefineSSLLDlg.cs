@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.Utilities;
 using SolriFen.Events;
-using ObneTec.MTEnum;
-using ObneTec.Utilities;
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.Utilities;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
 using SolriFen.TablesDialogsComponents.AdvancedTable_Cells;
 
@@ -436,8 +436,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             // terms.
             PolyLoad1Dlg = null; 
             PolyLoad2Dlg = null;
-            PolyLoad1 = null;
-            PolyLoad2 = null;
         }
 
         private void validateLabel()

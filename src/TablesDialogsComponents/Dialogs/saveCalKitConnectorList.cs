@@ -1,6 +1,6 @@
-using ObneTec;
-using ObneTec.PostProcessing;
-using ObneTec.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -1,0 +1,5 @@
+// Namespaces the files import that hold no type of their own.
+namespace SolriFen.Dialogs { }
+namespace SolriFen.Base { }
+namespace SolriFen.TablesDialogsComponents.Tables_Items { }
+namespace SolriFen.TablesDialogsComponents.AdvancedTable_Cells { }

@@ -3,3 +3,8 @@ namespace SolriFen.Dialogs { }
 namespace SolriFen.Base { }
 namespace SolriFen.TablesDialogsComponents.Tables_Items { }
 namespace SolriFen.TablesDialogsComponents.AdvancedTable_Cells { }
+namespace SolriFen.Loggers { }
+namespace SolriFen.Controllers { }
+namespace SolriFen.ExtendedControls { }
+namespace SolriFen.TablesDialogsComponents.Windows { }
+namespace SolriFen.TablesDialogsComponents.Tables.Components { }

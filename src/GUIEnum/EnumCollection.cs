@@ -20,4 +20,9 @@ namespace SolriFen.GUIEnum
         ChannelPrev, TraceMax, TraceNext, TracePrev, MarkerPeak, MarkerPeakLeft, MarkerPeakRight,
         MarkerMax, MarkerMin, MarkerOff, Hold, Continue
     }
+
+    /// <summary>
+    /// The ports of a two-port factory cal: the two reflection ports and the thru between them.
+    /// </summary>
+    public enum GUIPort { PortX, PortY, TransmissionPort }
 }

@@ -13,6 +13,11 @@ namespace SolriFen.Utilities
             ManagedEventLog.GetInstance().WriteErrorFromSource(ManagedEventLog.LogSources.GuiMain, message);
         }
 
+        public static void WriteInfoToEventLog(string message)
+        {
+            ManagedEventLog.GetInstance().WriteInfoFromSource(ManagedEventLog.LogSources.GuiMain, message);
+        }
+
         public static void WriteErrorToEventLog(string message, Exception exception)
         {
             ManagedEventLog.GetInstance().WriteErrorFromSource(ManagedEventLog.LogSources.GuiMain, message + " " + exception);

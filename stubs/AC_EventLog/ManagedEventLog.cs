@@ -29,6 +29,11 @@ namespace AC_EventLog
             Write("Error", source + ": " + message);
         }
 
+        public void WriteInfoFromSource(LogSources source, string message)
+        {
+            Write("Info", source + ": " + message);
+        }
+
         protected void Write(string kind, string message)
         {
             lock (this)

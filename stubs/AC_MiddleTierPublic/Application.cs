@@ -23,6 +23,7 @@ namespace AC_MiddleTierPublic
         ReferencePlane ReferencePlane { get; }
         int DisplayDataPoints { get; }
         SweepTime SweepTime { get; }
+        void Commit();
 
         event EventHandler<ThreeParamEventArgs<ChannelSubChannelLayoutEnum>> SubChannelLayoutEvent;
         event EventHandler<ThreeParamEventArgs<SweepTypeEnum>> SweepTypeChangeEvent;
@@ -90,6 +91,11 @@ namespace AC_MiddleTierPublic
         {
             get { return ifbw; }
             set { ifbw = value; IFBWEvent?.Invoke(this, new ThreeParamEventArgs<IFBWEnum>(IFBW)); }
+        }
+
+        /// <summary>Sends the settings to the instrument: the stand-in drives no hardware, so there is nothing to send.</summary>
+        public void Commit()
+        {
         }
 
         public double StartRange => LinearFrequencySweep.Start;
@@ -167,6 +173,7 @@ namespace AC_MiddleTierPublic
         /// <summary>The point frequencies, evenly spaced from Start to Stop; the same list object throughout.</summary>
         public List<double> FreqList { get; } = new List<double>();
         public List<int> FreqIndex { get; } = new List<int>();
+        public double CenterFreq => (sweep.Start + sweep.Stop) / 2;
 
         public int NumPoints
         {

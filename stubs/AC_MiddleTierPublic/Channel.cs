@@ -70,6 +70,7 @@ namespace AC_MiddleTierPublic
         string ChannelTitle { get; set; }
         SweepTime SweepTime { get; }
         ChannelStateEnum ChannelState { get; set; }
+        ExternalSrcControl ExternalSrcControl { get; }
 
         event EventHandler ApplicationChangeEvent;
         event EventHandler<ThreeParamEventArgs<ChannelStateEnum>> ChannelStateChangeEvent;
@@ -99,6 +100,7 @@ namespace AC_MiddleTierPublic
         public ChannelEnum ChannelNumber { get; }
         public object ChannelSynchObject { get; } = new object();
         public SweepTime SweepTime => application.SweepTime;
+        public ExternalSrcControl ExternalSrcControl { get; } = new ExternalSrcControl();
 
         public SegSweepType HorizontalSweepType
         {

@@ -39,4 +39,16 @@ namespace AC_MiddleTierPublic
         public T Center { get; }
         public T Span { get; }
     }
+
+    public class TwoParamEventArgs<T1, T2> : EventArgs
+    {
+        public TwoParamEventArgs(T1 arg1, T2 arg2)
+        {
+            Arg1 = arg1;
+            Arg2 = arg2;
+        }
+
+        public T1 Arg1 { get; }
+        public T2 Arg2 { get; }
+    }
 }

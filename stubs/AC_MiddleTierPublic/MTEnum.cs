@@ -46,41 +46,82 @@ namespace AC_MiddleTierPublic.MTEnum
         S_31 = 31, S_32 = 32, S_33 = 33, S_34 = 34,
         S_41 = 41, S_42 = 42, S_43 = 43, S_44 = 44,
         USER = 100, S_MIXED_MODE, TrcInputReflAndRatio,
-        MixedMode = S_MIXED_MODE
+        MixedMode = S_MIXED_MODE,
+        S11 = S_11, S12 = S_12, S13 = S_13, S14 = S_14, S21 = S_21, S22 = S_22, S23 = S_23, S24 = S_24,
+        S31 = S_31, S32 = S_32, S33 = S_33, S34 = S_34, S41 = S_41, S42 = S_42, S43 = S_43, S44 = S_44
     }
 
     public enum PortNumberEnum
     {
         Port1 = 0, Port2, Port3, Port4,
         PORT_1 = Port1, PORT_2 = Port2, PORT_3 = Port3, PORT_4 = Port4,
-        FIRST_PORT = Port1, SECOND_PORT = Port2, THIRD_PORT = Port3, FOURTH_PORT = Port4
+        FIRST_PORT = Port1, SECOND_PORT = Port2, THIRD_PORT = Port3, FOURTH_PORT = Port4,
+        p1 = Port1, A = Port1, One = Port1, B = Port2, Two = Port2, C = Port3, D = Port4
     }
 
     /// <summary>
-    /// The cal methods under the names the GUI's files give them: SOLT (FourPort, T8) and
-    /// TwelveTerm (QA2) use the SOLX kits, SSLT (TwoPort, TOSM) the SSLT kits and SSST (SOLR,
-    /// COSM) the SSST kits.
+    /// The cal methods under the names the GUI's files give them. Each file names the two SOLX
+    /// methods (shown as "SOLT/R") apart, so they are two values, SOLT and SOLR; SSLT and SSST use
+    /// the SSLT and SSST kits.
     /// </summary>
     public enum CalMethod
     {
-        SOLT, TwelveTerm, SSLT, SSST, OnePort, USER,
-        FourPort = SOLT, T8 = SOLT, QA2 = TwelveTerm, TwoPort = SSLT, TOSM = SSLT, SOLR = SSST, COSM = SSST
+        CalNotSet, SOLT, SOLR, SSLT, SSST, OnePort, USER, ECalOnePort, ECalTwoPort,
+        Undefined = CalNotSet,
+        FourPort = SOLT, T8 = SOLT, FourTerm = SOLT, TRL = SOLT, TRL_4_PORT = SOLT,
+        TwelveTerm = SOLR, QA2 = SOLR, MainLine = SOLR, TwoPortThree = SOLR, FULL_2_PORT = SOLR, TRL_TWO_PORT = SOLR,
+        TwoPort = SSLT, TOSM = SSLT, FullTwoPort = SSLT, TWO_TIER = SSLT, SSLT_TWO_PORT = SSLT,
+        COSM = SSST, SST = SSST, FourTermPlusIsolation = SSST, THREE_TIER = SSST, SSST_TWO_PORT = SSST
     }
 
     public enum LineType
     {
         Coax, Coax75, Microstrip, Waveguide, CPW, FreeSpace, NonDisp, Stripline, NOT_SET,
-        Coaxial = Coax, COAXIAL = Coax, Coax50 = Coax,
-        Microstrip50 = Microstrip, WaveGuide = Waveguide, CoPlanarWaveGuide = CPW
+        Coaxial = Coax, COAXIAL = Coax, Coax50 = Coax, NonDispersive = NonDisp,
+        Microstrip50 = Microstrip, MICROSTRIP = Microstrip, WaveGuide = Waveguide, WAVEGUIDE = Waveguide, CoPlanarWaveGuide = CPW
     }
 
     public enum ConnectorSex { Male, Female, User, Pin, MALE = Male }
 
-    public enum LoadType { Broadband_Load }
+    public enum LoadType { Absolute, Broadband_Load, NonSelectedAsAbsLd }
 
     public enum LoadSelection { Fixed, Slide, Sliding_Load }
 
-    public enum CalType { TransFwd, TransRev, TransFwdAndRev, OnePathTwoPortFwd, OnePathTwoPortRev }
+    public enum CalType { NotSet, TransFwd, TransRev, TransFwdAndRev, OnePathTwoPortFwd, OnePathTwoPortRev }
+
+    public enum CalPort
+    {
+        PortOne, PortTwo, PortThree, PortFour,
+        PortOneTwo, PortOneThree, PortOneFour, PortTwoThree, PortTwoFour, PortThreeFour,
+        PortOneTwoThree, PortOneTwoFour, PortOneThreeFour, PortTwoThreeFour, PortOneTwoThreeFour,
+        PortA = PortOne, PortB = PortTwo, PortC = PortThree, PortD = PortFour
+    }
+
+    public enum CalXConfig { A, B }
+
+    public enum CalMeasurementType { Short, Open, Load, Thru }
+
+    public enum TransmissionPort { P12, P13, P14, P23, P24, P34, AB = P12, Thru12 = P12 }
+
+    public enum FlexCalMethodEnum { OP, FullTermCalibration, ReflectionOnlyCalibration, CustomizeTermCalibration }
+
+    public enum TriggerMode { Int, Ext, EXTERNAL = Ext }
+
+    public enum CalFilesErrorEnum
+    {
+        NoErrorValidSelect, NoValidCalInFile, CalMustBeFullTwoPort, NoCalExistInFile,
+        MisMatchFrequenciesInFiles, NumPntMismatchInCalFiles, NoCommonCalPorts, InvalidFile
+    }
+
+    public enum LRXRefPlaneLocation { END_BAND, MIDDLE_BAND }
+
+    public enum LRXDevicesNum { LRX_OMNI1, LRX_OMNI2, LRX_CROSS1, LRX_CROSS2 }
+
+    public enum LRXMatchType { PORT1_MATCH, PORT2_MATCH }
+
+    public enum LRXDeviceType { LINE1, LINE2, LINE_NEW, MATCH }
+
+    public enum LRXReflectionTypeUse { USE_OPEN, USE_SHORT, USE_BOTH }
 
     public enum ResponseCalType { }
 

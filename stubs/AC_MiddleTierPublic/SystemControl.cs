@@ -18,6 +18,8 @@ namespace AC_MiddleTierPublic
         bool IsSimulationMode { get; }
         NIVNAModel NIVNAModel { get; }
         string Identifier { get; }
+        Trigger Trigger { get; }
+        FactoryCal FactoryCal { get; }
 
         event EventHandler<OneParamEventArg<bool>> DisplayFrequencyLabelEvent;
         event EventHandler<OneParamEventArg<ChannelEnum>> RecallRequestedEventHandle;
@@ -37,6 +39,8 @@ namespace AC_MiddleTierPublic
         }
 
         public SystemPath SystemPath { get; } = new SystemPath();
+        public Trigger Trigger { get; } = new Trigger();
+        public FactoryCal FactoryCal { get; } = new FactoryCal();
 
         /// <summary>The stand-in drives no hardware.</summary>
         public bool IsSimulationMode => true;

@@ -17,6 +17,8 @@ namespace AC_MiddleTierPublic.Utilities
 
         public static readonly string GreekOmega = "\u03A9";
 
+        public const double FROM_METER_TO_MM = 1000.0;
+
         public static readonly string[] TerminatorTypeString = { "s", "Hz", "", "dBm", "s", "m", "V", "\u00B0", "dB", "\u03A9" };
 
         public static readonly string[] TerminatorPrefixString = { "", "T", "G", "M", "k", "m", "\u00B5", "n", "p", "f" };

@@ -17,28 +17,10 @@ namespace SolriFen.Tests.TablesDialogsComponents
 {
     public class CalKitEditorTests
     {
-        private readonly ISystemControl system;
-        private readonly IRFCalibrator calibrator;
-        private readonly Dictionary<string, IDialog> dialogs = new Dictionary<string, IDialog>();
+        private readonly DialogHost host = new DialogHost();
+        private IRFCalibrator calibrator => host.Calibrator;
 
-        public CalKitEditorTests()
-        {
-            system = RootFactory.Instance.GetFactory("").GetSystemControl(Guid.NewGuid().ToString());
-            calibrator = system.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
-        }
-
-        /// <summary>Creates a dialog as DialogController does and opens its sub-dialogs as its ShowDialogs does.</summary>
-        private T Create<T>(string name) where T : BaseDialogControl, new()
-        {
-            T dialog = new T();
-            dialog.DialogName = name;
-            dialog.Channels = system.ChannelCollection;
-            dialog.SystemControl = system;
-            dialog.DialogCollections = dialogs;
-            dialog.ChangeDialogEvent += (s, e) => dialogs[((DialogEventArg)e).DialogName].ShowDialog();
-            dialogs[name] = dialog;
-            return dialog;
-        }
+        private T Create<T>(string name) where T : BaseDialogControl, new() => host.Create<T>(name);
 
         private UserDefineSOLLDlg Soll(SOLXConnectorId id)
         {

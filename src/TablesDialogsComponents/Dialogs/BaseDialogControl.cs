@@ -68,12 +68,27 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             set { subDialogName = value; }
         }
 
+        private IApplication currentApp;
+
         /// <summary>
-        /// The application of the active channel.
+        /// The application the dialog works on; the active channel's until a dialog sets it.
         /// </summary>
         public IApplication CurrentApp
         {
-            get { return Channels == null ? null : Channels.ActiveChannel.CurrentApplication; }
+            get { return currentApp ?? (Channels == null ? null : Channels.ActiveChannel.CurrentApplication); }
+            protected set { currentApp = value; }
+        }
+
+        /// <summary>
+        /// Setting it true sends the settings the dialog wrote to the instrument.
+        /// </summary>
+        protected bool SendCommit
+        {
+            set
+            {
+                if (value && CurrentApp != null)
+                    CurrentApp.Commit();
+            }
         }
 
         /// <summary>
@@ -134,6 +149,16 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         protected void WriteErrorToEventLog(string message, Exception exception)
         {
             ELWrapper.WriteErrorToEventLog(message, exception);
+        }
+
+        protected void WriteErrorToEventLog(Exception exception)
+        {
+            ELWrapper.WriteErrorToEventLog(exception.Message, exception);
+        }
+
+        protected void WriteInfoToEventLog(string message)
+        {
+            ELWrapper.WriteInfoToEventLog(message);
         }
 
         private void InitializeComponent()

@@ -45,7 +45,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// <summary>
         /// This is the list position where user-defined entries begin for the current line type and
         /// method. Coax and free space with FourPort or TwelveTerm start at 8, after four
-        /// connectors × two sexes. TwoPort and SOLR start at 2. Microstrip starts at 0. Waveguide
+        /// connectors × two sexes. TwoPort and SSST start at 2. Microstrip starts at 0. Waveguide
         /// starts at 0, except TwoPort, which starts at 3. Any other combination returns 0.
         /// </summary>
         public int UserDefineStartIndex()
@@ -62,7 +62,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                             toReturn = 8;                            
                             break;
                         case MTEnum.CalMethod.TwoPort:
-                        case MTEnum.CalMethod.SOLR:
+                        case MTEnum.CalMethod.SSST:
                             toReturn = 2;
                             break;
                         }
@@ -75,7 +75,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         {
                             case MTEnum.CalMethod.FourPort:
                             case MTEnum.CalMethod.TwelveTerm:       
-                            case MTEnum.CalMethod.SOLR:
+                            case MTEnum.CalMethod.SSST:
                                 toReturn = 0;
                                 break;
                             case MTEnum.CalMethod.TwoPort:
@@ -501,7 +501,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         case MTEnum.CalMethod.TwoPort:
                             connectorType = getCoaxSSLList();
                             break;
-                        case MTEnum.CalMethod.SOLR:
+                        case MTEnum.CalMethod.SSST:
                             connectorType = getCoaxSSSList();
                             break;
                         default:
@@ -520,7 +520,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         case MTEnum.CalMethod.TwoPort:
                             connectorType = getMicrostripSSLList();
                             break;
-                        case MTEnum.CalMethod.SOLR:
+                        case MTEnum.CalMethod.SSST:
                             connectorType = getMicrostripSSSList();
                             break;
                         default:
@@ -539,7 +539,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                         case MTEnum.CalMethod.TwoPort:
                             connectorType = getWaveguideSSLList();
                             break;
-                        case MTEnum.CalMethod.SOLR:
+                        case MTEnum.CalMethod.SSST:
                             connectorType = getWaveguideSSSList();
                             break;
                         default:
@@ -574,7 +574,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 case MTEnum.CalMethod.TwoPort:
                     toReturn = EncodeCoaxSSL(obj.SSLTId, obj.ConnectorSex);
                     break;
-                case MTEnum.CalMethod.SOLR:
+                case MTEnum.CalMethod.SSST:
                     toReturn = EncodeCoaxSSS(obj.SSSTId, obj.ConnectorSex);
                     break;
             }
@@ -758,7 +758,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 case MTEnum.CalMethod.TwoPort:
                     toReturn = EncodeMicrostripSSL(obj.SSLTId);
                     break;
-                case MTEnum.CalMethod.SOLR:
+                case MTEnum.CalMethod.SSST:
                     toReturn = EncodeMicrostripSSS(obj.SSSTId);
                     break;
             }
@@ -1541,7 +1541,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 case MTEnum.CalMethod.TwoPort:
                     toReturn = getSSLTCoaxConnectorLabel(obj.SSLTId, obj.ConnectorSex);
                     break;
-                case MTEnum.CalMethod.SOLR:
+                case MTEnum.CalMethod.SSST:
                     toReturn = getSSSTCoaxConnectorLabel(obj.SSSTId, obj.ConnectorSex);
                     break;
             }

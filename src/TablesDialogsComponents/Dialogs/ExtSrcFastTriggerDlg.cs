@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using ObneTec;
+using AC_MiddleTierPublic;
 using SolriFen.Loggers;
 using SolriFen.Base;
 

@@ -455,10 +455,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             try
             {
                 DisableEnableSelf(false);
-                // For Port 2 the status text is set only after MeasureShort has returned, the
-                // reverse of the Port 1 handlers.
-                RfCal.MeasureShort(MTEnum.PortNumberEnum.B);
                 UpdateStatusLabel(Color.Green, "Measuring Port2 Short.  Please Wait...");
+                RfCal.MeasureShort(MTEnum.PortNumberEnum.B);
 
             }
             catch (Exception ex)
@@ -476,9 +474,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             try
             {
                 DisableEnableSelf(false);
-                // As with the Port 2 short, the status text is set only after MeasureOpen returns.
-                RfCal.MeasureOpen(MTEnum.PortNumberEnum.B);
                 UpdateStatusLabel(Color.Green, "Measuring Port2 Open.  Please Wait...");
+                RfCal.MeasureOpen(MTEnum.PortNumberEnum.B);
 
             }
             catch (Exception ex)

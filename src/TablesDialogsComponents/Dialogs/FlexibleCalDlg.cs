@@ -6,14 +6,13 @@ using System.Windows.Forms;
 
 using AC_MiddleTierPublic.PostProcessing;
 using AC_MiddleTierPublic.MTEnum;
-using MTEnum = AC_MiddleTierPublic.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
 	/// <summary>
 	/// Summary description for FlexibleCalDlg.
 	/// </summary>
-	public class FlexibleCalDlg : SolriFen.TablesDialogsComponents.BaseDialogControl
+	public class FlexibleCalDlg : SolriFen.TablesDialogsComponents.Dialogs.BaseDialogControl
 	{
 		private IRFCalibrator calibrator = null;
 		//indicate how the DUT data would be applied

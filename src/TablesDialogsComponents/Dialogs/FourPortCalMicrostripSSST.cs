@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using ObneTec;
-using ObneTec.PostProcessing.Calibration.CalKitConst;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using ObneTec;
-using ObneTec.MTEnum;
-using ObneTec.PostProcessing.Calibration.CalKitConst;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 
 using SolriFen.Events;
 

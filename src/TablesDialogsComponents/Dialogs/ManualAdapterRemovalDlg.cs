@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using ObneTec;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {
@@ -14,8 +14,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 	public class ManualAdapterRemovalDlg: BaseDialogControl
 	{
 		OpenFileDialog recallDialog;
-		ObneTec.PostProcessing.IManualAdapterRemovalMsg msg;
-		ObneTec.PostProcessing.IManualAdapterRemovalMsg Msg
+		AC_MiddleTierPublic.PostProcessing.IManualAdapterRemovalMsg msg;
+		AC_MiddleTierPublic.PostProcessing.IManualAdapterRemovalMsg Msg
 		{
 			get{return msg;}
 			set{msg = value;}
@@ -46,7 +46,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		private System.Windows.Forms.RadioButton port13;
 		private System.Windows.Forms.RadioButton port12;
 		double length = 0.0;
-		ObneTec.PostProcessing.IRFCalibrator calibrator = null;
+		AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator = null;
 		private System.ComponentModel.IContainer components = null;
 		
 		public ManualAdapterRemovalDlg()
@@ -70,7 +70,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 		}
 
-		ObneTec.PostProcessing.IManualAdapterRemoval AdapterRemoval
+		AC_MiddleTierPublic.PostProcessing.IManualAdapterRemoval AdapterRemoval
 		{
 			get{return MTcalibrator.ManualAdapterRemoval;}
 		}		
@@ -78,21 +78,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		/// <summary>
 		/// A port value outside the six pairs leaves the current radio selection unchanged.
 		/// </summary>
-		private void SetSelectedPort(ObneTec.MTEnum.TransmissionPort p)
+		private void SetSelectedPort(AC_MiddleTierPublic.MTEnum.TransmissionPort p)
 		{
 			switch(p)
 			{
-				case ObneTec.MTEnum.TransmissionPort.P12:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.P12:
 					port12.Checked = true; break;
-				case ObneTec.MTEnum.TransmissionPort.P13:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.P13:
 					port13.Checked = true; break;
-				case ObneTec.MTEnum.TransmissionPort.P14:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.P14:
 					port14.Checked = true; break;
-				case ObneTec.MTEnum.TransmissionPort.P23:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.P23:
 					port23.Checked = true; break;
-				case ObneTec.MTEnum.TransmissionPort.P24:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.P24:
 					port24.Checked = true; break;
-				case ObneTec.MTEnum.TransmissionPort.P34:
+				case AC_MiddleTierPublic.MTEnum.TransmissionPort.P34:
 					port34.Checked = true; break;
 			}
 		}
@@ -161,7 +161,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			}
 		}
 
-		private ObneTec.PostProcessing.IRFCalibrator MTcalibrator
+		private AC_MiddleTierPublic.PostProcessing.IRFCalibrator MTcalibrator
 		{
 			get { return calibrator;}
 			set { calibrator = value;}
@@ -249,49 +249,49 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			// code shows nothing.
 			switch(msg.ErrorCode)
 			{
-				case ObneTec.MTEnum.CalFilesErrorEnum.NoErrorValidSelect:
+				case AC_MiddleTierPublic.MTEnum.CalFilesErrorEnum.NoErrorValidSelect:
 					toolStripStatusLabel.ForeColor = System.Drawing.Color.Green;
 					toolStripStatusLabel.Text = "Manual Adapter Completed.";
 					MessageBox.Show(this,"Manual Adapter Removal Completed.", "Success",
 				                MessageBoxButtons.OK, MessageBoxIcon.Information);
 					break;
-				case ObneTec.MTEnum.CalFilesErrorEnum.NoValidCalInFile:
+				case AC_MiddleTierPublic.MTEnum.CalFilesErrorEnum.NoValidCalInFile:
 					toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
 					toolStripStatusLabel.Text = "File is Invalid.";
 					MessageBox.Show(this,"File is Invalid.", "Fail.",
 				                MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					break;
-				case ObneTec.MTEnum.CalFilesErrorEnum.CalMustBeFullTwoPort:
+				case AC_MiddleTierPublic.MTEnum.CalFilesErrorEnum.CalMustBeFullTwoPort:
 					toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
 					toolStripStatusLabel.Text = "Wrong cal Type, must be full two port.";
 					MessageBox.Show(this,"Wrong cal Type, must be full two port.", "Fail.",
 				                MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					break;
-				case ObneTec.MTEnum.CalFilesErrorEnum.NoCalExistInFile:
+				case AC_MiddleTierPublic.MTEnum.CalFilesErrorEnum.NoCalExistInFile:
 					toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
 					toolStripStatusLabel.Text = "No cal Exist.";
 					MessageBox.Show(this,"Must have valid cal in file.", "Fail.",
 				                MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					break;
-				case ObneTec.MTEnum.CalFilesErrorEnum.MisMatchFrequenciesInFiles:
+				case AC_MiddleTierPublic.MTEnum.CalFilesErrorEnum.MisMatchFrequenciesInFiles:
 					toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
 					toolStripStatusLabel.Text = "Freq must match for both files";
 					MessageBox.Show(this,"Freq must match for both files.", "Fail.",
 				                MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					break;
-				case ObneTec.MTEnum.CalFilesErrorEnum.NumPntMismatchInCalFiles:
+				case AC_MiddleTierPublic.MTEnum.CalFilesErrorEnum.NumPntMismatchInCalFiles:
 					toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
 					toolStripStatusLabel.Text = "Incompatible Num Points.";
 					MessageBox.Show(this,"NumPoints must match for both files.", "Fail.",
 				                MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					break;
-				case ObneTec.MTEnum.CalFilesErrorEnum.NoCommonCalPorts:
+				case AC_MiddleTierPublic.MTEnum.CalFilesErrorEnum.NoCommonCalPorts:
 					toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
 					toolStripStatusLabel.Text = "Invalid port in cal.";
 					MessageBox.Show(this,"No common ports used in calibration found in the two files.", "Fail.",
 				                MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					break;
-				case ObneTec.MTEnum.CalFilesErrorEnum.InvalidFile:
+				case AC_MiddleTierPublic.MTEnum.CalFilesErrorEnum.InvalidFile:
 					toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
 					toolStripStatusLabel.Text = "File is invalid.";
 					MessageBox.Show(this,"File is invalid. Possibly incompatible ports in file and current available ports.", "Fail.",
@@ -327,13 +327,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					if(SystemControl.Configuration.IsExternalPortsTestSetOn)
 					{
 						// P12 is used if no radio button is checked.
-						ObneTec.MTEnum.TransmissionPort p = ObneTec.MTEnum.TransmissionPort.P12;
-						if(port12.Checked) p = ObneTec.MTEnum.TransmissionPort.P12;
-						else if(port13.Checked) p = ObneTec.MTEnum.TransmissionPort.P13;
-						else if(port14.Checked) p = ObneTec.MTEnum.TransmissionPort.P14;
-						else if(port23.Checked) p = ObneTec.MTEnum.TransmissionPort.P23;
-						else if(port24.Checked) p = ObneTec.MTEnum.TransmissionPort.P24;
-						else if(port34.Checked) p = ObneTec.MTEnum.TransmissionPort.P34;
+						AC_MiddleTierPublic.MTEnum.TransmissionPort p = AC_MiddleTierPublic.MTEnum.TransmissionPort.P12;
+						if(port12.Checked) p = AC_MiddleTierPublic.MTEnum.TransmissionPort.P12;
+						else if(port13.Checked) p = AC_MiddleTierPublic.MTEnum.TransmissionPort.P13;
+						else if(port14.Checked) p = AC_MiddleTierPublic.MTEnum.TransmissionPort.P14;
+						else if(port23.Checked) p = AC_MiddleTierPublic.MTEnum.TransmissionPort.P23;
+						else if(port24.Checked) p = AC_MiddleTierPublic.MTEnum.TransmissionPort.P24;
+						else if(port34.Checked) p = AC_MiddleTierPublic.MTEnum.TransmissionPort.P34;
 						
 						// The port pair is only passed when the external test set is on. Otherwise
 						// the two-argument overload is used.
@@ -350,7 +350,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 					else
 						UpdateStatusLabel();
 				}
-				catch(ObneTec.VNAException.VNAArgumentException exc)
+				catch(AC_MiddleTierPublic.VNAException.VNAArgumentException exc)
 				{
 					// Argument errors are shown to the user. Any other exception is only logged.
 					MessageBox.Show(this, exc.Message);

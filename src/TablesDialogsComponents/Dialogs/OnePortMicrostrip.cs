@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
-using ObneTec.MTEnum;
-using ObneTec.PostProcessing.Calibration;
-using ObneTec;
+using AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
 using SolriFen.Events;
 using System.Windows.Forms;
 
@@ -111,7 +111,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     SSST2Id = Connector.DecodeMicrostripSSS(standardSel2.SelectedIndex);
                     break;
             }
-            ConnectorSex = Connector.ConnectorSex;
+            Connector2Sex = Connector.ConnectorSex;
             updateTestPort2ConnectorLabel();
         }
         protected override void standardSel3_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -129,7 +129,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     SSST3Id = Connector.DecodeMicrostripSSS(standardSel3.SelectedIndex);
                     break;
             }
-            ConnectorSex = Connector.ConnectorSex;
+            Connector3Sex = Connector.ConnectorSex;
             updateTestPort3ConnectorLabel();
         }
         protected override void standardSel4_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -147,7 +147,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     SSST4Id = Connector.DecodeMicrostripSSS(standardSel4.SelectedIndex);
                     break;
             }
-            ConnectorSex = Connector.ConnectorSex;
+            Connector4Sex = Connector.ConnectorSex;
             updateTestPort4ConnectorLabel();
         }
         /// <summary>

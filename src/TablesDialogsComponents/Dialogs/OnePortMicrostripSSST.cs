@@ -1,7 +1,7 @@
 using System.Drawing;
-using ObneTec.MTEnum;
-using ObneTec.PostProcessing.Calibration;
-using ObneTec;
+using AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic;
 using System.Windows.Forms;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs

@@ -6,10 +6,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using VNAEnumSpace;
 using SolriFen.Controllers;
-using ObneTec.FRS;
-using ObneTec.SFRS;
-using ObneTec.MTI;
-using ObneTec;
+using AC_MiddleTierPublic.FRS;
+using AC_MiddleTierPublic.SFRS;
+using AC_MiddleTierPublic.MTI;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.TablesDialogsComponents.Dialogs
 {

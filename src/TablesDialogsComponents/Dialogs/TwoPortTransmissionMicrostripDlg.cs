@@ -55,21 +55,21 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			if (subscribe)
 			{
 				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent
-					+= new SolriFen.Events.ValueChangedEventHandler(
+					+= new ValueChangedEventHandler(
 						TwoPortTransmissionMicrostripDlg_ValueChangedEvent);
 
 				((UserDefineWaveguideParamDlg)DialogCollections["UserDefineWvgdParamDialog"]).ValueChangedEvent
-					+= new SolriFen.Events.ValueChangedEventHandler(
+					+= new ValueChangedEventHandler(
 						TwoPortTransmissionMicrostripDlg_ValueChangedEvent);
 			}
 			else
 			{
 				((UserDefineMicrostripDlg)DialogCollections["UserDefineMcrstrpDialog"]).ValueChangedEvent
-					-= new SolriFen.Events.ValueChangedEventHandler(
+					-= new ValueChangedEventHandler(
 						TwoPortTransmissionMicrostripDlg_ValueChangedEvent);
 
 				((UserDefineWaveguideParamDlg)DialogCollections["UserDefineWvgdParamDialog"]).ValueChangedEvent
-					-= new SolriFen.Events.ValueChangedEventHandler(
+					-= new ValueChangedEventHandler(
 						TwoPortTransmissionMicrostripDlg_ValueChangedEvent);
 			}
 		}

@@ -4,8 +4,8 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-    using ObneTec.Utilities;
-    using ObneTec;
+    using AC_MiddleTierPublic.Utilities;
+    using AC_MiddleTierPublic;
 	using SolriFen.TablesDialogsComponents.Dialogs;
 	
 	/// <summary>
@@ -106,7 +106,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 		/// <summary>
 		/// This reads through to MTCalibrator.LRXParams on every access, so nothing is held here.
 		/// </summary>
-		private ObneTec.PostProcessing.Calibration.ILRXCal LRXport
+		private AC_MiddleTierPublic.PostProcessing.Calibration.ILRXCal LRXport
 		{
 			get 
 			{
@@ -525,9 +525,9 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 					Close();
 				}
 			}
-			catch (ObneTec.VNAException.VNAArgumentException vex) 
+			catch (AC_MiddleTierPublic.VNAException.VNAArgumentException vex) 
 			{
-				if (vex.ErrorCode == ObneTec.VNAException.ExceptionEnum.VNA_MT_ERROR_INVALID_LINE_NUMBER) 
+				if (vex.ErrorCode == AC_MiddleTierPublic.VNAException.ExceptionEnum.VNA_MT_ERROR_INVALID_LINE_NUMBER) 
 				{
 					// Other error codes are caught without a message, and the dialog stays open.
 					System.Windows.Forms.MessageBox.Show(this, vex.Message, vex.ParamName, MessageBoxButtons.OK,MessageBoxIcon.Error);
@@ -611,7 +611,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 				}
 				else
 				{
-					upperDeviceLineLength = device1LineLengthPE.Value;
+					upperDeviceLineLength = device2LineLengthPE.Value;
 				}
 
 				// Differences are taken in mm straight from the entries, so the result is in GHz.

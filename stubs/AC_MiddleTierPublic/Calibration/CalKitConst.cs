@@ -50,25 +50,25 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst
 
     public enum MicrostripKitId
     {
-        userDefine0, userDefine1, userDefine2, userDefine3, userDefine4, userDefine5,
+        TEN_MIL, TenMilKit, userDefine0, userDefine1, userDefine2, userDefine3, userDefine4, userDefine5,
         userDefine6, userDefine7, userDefine8, userDefine9, userDefine10
     }
 
     public enum SOLXWaveGuideKitId
     {
-        WRD180, WRD187, WRD205, WRD265, WRD284, WRD340, WRD430, WRD510,
+        Installed, WRD180, WRD187, WRD205, WRD265, WRD284, WRD340, WRD430, WRD510,
         WR284, WR187, WR137, WR112, WR90, WR75, WR62, WR42, WR34
     }
 
     public enum SSSTWaveGuideKitId
     {
-        WRD180, WRD187, WRD205, WRD265, WRD284, WRD340, WRD430, WRD510,
+        Installed, WTMO75, WRD180, WRD187, WRD205, WRD265, WRD284, WRD340, WRD430, WRD510,
         WR284, WR187, WR137, WR112, WR90, WR62, WR42, WR34
     }
 
     public enum SSLTWaveGuideKitId
     {
-        WRD90, WRD112, WRD137, WRD159, WRD187, WRD229, WRD284, WRD340, WRD430, WRD510, WRD650,
+        MTx283, BRFC14, WRD90, WRD112, WRD137, WRD159, WRD187, WRD229, WRD284, WRD340, WRD430, WRD510, WRD650,
         WR284, WR187, WR137, WR112, WR90, WR62, WR42, WR34, WR28, WR22, WR19
     }
 

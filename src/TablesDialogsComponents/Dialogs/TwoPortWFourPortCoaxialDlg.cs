@@ -1,0 +1,117 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SolriFen.TablesDialogsComponents.Dialogs
+{
+    /// <summary>
+    /// Two Port Cal Setup on a four-port instrument (Coaxial): cal A between test ports 1 and 2,
+    /// cal B between test ports 3 and 4, with the kit of each port, the load type and the thru
+    /// direction.
+    /// </summary>
+    public class TwoPortWFourPortCoaxialDlg : PortCalSetupDlg
+    {
+        protected GroupBox port1GroupBox;
+        protected GroupBox port2GroupBox;
+        protected GroupBox port3GroupBox;
+        protected GroupBox port4GroupBox;
+        protected GroupBox calAGrpBox;
+        protected GroupBox calBGrpBox;
+        protected GroupBox testPortGroupBox;
+        protected GroupBox calALoadTypeGrpBox;
+        protected GroupBox calBLoadTypeGrpBox;
+        protected GroupBox calAThruRecipInfoGrpBox;
+        protected GroupBox calBThruRecipInfoGrpBox;
+        protected Panel p1SelectBBLoadPanel;
+        protected Panel p2SelectBBLoadPanel;
+        protected Panel p3SelectBBLoadPanel;
+        protected Panel p4SelectBBLoadPanel;
+
+        public TwoPortWFourPortCoaxialDlg()
+        {
+            InitializeComponent();
+            CreatePorts(4, null, new[] { port1GroupBox, port2GroupBox, port3GroupBox, port4GroupBox },
+                new[] { p1SelectBBLoadPanel, p2SelectBBLoadPanel, p3SelectBBLoadPanel, p4SelectBBLoadPanel });
+        }
+
+        protected override void updateThisForm()
+        {
+            base.updateThisForm();
+            this.Text = "Two Port Cal Setup" + NameOfDialog();
+        }
+
+        private void InitializeComponent()
+        {
+            this.port1GroupBox = new GroupBox();
+            this.port2GroupBox = new GroupBox();
+            this.port3GroupBox = new GroupBox();
+            this.port4GroupBox = new GroupBox();
+            this.calAGrpBox = new GroupBox();
+            this.calBGrpBox = new GroupBox();
+            this.testPortGroupBox = new GroupBox();
+            this.calALoadTypeGrpBox = new GroupBox();
+            this.calBLoadTypeGrpBox = new GroupBox();
+            this.calAThruRecipInfoGrpBox = new GroupBox();
+            this.calBThruRecipInfoGrpBox = new GroupBox();
+            this.p1SelectBBLoadPanel = new Panel();
+            this.p2SelectBBLoadPanel = new Panel();
+            this.p3SelectBBLoadPanel = new Panel();
+            this.p4SelectBBLoadPanel = new Panel();
+            this.scrollablePanel.SuspendLayout();
+            this.SuspendLayout();
+            GroupBox[] ports = { this.port1GroupBox, this.port2GroupBox, this.port3GroupBox, this.port4GroupBox };
+            ComboBox[] selections = { this.standardSel, this.standardSel2, this.standardSel3, this.standardSel4 };
+            Panel[] bbLoads = { this.p1SelectBBLoadPanel, this.p2SelectBBLoadPanel, this.p3SelectBBLoadPanel, this.p4SelectBBLoadPanel };
+            for (int i = 0; i < ports.Length; i++)
+            {
+                bbLoads[i].Location = new Point(190, 12);
+                bbLoads[i].Name = "p" + (i + 1) + "SelectBBLoadPanel";
+                bbLoads[i].Size = new Size(100, 32);
+                ports[i].Controls.Add(selections[i]);
+                ports[i].Controls.Add(bbLoads[i]);
+                ports[i].Location = new Point(14, 20 + (i % 2) * 70);
+                ports[i].Name = "port" + (i + 1) + "GroupBox";
+                ports[i].Size = new Size(387, 62);
+                ports[i].Text = "Test Port " + (i + 1);
+            }
+            GroupBox[] cals = { this.calAGrpBox, this.calBGrpBox };
+            GroupBox[] loadTypes = { this.calALoadTypeGrpBox, this.calBLoadTypeGrpBox };
+            GroupBox[] thrus = { this.calAThruRecipInfoGrpBox, this.calBThruRecipInfoGrpBox };
+            string[] names = { "A", "B" };
+            for (int i = 0; i < cals.Length; i++)
+            {
+                loadTypes[i].Location = new Point(14, 160);
+                loadTypes[i].Name = "cal" + names[i] + "LoadTypeGrpBox";
+                loadTypes[i].Size = new Size(387, 55);
+                loadTypes[i].Text = "Load Type";
+                thrus[i].Location = new Point(14, 220);
+                thrus[i].Name = "cal" + names[i] + "ThruRecipInfoGrpBox";
+                thrus[i].Size = new Size(387, 55);
+                thrus[i].Text = "Thru Direction";
+                cals[i].Controls.Add(ports[2 * i]);
+                cals[i].Controls.Add(ports[2 * i + 1]);
+                cals[i].Controls.Add(loadTypes[i]);
+                cals[i].Controls.Add(thrus[i]);
+                cals[i].Location = new Point(14 + i * 410, 20);
+                cals[i].Name = "cal" + names[i] + "GrpBox";
+                cals[i].Size = new Size(405, 285);
+                cals[i].Text = "Cal " + names[i];
+                this.testPortGroupBox.Controls.Add(cals[i]);
+            }
+            this.calALoadTypeGrpBox.Controls.Add(this.loadTypeSel);
+            this.calAThruRecipInfoGrpBox.Controls.Add(this.directionSel);
+            this.testPortGroupBox.Location = new Point(28, 60);
+            this.testPortGroupBox.Name = "testPortGroupBox";
+            this.testPortGroupBox.Size = new Size(845, 320);
+            this.testPortGroupBox.Text = "Test Ports";
+            this.scrollablePanel.Controls.Add(this.testPortGroupBox);
+            this.scrollablePanel.Size = new Size(900, 450);
+            this.applyButton.Location = new Point(379, 400);
+            this.cancelButton.Location = new Point(460, 400);
+            this.ClientSize = new Size(900, 450);
+            this.Name = "TwoPortWFourPortCoaxialDlg";
+            this.Text = "Two Port Cal Setup";
+            this.scrollablePanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the instrument's assemblies: namespaces the GUI's files import but take no type
+// from. Each holds one internal marker so that the import resolves; nothing here is used.
+
+namespace Agile.Common { internal class NamespaceMarker { } }
+namespace Agile.Common.UserInterface { internal class NamespaceMarker { } }
+namespace AC_Common { internal class NamespaceMarker { } }
+namespace AC_CommonInterfaces { internal class NamespaceMarker { } }
+namespace AC_CommonInterfaces.Logging { internal class NamespaceMarker { } }
+namespace AC_Enums { internal class NamespaceMarker { } }
+namespace AC_UtilityLibrary { internal class NamespaceMarker { } }
+namespace VNAEnumSpace { internal class NamespaceMarker { } }
+namespace AC_MiddleTier.Instruments { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.Analysis { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.FRS { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.SFRS { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.MTI { internal class NamespaceMarker { } }

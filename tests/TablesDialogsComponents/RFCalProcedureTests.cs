@@ -1,0 +1,227 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using SolriFen.TablesDialogsComponents.Dialogs;
+using Xunit;
+
+namespace SolriFen.Tests.TablesDialogsComponents
+{
+    public class RFCalProcedureTests
+    {
+        private readonly DialogHost host = new DialogHost();
+        private IRFCalibrator calibrator => host.Calibrator;
+
+        private static T Field<T>(Form form, string name) where T : class => Ui.Field<T>(form, name);
+        private static void Press(Form form, string button)
+        {
+            ButtonBase control = Ui.Field<ButtonBase>(form, button);
+            if (control is RadioButton radio)
+                radio.PerformClick();
+            else
+                ((IButtonControl)control).PerformClick();
+        }
+
+        /// <summary>Answers the next open-file dialog of the form's recall dialog with the path.</summary>
+        private static void Browse(Form form, string path)
+        {
+            OpenFileDialog open = Ui.Field<OpenFileDialog>(form, "recallDialog");
+            Ui.WhenShown(f => f.Text == "Select File", f =>
+            {
+                Ui.Field<ComboBox>(open, "fileNameComboBox").Text = path;
+                Ui.Field<Button>(open, "openSaveButton").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void AutoCalSendsThePortsAndBoxOrientationAndRefusesNoPort()
+        {
+            calibrator.IsPortUsedInCal[PortNumberEnum.Port3] = false;
+            calibrator.AutoCalConfigColl[CalXConfig.A].SetACBoxBackwards(CalPort.PortTwo, true);
+            AutoCalOnePortDlg dialog = host.Create<AutoCalOnePortDlg>("AutoCalOnePortDlg");
+            List<string> messages = new List<string>();
+            bool[] shown = null;
+            Ui.WhenShown<AutoCalOnePortDlg>(d =>
+            {
+                shown = new[] { Field<CheckBox>(d, "port3Check").Checked, Field<RadioButton>(d, "port2RightSel").Checked };
+                foreach (string port in new[] { "port1Check", "port2Check", "port4Check" })
+                    Field<CheckBox>(d, port).Checked = false;
+                Ui.AnswerMessageBox(messages.Add);
+                Press(d, "okButton");
+                Field<CheckBox>(d, "port2Check").Checked = true;
+                Field<CheckBox>(d, "port4Check").Checked = true;
+                Field<RadioButton>(d, "port4RightSel").Checked = true;
+                Press(d, "okButton");
+            });
+
+            Ui.ShowDialog(dialog);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(new[] { false, true }, shown);
+            Assert.Equal(new[] { "At least one port must be selected." }, messages);
+            Assert.Equal(CalPort.PortTwoFour, calibrator.AutoCalConfigColl[CalXConfig.A].CalPortSelection);
+            Assert.Equal(CalPort.PortTwoFour, calibrator.PortSelection);
+            Assert.True(calibrator.AutoCalConfigColl[CalXConfig.A].GetACBoxBackwards(CalPort.PortFour));
+            Assert.False(calibrator.AutoCalConfigColl[CalXConfig.B].CalUsed);
+        }
+
+        [Fact]
+        public void FlexibleCalSendsTheChosenTermsAndAppliesThem()
+        {
+            FlexibleCalDlg twoPort = host.Create<FlexibleCalDlg>("FlexibleCalDlg");
+            Ui.WhenShown<FlexibleCalDlg>(d =>
+            {
+                Field<RadioButton>(d, "customizeRadioBtn").Checked = true;
+                Press(d, "clearAllSparamSelBtn");
+                Field<CheckBox>(d, "s21CheckBox").Checked = true;
+                Press(d, "applyFlexibleCalSelBtn");
+                Press(d, "cancelBtn");
+            });
+            Ui.ShowDialog(twoPort);
+            Assert.Empty(Ui.Errors);
+            FlexibleCal flexible = (FlexibleCal)calibrator.FlexibleCal;
+            Assert.Equal(FlexCalMethodEnum.CustomizeTermCalibration, flexible.InputMethod);
+            Assert.True(flexible.AppliedTerms[ResponseEnum.S21]);
+            Assert.False(flexible.AppliedTerms[ResponseEnum.S11]);
+
+            FlexibleCalDlgMP multiPort = host.Create<FlexibleCalDlgMP>("FlexibleCalDlgMP");
+            Ui.WhenShown<FlexibleCalDlgMP>(d =>
+            {
+                Field<CheckBox>(d, "s11CheckBox").Checked = true;
+                Field<CheckBox>(d, "s21CheckBox").Checked = false;
+                Press(d, "applyFlexibleCalSelBtn");
+                Press(d, "cancelBtn");
+            });
+            Ui.ShowDialog(multiPort);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(FlexCalMethodEnum.OP, flexible.InputMethod);
+            Assert.True(flexible.AppliedTerms[ResponseEnum.S11]);
+            Assert.False(flexible.AppliedTerms[ResponseEnum.S21]);
+        }
+
+        [Fact]
+        public void ManualAdapterRemovalSendsItsFilesAndLengthAndShowsTheCalibratorsAnswer()
+        {
+            string x = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".chx");
+            string y = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".chx");
+            File.WriteAllText(x, "");
+            File.WriteAllText(y, "");
+            ManualAdapterRemovalDlg dialog = host.Create<ManualAdapterRemovalDlg>("ManualAdapterRemovalDlg");
+            List<string> messages = new List<string>();
+            string status = null;
+            Ui.WhenShown<ManualAdapterRemovalDlg>(d =>
+            {
+                Browse(d, x);
+                Press(d, "browseXBtn");
+                Browse(d, y);
+                Press(d, "browseYBtn");
+                Field<NumericUpDown>(d, "adapterElectricalLengthPE").Value = 42;
+                Ui.AnswerMessageBox(messages.Add);
+                Press(d, "performAdapterRmlBtn");
+                status = Field<ToolStripStatusLabel>(d, "toolStripStatusLabel").Text;
+                Press(d, "cancelBtn");
+            });
+
+            Ui.ShowDialog(dialog);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(x, calibrator.ManualAdapterRemoval.AdaptorOnPortXPathName);
+            Assert.Equal(42e-12, calibrator.ManualAdapterRemoval.ElectricalLength, 15);
+            Assert.Equal("No cal Exist.", status);
+            Assert.Single(messages);
+            File.Delete(x);
+            File.Delete(y);
+        }
+
+        [Fact]
+        public void FastTriggerModeIsSentAndEnablingIsConfirmedWhenItTurnsOffTheHandshake()
+        {
+            host.System.Trigger.TriggerMode = TriggerMode.EXTERNAL;
+            host.System.Trigger.IsTriggerHandshakeOn = true;
+            ExtSrcFastTriggerDlg dialog = host.Create<ExtSrcFastTriggerDlg>("ExtSrcFastTriggerDlg");
+            ExternalSrcControl source = host.System.ChannelCollection.ActiveChannel.ExternalSrcControl;
+            bool refused = false;
+            Ui.WhenShown<ExtSrcFastTriggerDlg>(d =>
+            {
+                Ui.WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.CancelButton.PerformClick());
+                Press(d, "enableBtn");
+                refused = Field<RadioButton>(d, "disableBtn").Checked;
+                Ui.WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.AcceptButton.PerformClick());
+                Press(d, "enableBtn");
+                Press(d, "doneBtn");
+            });
+
+            Ui.ShowDialog(dialog);
+            Assert.Empty(Ui.Errors);
+            Assert.True(refused);
+            Assert.True(source.IsFastTriggerMode);
+        }
+
+        [Fact]
+        public void FactoryRFCalSetupShowsAndSendsItsLengthsInDisplayUnits()
+        {
+            FactoryThru thru = host.System.FactoryCal.RFCal.Thrus[TransmissionPort.Thru12];
+            thru.Length = 0.015;
+            host.System.FactoryCal.RFCal.ResponsePorts[PortNumberEnum.Two].OpenOffsetLength = 0.004;
+            FactoryRFCalSetupDlg dialog = host.Create<FactoryRFCalSetupDlg>("FactoryRFCalSetup");
+            string[] shown = null;
+            Ui.WhenShown<FactoryRFCalSetupDlg>(d =>
+            {
+                shown = new[] { Field<NumericUpDown>(d, "thruLengthPE").Value.ToString("0.###"), Field<NumericUpDown>(d, "openLengthP2PE").Value.ToString("0.###") };
+                Field<NumericUpDown>(d, "shortLengthP1PE").Value = 5;
+                Press(d, "applySelBtn");
+            });
+
+            Ui.ShowDialog(dialog);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(new[] { "15", "4" }, shown);
+            Assert.Equal(0.005, host.System.FactoryCal.RFCal.ResponsePorts[PortNumberEnum.One].ShortOffsetLength, 9);
+        }
+
+        [Fact]
+        public void FactoryRFCalTicksEachStepTheCalibratorReportsAndEnablesDoneWhenAllAreTaken()
+        {
+            FactoryRFCalCalibrateDlg dialog = host.Create<FactoryRFCalCalibrateDlg>("FactoryRFCalCalibrateDlg");
+            FactoryRFCal rfCal = (FactoryRFCal)host.System.FactoryCal.RFCal;
+            bool[] afterPort2Short = null;
+            string status = null;
+            bool doneEnabled = false;
+            Ui.WhenShown<FactoryRFCalCalibrateDlg>(d =>
+            {
+                Press(d, "measureShortP2");
+                afterPort2Short = new[] { Field<CheckBox>(d, "shortCheckBoxP2").Checked, Field<CheckBox>(d, "shortCheckBoxP1").Checked };
+                status = Field<ToolStripStatusLabel>(d, "toolStripStatusLabel").Text;
+                foreach (string step in new[] { "measureOpenP2", "measureLoadP2", "measureShortP1", "measureOpenP1", "measureLoadP1", "measureThru" })
+                    Press(d, step);
+                doneEnabled = Field<Button>(d, "doneBtn").Enabled;
+                Press(d, "doneBtn");
+            });
+
+            Ui.ShowDialog(dialog);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(new[] { true, false }, afterPort2Short);
+            Assert.Equal("", status);
+            Assert.True(doneEnabled);
+            Assert.True(rfCal.IsCalComplete);
+        }
+
+        [Fact]
+        public void FactoryReceiverCalShowsTheCalibratorsStepAndCompletes()
+        {
+            FactoryRcvrCalCalibrateDlg dialog = host.Create<FactoryRcvrCalCalibrateDlg>("FactoryRcvrCalCalibrateDlg");
+            string status = null;
+            Ui.WhenShown<FactoryRcvrCalCalibrateDlg>(d =>
+            {
+                Press(d, "performRcvrCalBtn");
+                status = Field<ToolStripStatusLabel>(d, "toolStripStatusLabel").Text;
+                Press(d, "doneBtn");
+            });
+
+            Ui.ShowDialog(dialog);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal("Receiver measurement done.", status);
+            Assert.True(((FactoryRcvrCalModule)host.System.FactoryCal.RcvrCalModule).IsCalComplete);
+        }
+    }
+}

@@ -1,0 +1,211 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using AC_MiddleTierPublic.MTEnum;
+using AC_MiddleTierPublic.PostProcessing;
+using AC_MiddleTierPublic.PostProcessing.Calibration;
+using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
+using SolriFen.TablesDialogsComponents;
+using SolriFen.TablesDialogsComponents.Dialogs;
+using SolriFen.TablesDialogsComponents.KrakatoaDialogs;
+using Xunit;
+
+namespace SolriFen.Tests.TablesDialogsComponents
+{
+    public class RFCalSetupTests
+    {
+        private readonly DialogHost host = new DialogHost();
+        private IRFCalibrator calibrator => host.Calibrator;
+
+        public RFCalSetupTests()
+        {
+            host.RegisterSubDialogs();
+        }
+
+        private static T Field<T>(Form form, string name) where T : class => Ui.Field<T>(form, name);
+
+        [Fact]
+        public void CoaxialSetupDialogsShowTheCalibratorsSetupAndSendTheChosenKitsOnOk()
+        {
+            calibrator.LineType = LineType.Coax;
+            calibrator.CalMethod = CalMethod.SSST;
+            calibrator.RefImpedance = 75;
+            calibrator.SSSTParams.ConnectorId[PortNumberEnum.Port2] = SSSTConnectorId.Q;
+            calibrator.SSSTParams.ConnectorSex[PortNumberEnum.Port2] = ConnectorSex.Female;
+            var dialogs = new PortCalSetupDlg[]
+            {
+                host.Create<FourPortCalCoaxialSSST>("FourPortCalCoaxialSSST"),
+                host.Create<ThreePortCalCoaxialSSSTDlg>("ThreePortCalCoaxialSSSTDlg"),
+                host.Create<TwoPortWFourPortCoaxialSSSTDlg>("TwoPortWFourPortCoaxialSSSTDlg"),
+                host.Create<OnePortCoaxialSSSTDlg>("OnePortCoaxialSSSTDlg")
+            };
+            foreach (PortCalSetupDlg dialog in dialogs)
+            {
+                string[] shown = null;
+                Ui.WhenShown<PortCalSetupDlg>(d =>
+                {
+                    shown = new[] { Field<ComboBox>(d, "standardSel2").Text, Field<NumericUpDown>(d, "refImpedancePE").Value.ToString("0") };
+                    Field<ComboBox>(d, "standardSel3").SelectedIndex = 11;
+                    Ui.Field<ComboBox[]>(d, "loadSelectionSel")[0].SelectedIndex = 1;
+                    Field<NumericUpDown>(d, "refImpedancePE").Value = 50;
+                    Field<Button>(d, "applyButton").PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, Ui.ShowDialog(dialog));
+                Assert.Empty(Ui.Errors);
+                Assert.Equal(new[] { "Q", "75" }, shown);
+                Assert.Equal(SSSTConnectorId.R, calibrator.SSSTParams.ConnectorId[PortNumberEnum.Port3]);
+                Assert.Equal(ConnectorSex.Female, calibrator.SSSTParams.ConnectorSex[PortNumberEnum.Port3]);
+                Assert.Equal(LoadSelection.Slide, calibrator.SSSTParams.LoadSelection[PortNumberEnum.Port1]);
+                Assert.Equal(50, calibrator.RefImpedance);
+                calibrator.RefImpedance = 75;
+            }
+        }
+
+        [Fact]
+        public void OnePortMicrostripSendsThePortsInUseAndEachPortsOwnKitAndSex()
+        {
+            calibrator.LineType = LineType.Microstrip;
+            calibrator.CalMethod = CalMethod.TRL;
+            calibrator.SolxParams.ConnectorSex[PortNumberEnum.Port1] = ConnectorSex.Female;
+            calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine2].Label = "Alumina";
+            OnePortMicrostrip dialog = host.Create<OnePortMicrostrip>("OnePortMicrostrip");
+            Ui.WhenShown<OnePortMicrostrip>(d =>
+            {
+                Ui.Field<CheckBox[]>(d, "testPortCheckBoxes")[1].Checked = false;
+                Field<ComboBox>(d, "standardSel3").SelectedIndex = 1;
+                Field<ComboBox>(d, "microstripKitSel").SelectedIndex = 2;
+                Field<Button>(d, "applyButton").PerformClick();
+            });
+
+            Assert.Equal(DialogResult.OK, Ui.ShowDialog(dialog));
+            Assert.Empty(Ui.Errors);
+            Assert.False(calibrator.IsPortUsedInCal[PortNumberEnum.Port2]);
+            Assert.True(calibrator.IsPortUsedInCal[PortNumberEnum.Port3]);
+            Assert.Equal(SOLXConnectorId.microstripUserDefine2, calibrator.SolxParams.ConnectorId[PortNumberEnum.Port3]);
+            Assert.Equal(ConnectorSex.Female, calibrator.SolxParams.ConnectorSex[PortNumberEnum.Port1]);
+            Assert.Equal(MicrostripKitId.userDefine2, calibrator.MicrostripKitId);
+        }
+
+        [Fact]
+        public void InfoAndUserDefineButtonsOpenTheirSubDialogsAndARenamedKitComesBackIntoTheSetup()
+        {
+            calibrator.LineType = LineType.Microstrip;
+            calibrator.CalMethod = CalMethod.SOLT;
+            FourPortCalMicrostrip microstrip = host.Create<FourPortCalMicrostrip>("FourPortCalMicrostrip");
+            string[] listed = null;
+            Ui.WhenShown<FourPortCalMicrostrip>(d =>
+            {
+                Field<ComboBox>(d, "microstripKitSel").SelectedIndex = 1;
+                Field<Button>(d, "microstripInfoButton").PerformClick();
+                Field<ComboBox>(d, "microstripKitSel").SelectedIndex = 5;
+                Field<Button>(d, "microstripInfoButton").PerformClick();
+                calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine3].Label = "Duroid";
+                typeof(BaseDialogControl).GetMethod("OnValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(host.Dialogs["UserDefineSOLLDialog"], new object[] { new SolriFen.Events.ValueChangedEventArg("Duroid") });
+                listed = new[] { (string)Field<ComboBox>(d, "standardSel4").Items[2] };
+                d.Close();
+            });
+            Ui.ShowDialog(microstrip);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(new[] { "McrstrpInfoDialog", "UserDefineMcrstrpDialog" }, host.Opened);
+            Assert.Equal(MicrostripKitId.userDefine5, ((UserDefineMicrostripDlg)host.Dialogs["UserDefineMcrstrpDialog"]).MicrostripKitId);
+            Assert.Equal(new[] { "Duroid" }, listed);
+
+            calibrator.LineType = LineType.Waveguide;
+            calibrator.CalMethod = CalMethod.SSLT;
+            calibrator.SSLTParams.WaveGuideKitId = SSLTWaveGuideKitId.WRD137;
+            FourPortCalWaveguide waveguide = host.Create<FourPortCalWaveguide>("FourPortCalWaveguide");
+            Ui.WhenShown<FourPortCalWaveguide>(d =>
+            {
+                listed = new[] { Field<ComboBox>(d, "waveguideParamSel").Text, d.Text };
+                Field<Button>(d, "connectorInfoButton").PerformClick();
+                d.Close();
+            });
+            Ui.ShowDialog(waveguide);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(new[] { "WRD137", "Full Four Port Cal Setup (SSLT, Waveguide)" }, listed);
+            Assert.Equal("WvgdInfoSSLDialog", host.Opened[2]);
+            Assert.Equal(SSLTWaveGuideKitId.WRD137, ((WaveguideInfoSSLDlg)host.Dialogs["WvgdInfoSSLDialog"]).SSLTWaveguideId);
+        }
+
+        [Fact]
+        public void TransmissionMicrostripSendsItsKitDirectionAndThru()
+        {
+            calibrator.LineType = LineType.MICROSTRIP;
+            calibrator.CalMethod = CalMethod.SSLT_TWO_PORT;
+            calibrator.MicrostripKitId = MicrostripKitId.userDefine4;
+            calibrator.ThruParams.Length = 0.0125;
+            TwoPortTransmissionMicrostripDlg dialog = host.Create<TwoPortTransmissionMicrostripDlg>("TwoPortTransMcrstrpDialog");
+            string[] shown = null;
+            Ui.WhenShown<TwoPortTransmissionMicrostripDlg>(d =>
+            {
+                shown = new[] { Field<ComboBox>(d, "microstripKitSel").Text, Field<NumericUpDown>(d, "thruLengthPE").Value.ToString("0.0") };
+                Field<ComboBox>(d, "microstripKitSel").SelectedIndex = 7;
+                Field<ComboBox>(d, "selectDirSel").SelectedIndex = 2;
+                Field<NumericUpDown>(d, "thruLengthPE").Value = 30;
+                Field<Button>(d, "applyButton").PerformClick();
+            });
+
+            Assert.Equal(DialogResult.OK, Ui.ShowDialog(dialog));
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(new[] { "userDefine4", "12.5" }, shown);
+            Assert.Equal(MicrostripKitId.userDefine7, calibrator.MicrostripKitId);
+            Assert.Equal(CalType.TransFwdAndRev, calibrator.CalType);
+            Assert.Equal(0.03, calibrator.ThruParams.Length, 9);
+        }
+
+        [Fact]
+        public void LrlSetupSendsItsStandardsBreakPointAndImpedanceAndRefusesEqualLineLengths()
+        {
+            ILRXCal lrx = calibrator.LRXParams;
+            lrx.LRXDevice[LRXDevicesNum.LRX_OMNI1].LineModel.Length = 0.010;
+            lrx.LRXDevice[LRXDevicesNum.LRX_OMNI2].LineModel.Length = 0.020;
+            TwoPortCalSetupLRLCoaxialDlgKrakatoa dialog = host.Create<TwoPortCalSetupLRLCoaxialDlgKrakatoa>("TwoPortLRLCoaxDialogKrakatoa");
+            List<string> messages = new List<string>();
+            decimal[] shown = null;
+            Ui.WhenShown<TwoPortCalSetupLRLCoaxialDlgKrakatoa>(d =>
+            {
+                shown = new[] { Field<NumericUpDown>(d, "device1LineLengthPE").Value, Field<NumericUpDown>(d, "device2LineLengthPE").Value };
+                Field<NumericUpDown>(d, "device2LineLengthPE").Value = 10;
+                Ui.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+                {
+                    messages.Add(Ui.Field<string>(f, "msgbox_text"));
+                    f.CancelButton.PerformClick();
+                });
+                Field<Button>(d, "okButton").PerformClick();
+                Field<NumericUpDown>(d, "device2LineLengthPE").Value = 25;
+                Field<RadioButton>(d, "middleOfBand1RadioButton").Checked = true;
+                Field<Button>(d, "okButton").PerformClick();
+            });
+
+            Ui.ShowDialog(dialog);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(new[] { 10m, 20m }, shown);
+            Assert.Single(messages);
+            Assert.Equal(0.025, lrx.LRXDevice[LRXDevicesNum.LRX_OMNI2].LineModel.Length, 9);
+            Assert.Equal(LRXRefPlaneLocation.MIDDLE_BAND, lrx.RefPlaneLocation);
+            Assert.Equal(50, calibrator.RefImpedance);
+        }
+    
+        [Fact]
+        public void LrlRecommendedBreakPointUsesTheLineChosenForBand2()
+        {
+            TwoPortCalSetupLRLCoaxialDlgKrakatoa dialog = host.Create<TwoPortCalSetupLRLCoaxialDlgKrakatoa>("TwoPortLRLCoaxDialogKrakatoa");
+            string recommended = null;
+            Ui.WhenShown<TwoPortCalSetupLRLCoaxialDlgKrakatoa>(d =>
+            {
+                Field<ComboBox>(d, "numberOfBandSel").SelectedIndex = 1;
+                Field<NumericUpDown>(d, "device1LineLengthPE").Value = 10;
+                Field<NumericUpDown>(d, "device2LineLengthPE").Value = 20;
+                Field<NumericUpDown>(d, "device4LineLengthPE").Value = 24;
+                Field<ComboBox>(d, "device3TypeSel").SelectedIndex = 2;
+                Field<Button>(d, "calculateButton").PerformClick();
+                recommended = Field<TextBox>(d, "bandBreakPtValueTextBox").Text;
+                Field<Button>(d, "cancelButton").PerformClick();
+            });
+
+            Ui.ShowDialog(dialog);
+            Assert.Empty(Ui.Errors);
+            Assert.Equal("5.270462767", recommended);
+        }
+    }
+}

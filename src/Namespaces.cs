@@ -8,3 +8,13 @@ namespace SolriFen.Controllers { }
 namespace SolriFen.ExtendedControls { }
 namespace SolriFen.TablesDialogsComponents.Windows { }
 namespace SolriFen.TablesDialogsComponents.Tables.Components { }
+namespace SolriFen.AppComponents { }
+namespace SolriFen.AppComponents.Measurements { }
+namespace SolriFen.DataManagementComponent { }
+namespace SolriFen.DataStructures { }
+namespace SolriFen.DataStructures.AssemblyParameterSetting { }
+namespace SolriFen.DialogsForms { }
+namespace SolriFen.FormComponents { }
+namespace SolriFen.HelperItems { }
+namespace SolriFen.SystemInterface { }
+namespace SolriFen.TablesDialogsComponents.MeasurementTable { }

@@ -14,3 +14,7 @@ namespace AC_MiddleTierPublic.Analysis { internal class NamespaceMarker { } }
 namespace AC_MiddleTierPublic.FRS { internal class NamespaceMarker { } }
 namespace AC_MiddleTierPublic.SFRS { internal class NamespaceMarker { } }
 namespace AC_MiddleTierPublic.MTI { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.DiagnosticArguments { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.Hardware_Operations { internal class NamespaceMarker { } }
+namespace AC_FrontPanelPublic.Operations { internal class NamespaceMarker { } }
+namespace ErrorLogging { internal class NamespaceMarker { } }

@@ -25,4 +25,9 @@ namespace SolriFen.GUIEnum
     /// The ports of a two-port factory cal: the two reflection ports and the thru between them.
     /// </summary>
     public enum GUIPort { PortX, PortY, TransmissionPort }
+
+    /// <summary>
+    /// Outcome of a controller request, such as switching the active table.
+    /// </summary>
+    public enum PassFail { Success, Fail }
 }

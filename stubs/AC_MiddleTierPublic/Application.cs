@@ -23,6 +23,7 @@ namespace AC_MiddleTierPublic
         ReferencePlane ReferencePlane { get; }
         int DisplayDataPoints { get; }
         SweepTime SweepTime { get; }
+        IGainRanging GainRanging { get; }
         void Commit();
 
         event EventHandler<ThreeParamEventArgs<ChannelSubChannelLayoutEnum>> SubChannelLayoutEvent;
@@ -57,6 +58,7 @@ namespace AC_MiddleTierPublic
         public IAveraging Averaging { get; } = new Averaging();
         public ReferencePlane ReferencePlane { get; } = new ReferencePlane();
         public SweepTime SweepTime { get; } = new SweepTime();
+        public IGainRanging GainRanging { get; } = new GainRanging();
         public LinearSegmentedSweep LinearSegmentedSweep { get; } = new LinearSegmentedSweep();
         public PostProcessing.IRFCalibrator RFCalibrator { get; } = new PostProcessing.RFCalibrator();
         public LogFrequencySweep LogFrequencySweep { get; } = new LogFrequencySweep();
@@ -132,6 +134,7 @@ namespace AC_MiddleTierPublic
 
         public CwMode CwMode { get; }
         public Frequency Frequency { get; }
+        public Sweep.PortPowerCollection PortPowerCollection { get; } = new Sweep.PortPowerCollection();
 
         public double Start
         {

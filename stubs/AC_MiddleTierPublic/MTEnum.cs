@@ -14,7 +14,9 @@ namespace AC_MiddleTierPublic.MTEnum
         ANALYZER_NAME_VNA_4CH = FourPort,
         VNA_CONNECTOR_4Ch = FourPort,
         VNA_100,
-        VNA_20
+        VNA_20,
+        VectorStar,
+        Krakatoa
     }
 
     public enum ChannelEnum { Undefined = -1, First = 0, Second, Third, Fourth, Fifth, Sixth, Seventh, Eighth, Ninth, Tenth, Eleventh, Twelfth, Thirteenth, Fourteenth, Fifteenth, Sixteenth }
@@ -35,7 +37,14 @@ namespace AC_MiddleTierPublic.MTEnum
         SMITH_IMPEDANCE, SMITH_IMPEDANCE_LINEARMAG_PHASE, SMITH_IMPEDANCE_LOGMAG_PHASE, SMITH_IMPEDANCE_REAL_IMAG,
         SMITH_ADMITTANCE, SMITH_LINEARMAG_PHASE, SMITH_LOGMAG_PHASE, SMITH_REAL_IMAG,
         IMPEDANCE_REAL, IMPEDANCE_IMAG, IMPEDANCE_MAGNITUDE, IMPEDANCE_ADMITTANCE_REAL_IMAG,
-        Time, IFOffsetDC, DACOffset
+        Time, IFOffsetDC, DACOffset,
+        Polar, LogMag_Phase_Smith, PolarMag_Phase_Smith, R_X_GD,
+        Logmag_4Ports_Smith, Logmag_4Ports_Smith_Complex, Logmag_4Ports_Phase_Smith,
+        Logmag_4Ports_Smith_OutofBand, Logmag_4Ports_Phase_Smith_OutofBand, Logmag_4Ports_Smith_Complex_OutofBand,
+        NPoint_Smith, NPoint_SmithR, NPoint_SmithG, NPoint_LogMgPhase, NPoint_Real_Imag, NPoint_Polar,
+        LogMag = LOG_MAGNITUDE, Phase = PHASE, Real = REAL, Imaginary = IMAG, RealImaginary = R_AND_I,
+        GroupDelay = GROUP_DELAY, Smith = SMITH_IMPEDANCE, PolarMagnitude = POL_LINEAR_MAG,
+        ImpedanceReal = IMPEDANCE_REAL, ImpedanceImag = IMPEDANCE_IMAG, ImpedanceMag = IMPEDANCE_MAGNITUDE
     }
 
     public enum ResponseEnum
@@ -56,7 +65,8 @@ namespace AC_MiddleTierPublic.MTEnum
         Port1 = 0, Port2, Port3, Port4,
         PORT_1 = Port1, PORT_2 = Port2, PORT_3 = Port3, PORT_4 = Port4,
         FIRST_PORT = Port1, SECOND_PORT = Port2, THIRD_PORT = Port3, FOURTH_PORT = Port4,
-        p1 = Port1, A = Port1, One = Port1, B = Port2, Two = Port2, C = Port3, D = Port4
+        p1 = Port1, A = Port1, One = Port1, B = Port2, Two = Port2, C = Port3, D = Port4,
+        PortNumberOne = Port1, PortNumberTwo = Port2
     }
 
     /// <summary>
@@ -169,9 +179,25 @@ namespace AC_MiddleTierPublic.MTEnum
         Ifbw1k, Ifbw3k, Ifbw5k, Ifbw7k, Ifbw10k, Ifbw30k, Ifbw50k, Ifbw70k, Ifbw100k, Ifbw300k, Ifbw500k, Ifbw700k, Ifbw1M
     }
 
-    public enum SegSweepType { Index, Frequency }
+    public enum SegSweepType { Index, Frequency, None }
 
-    public enum SweepTypeEnum { Linear, Log, ListFrequency, SegmentedFrequency, LinearPower, SegmentedPower }
+    public enum SweepTypeEnum { Linear, Log, ListFrequency, SegmentedFrequency, LinearPower, SegmentedPower, Segment = SegmentedPower }
+
+    public enum LimitTestType { Upper, Lower, Off }
+
+    public enum GainRangingChannelEnum { A1, A2, B1, B2, RefAttA1 = A1, RefAttA2 = A2, TestAttB1 = B1, TestAttB2 = B2 }
+
+    public enum IFAnalogDigitalFreqEnum { AutoDetect, f10_7_MHz, f12_MHz, f12_35_MHz, f13_65_MHz, f13_8_MHz, f16_MHz }
+
+    public enum IFMeasBandEnum { AutoMode, HighBand, LowBand, ExternalIF }
+
+    public enum RFBandSwitchTypeEnum { FwIso, RwIso, FwoIso, RwoIso }
+
+    /// <summary>The 31 latches a troubleshooting write addresses, by number (1 to 31).</summary>
+    public enum WriteLatchAddressEnum { LatchAWrite = 1, HD_11_HD_18_W = 31 }
+
+    /// <summary>The 31 latches a troubleshooting read addresses, by number (1 to 31).</summary>
+    public enum ReadLatchAddressEnum { LatchARead = 1, HD_11_HD_18_R = 31 }
 
     public enum DielectricEnum { Free }
 

@@ -59,6 +59,7 @@ namespace AC_MiddleTierPublic.Sweep
         }
 
         public LinearPowerCal LinearPowerCal { get; }
+        public Attenuation Attenuation { get; } = new Attenuation();
 
         public bool IsSinglePowerOn
         {

@@ -20,6 +20,7 @@ namespace AC_MiddleTierPublic
         string Identifier { get; }
         Trigger Trigger { get; }
         FactoryCal FactoryCal { get; }
+        HoldSetup HoldSetup { get; }
 
         event EventHandler<OneParamEventArg<bool>> DisplayFrequencyLabelEvent;
         event EventHandler<OneParamEventArg<ChannelEnum>> RecallRequestedEventHandle;
@@ -41,6 +42,7 @@ namespace AC_MiddleTierPublic
         public SystemPath SystemPath { get; } = new SystemPath();
         public Trigger Trigger { get; } = new Trigger();
         public FactoryCal FactoryCal { get; } = new FactoryCal();
+        public HoldSetup HoldSetup { get; } = new HoldSetup();
 
         /// <summary>The stand-in drives no hardware.</summary>
         public bool IsSimulationMode => true;
@@ -78,6 +80,8 @@ namespace AC_MiddleTierPublic
         public Model ModelType { get; set; } = Model.Michigan;
         public string SerialNum { get; set; } = "";
         public bool Is100KSetup { get; set; }
+        public double HighSrcFreq { get; } = 20e9;
+        public double LowRcvrFreq { get; } = 70e3;
     }
 
     /// <summary>The folders the program keeps its files in, under the user's application-data folder; they exist once asked for.</summary>
@@ -102,7 +106,7 @@ namespace AC_MiddleTierPublic
         public TroubleShooting TroubleShooting { get; } = new TroubleShooting();
     }
 
-    public class TroubleShooting
+    public partial class TroubleShooting
     {
         private TroubleShootingMode troubleshootingMode = TroubleShootingMode.NotInTroubleshootingMode;
         private bool isDacSweep;

@@ -428,12 +428,93 @@ namespace AC_MiddleTierPublic
     {
     }
 
-    public interface ILimitController
+    public interface ILimitSegment
     {
+        LimitTestType TestType { get; set; }
+        double X1 { get; set; }
+        double X2 { get; set; }
+        float Y1 { get; set; }
+        float Y2 { get; set; }
+        float CircleRadius { get; set; }
     }
 
+    /// <summary>One limit segment: its test type, X bounds (Hz, s or m) and Y bounds in the graph's unit.</summary>
+    public class LimitSegment : ILimitSegment
+    {
+        private readonly LimitController owner;
+        private LimitTestType testType = LimitTestType.Off;
+        private double x1 = 70e3;
+        private double x2 = 20e9;
+        private float y1;
+        private float y2;
+        private float circleRadius = 1f;
+
+        internal LimitSegment(LimitController owner)
+        {
+            this.owner = owner;
+        }
+
+        public LimitTestType TestType { get { return testType; } set { testType = value; owner.RaiseUpdated(this); } }
+        public double X1 { get { return x1; } set { x1 = value; owner.RaiseUpdated(this); } }
+        public double X2 { get { return x2; } set { x2 = value; owner.RaiseUpdated(this); } }
+        public float Y1 { get { return y1; } set { y1 = value; owner.RaiseUpdated(this); } }
+        public float Y2 { get { return y2; } set { y2 = value; owner.RaiseUpdated(this); } }
+        public float CircleRadius { get { return circleRadius; } set { circleRadius = value; owner.RaiseUpdated(this); } }
+    }
+
+    public interface ILimitController
+    {
+        int Count { get; }
+        IList<ILimitSegment> LimitCollection { get; }
+        IList<ILimitSegment> LowerTraceLimitCollection { get; }
+        bool IsDistanceAxis { get; }
+        void AddLimitSegmentAt(int index);
+        void DeleteLimitSegmentAt(int index);
+
+        event EventHandler<ThreeParamEventArgs<ILimitSegment>> LimitSegmentUpdated;
+        event EventHandler<ThreeParamEventArgs<ILimitSegment>> LimitSegmentUpdateAllEvent;
+    }
+
+    /// <summary>A trace's limit segments, one per row, for the upper and the lower graph of a dual layout.</summary>
     public class LimitController : ILimitController
     {
+        private readonly List<ILimitSegment> upper = new List<ILimitSegment>();
+        private readonly List<ILimitSegment> lower = new List<ILimitSegment>();
+
+        public LimitController()
+        {
+            upper.Add(new LimitSegment(this));
+            lower.Add(new LimitSegment(this));
+        }
+
+        public int Count => upper.Count;
+        public IList<ILimitSegment> LimitCollection => upper;
+        public IList<ILimitSegment> LowerTraceLimitCollection => lower;
+        public bool IsDistanceAxis { get; set; }
+
+        /// <summary>Inserts a new segment before the one at the index (appends at Count).</summary>
+        public void AddLimitSegmentAt(int index)
+        {
+            upper.Insert(index, new LimitSegment(this));
+            lower.Insert(index, new LimitSegment(this));
+            LimitSegmentUpdateAllEvent?.Invoke(this, new ThreeParamEventArgs<ILimitSegment>(upper[index]));
+        }
+
+        public void DeleteLimitSegmentAt(int index)
+        {
+            ILimitSegment removed = upper[index];
+            upper.RemoveAt(index);
+            lower.RemoveAt(index);
+            LimitSegmentUpdateAllEvent?.Invoke(this, new ThreeParamEventArgs<ILimitSegment>(removed));
+        }
+
+        internal void RaiseUpdated(ILimitSegment segment)
+        {
+            LimitSegmentUpdated?.Invoke(this, new ThreeParamEventArgs<ILimitSegment>(segment));
+        }
+
+        public event EventHandler<ThreeParamEventArgs<ILimitSegment>> LimitSegmentUpdated;
+        public event EventHandler<ThreeParamEventArgs<ILimitSegment>> LimitSegmentUpdateAllEvent;
     }
 
     public class GainCompression

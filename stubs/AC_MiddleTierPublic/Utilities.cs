@@ -7,23 +7,46 @@ namespace AC_MiddleTierPublic.Utilities
 {
     public class Terminator
     {
+        /// <summary>
+        /// Units. The GUI's files name some units in several ways; those names are aliases of one
+        /// value, and TerminatorTypeString is indexed by the value.
+        /// </summary>
         public enum TerminatorType
         {
-            Second, Frequency, Unitless, Power, Time, Time_Distance, Voltage, Degree, LogMagnitude, Ohm,
-            UnitLess = Unitless
+            Second, Frequency, Unitless, Power, Time, Time_Distance, Voltage, Degree, LogMagnitude, Ohm, dB_GHz,
+            UnitLess = Unitless, None = Unitless, NONE = Unitless, tNoTerminator = Unitless, Int = Unitless, ABS = Unitless,
+            Freq = Frequency, Hz = Frequency, DBm = Power, Db = LogMagnitude, DB = LogMagnitude,
+            Distance = Time_Distance, Angle = Degree, Ohms = Ohm, Impedance = Ohm
         }
 
-        public enum TerminatorPrefix { None, Tera, Giga, Mega, Kilo, Milli, Micro, Nano, Pico, Femto }
+        /// <summary>
+        /// Unit prefixes, then the keys that end an entry without a prefix (Centi to ohms).
+        /// TerminatorPrefixString is indexed by the value.
+        /// </summary>
+        public enum TerminatorPrefix
+        {
+            None, Tera, Giga, Mega, Kilo, Milli, Micro, Nano, Pico, Femto, Centi, Return, Equals, ohms,
+            NoPrefix = None, NONE = None
+        }
 
         public static readonly string GreekOmega = "\u03A9";
 
         public const double FROM_METER_TO_MM = 1000.0;
 
-        public static readonly string[] TerminatorTypeString = { "s", "Hz", "", "dBm", "s", "m", "V", "\u00B0", "dB", "\u03A9" };
+        public static readonly string[] TerminatorTypeString = { "s", "Hz", "", "dBm", "s", "m", "V", "\u00B0", "dB", "\u03A9", "dB/GHz" };
 
-        public static readonly string[] TerminatorPrefixString = { "", "T", "G", "M", "k", "m", "\u00B5", "n", "p", "f" };
+        public static readonly string[] TerminatorPrefixString = { "", "T", "G", "M", "k", "m", "\u00B5", "n", "p", "f", "c", "", "", "" };
 
-        internal static readonly double[] PrefixFactor = { 1, 1e12, 1e9, 1e6, 1e3, 1e-3, 1e-6, 1e-9, 1e-12, 1e-15 };
+        internal static readonly double[] PrefixFactor = { 1, 1e12, 1e9, 1e6, 1e3, 1e-3, 1e-6, 1e-9, 1e-12, 1e-15, 1e-2, 1, 1, 1 };
+
+        /// <summary>The prefix a prefix string names; an unknown string names none.</summary>
+        internal static TerminatorPrefix PrefixOf(string text)
+        {
+            for (int i = 1; i < 10; i++)
+                if (TerminatorPrefixString[i] == text)
+                    return (TerminatorPrefix)i;
+            return TerminatorPrefix.None;
+        }
     }
 
     public static class UnitConversion
@@ -72,6 +95,17 @@ namespace AC_MiddleTierPublic.Utilities
         public static float ConvertToCurrentUnit(float value, Terminator.TerminatorType type, out Terminator.TerminatorPrefix prefix)
         {
             return (float)ConvertToCurrentUnit((double)value, type, out prefix);
+        }
+
+        public static decimal ConvertToCurrentUnit(decimal value, Terminator.TerminatorType type, out Terminator.TerminatorPrefix prefix)
+        {
+            return (decimal)ConvertToCurrentUnit((double)value, type, out prefix);
+        }
+
+        /// <summary>The base-unit value of a value given with a prefix.</summary>
+        public static decimal ConvertToMKSUnitRtnDec(Terminator.TerminatorPrefix prefix, decimal value, Terminator.TerminatorType type)
+        {
+            return value * (decimal)Terminator.PrefixFactor[(int)prefix];
         }
 
         public static int GetMaxDecimalPerTerminatorType(Terminator.TerminatorType type)

@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ObneTec;
+using AC_MiddleTierPublic;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Tables;
 using SolriFen.TablesDialogsComponents.Dialog_Items;
 using SolriFen.HelperItems;
 using SolriFen.TextBoxComponents;
-using MTEnum = ObneTec.MTEnum;
 
 namespace SolriFen.TablesDialogsComponents.KrakatoaTables
 {

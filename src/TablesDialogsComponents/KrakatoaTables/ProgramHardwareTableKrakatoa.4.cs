@@ -42,10 +42,10 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaTables
             // STR_GAIN_RANGING routes the value into the grid.
             if (((NumericRMenuItem)sender).Settings.ParamLabel == STR_GAIN_RANGING)
             {
-                // The value is written to whichever cell is current when the event fires, as
-                // "<number> <prefix><unit>", with a single space before the prefix.
+                // The value is written to whichever cell is current when the event fires, as the
+                // bare number the grid stores it from.
                 if (IFDataGridView != null)
-                    IFDataGridView.CurrentCell.Value = Convert.ToDouble(newValue).ToString() + " " + Terminator.TerminatorPrefixString[(int)thisPrefix] + Terminator.TerminatorTypeString[(int)msender.TerminatorType];
+                    IFDataGridView.CurrentCell.Value = Convert.ToDouble(nie.NumericVal).ToString();
             }
             else
             {

@@ -242,8 +242,8 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaTables
             0});
 			this.am.Stretch = true;
 			this.am.TabIndex = 1;
-			this.am.TerminatorPrefix = ((ObneTec.Utilities.Terminator.TerminatorPrefix)(13));
-			this.am.TerminatorType = ObneTec.Utilities.Terminator.TerminatorType.None;
+			this.am.TerminatorPrefix = ((AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix)(13));
+			this.am.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.None;
 			this.am.Text = "textBoxToolStrip1";
 			// 
 			// panel2

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using SolriFen.StateControllers;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
-using AC_MiddleTierPublic.Utilities.Terminator;
+using static AC_MiddleTierPublic.Utilities.Terminator;
 
 namespace SolriFen.TablesDialogsComponents.Tables
 {
@@ -780,7 +780,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
                             LimitController.AddLimitSegmentAt(insertIndex);
                         }
                     }
-                    limitLineDataGridView.CurrentCell = limitLineDataGridView.Rows[selRowIndex[0] - 1].Cells[2];
+                    limitLineDataGridView.CurrentCell = limitLineDataGridView.Rows[Math.Max(minRowIndex - 1, 0)].Cells[2];
                 }
             }
             catch (Exception ex)
@@ -817,7 +817,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
                             LimitController.DeleteLimitSegmentAt(rowIndex);
                         }
                     }
-                    limitLineDataGridView.CurrentCell = limitLineDataGridView.Rows[selRowIndex[0] - 1].Cells[2];
+                    limitLineDataGridView.CurrentCell = limitLineDataGridView.Rows[Math.Max(selRowIndex[0] - 1, 0)].Cells[2];
                 }
                 else
                 {

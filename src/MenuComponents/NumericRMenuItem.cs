@@ -1,0 +1,48 @@
+using System;
+using AC_MiddleTierPublic.Utilities;
+using SolriFen.Events;
+
+namespace SolriFen.MenuComponents
+{
+    /// <summary>
+    /// A menu item holding a number, edited through the numeric entry strip. Setting the value
+    /// from code raises nothing; a value entered on the strip raises NumericValueChanged.
+    /// </summary>
+    public class NumericRMenuItem : BaseRMenuItem, INumericRMenuItem
+    {
+        /// <summary>The value in the unit of TerminatorPrefix and TerminatorType.</summary>
+        public decimal NumericVal { get; set; }
+        public int DecimalPlaces { get; set; }
+        public decimal MinimumVal { get; set; }
+        public decimal MaximumVal { get; set; }
+        public decimal SmallIncrement { get; set; } = 1;
+        public decimal LargeIncrement { get; set; } = 5;
+        public string ParamLabelVal { get; set; }
+        public Terminator.TerminatorType TerminatorType { get; set; }
+        public Terminator.TerminatorPrefix TerminatorPrefix { get; set; }
+
+        /// <summary>Raised with a NumericItemEvent holding the entered value in base units.</summary>
+        public event EventHandler NumericValueChanged;
+
+        public INumericTextBoxArgs Settings
+        {
+            get
+            {
+                return new NumericTextBoxArgs(NumericVal, TerminatorType, MaximumVal, MinimumVal, DecimalPlaces, TerminatorPrefix)
+                {
+                    SmallIncrement = SmallIncrement,
+                    LargeIncrement = LargeIncrement,
+                    ParamLabel = ParamLabel
+                };
+            }
+        }
+
+        public void TextBoxValueChanged(NumericItemEvent args)
+        {
+            Terminator.TerminatorPrefix prefix;
+            NumericVal = UnitConversion.ConvertToCurrentUnit(args.NumericVal, TerminatorType, out prefix);
+            TerminatorPrefix = prefix;
+            NumericValueChanged?.Invoke(this, args);
+        }
+    }
+}

@@ -1,0 +1,199 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.Utilities;
+using SolriFen.Events;
+using SolriFen.MainTextBoxComponents;
+using SolriFen.MenuComponents;
+
+namespace SolriFen.TextBoxComponents
+{
+    /// <summary>
+    /// The numeric entry strip: label, value box, unit, step buttons and close button. It shows
+    /// the settings of its Controller item; a typed or stepped value is converted to base units,
+    /// kept within Minimum and Maximum and delivered to the Controller.
+    /// </summary>
+    public class TextBoxToolStrip : ToolStrip
+    {
+        // Typed accelerators, in the order of the prefixes Tera to Femto.
+        private const string AcceleratorKeys = "TGMkmunpf";
+
+        private readonly ToolStripLabel label = new ToolStripLabel();
+        private readonly ToolStripTextBox valueBox = new ToolStripTextBox();
+        private readonly ToolStripLabel unitLabel = new ToolStripLabel();
+        private readonly RepeatButton downButton = new RepeatButton();
+        private readonly RepeatButton upButton = new RepeatButton();
+        private readonly ToolStripButton closeButton = new ToolStripButton("X");
+        private INumericRMenuItem controller;
+        private decimal numericVal;
+        private int decimalPlaces;
+        private Terminator.TerminatorType terminatorType = Terminator.TerminatorType.None;
+        private Terminator.TerminatorPrefix terminatorPrefix = Terminator.TerminatorPrefix.None;
+
+        public TextBoxToolStrip()
+        {
+            downButton.Text = "\u25BC";
+            upButton.Text = "\u25B2";
+            closeButton.Alignment = ToolStripItemAlignment.Right;
+            Items.AddRange(new ToolStripItem[] { label, valueBox, unitLabel, downButton, upButton, closeButton });
+            valueBox.KeyDown += ValueBox_KeyDown;
+            downButton.Click += (sender, e) => Step(-SmallIncrement);
+            upButton.Click += (sender, e) => Step(SmallIncrement);
+            closeButton.Click += (sender, e) => Visible = false;
+        }
+
+        public TextBoxToolStrip(int decimalPlaces) : this()
+        {
+            DecimalPlaces = decimalPlaces;
+        }
+
+        /// <summary>The item the strip edits; setting it shows the item's settings.</summary>
+        public INumericRMenuItem Controller
+        {
+            get { return controller; }
+            set
+            {
+                controller = value;
+                if (value == null)
+                    return;
+                INumericTextBoxArgs settings = value.Settings;
+                Minimum = settings.Minimum;
+                Maximum = settings.Maximum;
+                SmallIncrement = settings.SmallIncrement;
+                LargeIncrement = settings.LargeIncrement;
+                ParamLabel = settings.ParamLabel;
+                decimalPlaces = settings.DecimalPlaces;
+                terminatorType = settings.TerminatorType;
+                terminatorPrefix = settings.TerminatorPrefix;
+                NumericVal = settings.NumericValue;
+            }
+        }
+
+        /// <summary>The value shown, in the unit of TerminatorPrefix and TerminatorType.</summary>
+        public decimal NumericVal
+        {
+            get { return numericVal; }
+            set { numericVal = value; ShowValue(); }
+        }
+
+        public string Label
+        {
+            get { return label.Text; }
+            set { label.Text = value; }
+        }
+
+        public string ParamLabel { get; set; }
+
+        public int DecimalPlaces
+        {
+            get { return decimalPlaces; }
+            set { decimalPlaces = value; ShowValue(); }
+        }
+
+        public decimal Minimum { get; set; }
+        public decimal Maximum { get; set; }
+        public decimal SmallIncrement { get; set; }
+        public decimal LargeIncrement { get; set; }
+        public IFrontPanelKeyBoardFilter KeyBoardFilter { get; set; }
+
+        public Terminator.TerminatorType TerminatorType
+        {
+            get { return terminatorType; }
+            set { terminatorType = value; ShowValue(); }
+        }
+
+        public Terminator.TerminatorPrefix TerminatorPrefix
+        {
+            get { return terminatorPrefix; }
+            set { terminatorPrefix = value; ShowValue(); }
+        }
+
+        public bool ShowCloseButton
+        {
+            get { return closeButton.Visible; }
+            set { closeButton.Visible = value; }
+        }
+
+        private void ShowValue()
+        {
+            valueBox.Text = Math.Round(numericVal, Math.Min(decimalPlaces, 28)).ToString(CultureInfo.CurrentCulture);
+            int prefix = (int)terminatorPrefix < Terminator.TerminatorPrefixString.Length ? (int)terminatorPrefix : 0;
+            unitLabel.Text = Terminator.TerminatorPrefixString[prefix] + Terminator.TerminatorTypeString[(int)terminatorType];
+        }
+
+        private decimal BaseValue
+        {
+            get { return UnitConversion.ConvertToMKSUnitRtnDec(terminatorPrefix, numericVal, terminatorType); }
+        }
+
+        private void ValueBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyCode)
+            {
+                case Keys.Enter:
+                    EnterTypedValue();
+                    break;
+                case Keys.Up:
+                    Step(SmallIncrement);
+                    break;
+                case Keys.Down:
+                    Step(-SmallIncrement);
+                    break;
+                case Keys.PageUp:
+                    Step(LargeIncrement);
+                    break;
+                case Keys.PageDown:
+                    Step(-LargeIncrement);
+                    break;
+                default:
+                    return;
+            }
+            e.SuppressKeyPress = true;
+        }
+
+        /// <summary>
+        /// Reads the typed number: a trailing accelerator (k, M, G, m, u, ...) gives its prefix,
+        /// Enter alone takes it in base units.
+        /// </summary>
+        private void EnterTypedValue()
+        {
+            string text = valueBox.Text.Trim();
+            Terminator.TerminatorPrefix prefix = Terminator.TerminatorPrefix.None;
+            if (text.Length > 0)
+            {
+                char last = text[text.Length - 1] == 'K' ? 'k' : text[text.Length - 1] == 'g' ? 'G' : text[text.Length - 1];
+                int key = AcceleratorKeys.IndexOf(last);
+                if (key >= 0)
+                {
+                    prefix = (Terminator.TerminatorPrefix)(key + 1);
+                    text = text.Substring(0, text.Length - 1).Trim();
+                }
+            }
+            decimal typed;
+            if (!decimal.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out typed))
+            {
+                ShowValue();
+                return;
+            }
+            Deliver(UnitConversion.ConvertToMKSUnitRtnDec(prefix, typed, terminatorType));
+        }
+
+        private void Step(decimal increment)
+        {
+            Deliver(BaseValue + increment);
+        }
+
+        /// <summary>Keeps the base-unit value within the limits, shows it and hands it to the Controller.</summary>
+        private void Deliver(decimal baseValue)
+        {
+            baseValue = Math.Max(Minimum, Math.Min(Maximum, baseValue));
+            Terminator.TerminatorPrefix prefix;
+            decimal shown = UnitConversion.ConvertToCurrentUnit(baseValue, terminatorType, out prefix);
+            terminatorPrefix = prefix;
+            NumericVal = shown;
+            if (controller != null)
+                controller.TextBoxValueChanged(new NumericItemEvent { NumericVal = baseValue });
+        }
+    }
+}

@@ -18,3 +18,10 @@ namespace SolriFen.FormComponents { }
 namespace SolriFen.HelperItems { }
 namespace SolriFen.SystemInterface { }
 namespace SolriFen.TablesDialogsComponents.MeasurementTable { }
+namespace SolriFen.Dialogs.TraceAddDialog { }
+namespace SolriFen.Dialogs.TraceFilterDialog { }
+namespace SolriFen.Dialogs.TraceSelectDialog { }
+namespace SolriFen.MarkersAndTablesDialogs { }
+namespace SolriFen.DisplayComponents.Layouts { }
+namespace SolriFen.Interfaces { }
+namespace SolriFen.DisplayAdapterWrappers { }

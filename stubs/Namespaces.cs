@@ -18,3 +18,15 @@ namespace AC_MiddleTierPublic.DiagnosticArguments { internal class NamespaceMark
 namespace AC_MiddleTierPublic.Hardware_Operations { internal class NamespaceMarker { } }
 namespace AC_FrontPanelPublic.Operations { internal class NamespaceMarker { } }
 namespace ErrorLogging { internal class NamespaceMarker { } }
+namespace MarkerTable { internal class NamespaceMarker { } }
+namespace MTData { internal class NamespaceMarker { } }
+namespace GUIMainDialogs { internal class NamespaceMarker { } }
+namespace DisplayRspnsAdapter { internal class NamespaceMarker { } }
+namespace DisplayDevices { internal class NamespaceMarker { } }
+namespace DisplayAdapterCommon { internal class NamespaceMarker { } }
+namespace DisplayAdapterCom { internal class NamespaceMarker { } }
+namespace ComponentLogManager { internal class NamespaceMarker { } }
+namespace AC_FrontPanel { internal class NamespaceMarker { } }
+namespace AC_ControlEnums { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.OutputFiles { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.CommonConstants { internal class NamespaceMarker { } }

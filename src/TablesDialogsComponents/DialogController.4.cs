@@ -71,8 +71,10 @@ namespace SolriFen.TablesDialogsComponents
         private void ChangeDialogEvent(object sender, EventArgs e)
         {
             DialogEventArg argument = (DialogEventArg)e;
+            string parentDialogName = ActiveDialogName;
 
             ChangeActiveDialogs(argument.DialogName, false);
+            ActiveDialogName = parentDialogName;
 
         }
 
@@ -116,9 +118,9 @@ namespace SolriFen.TablesDialogsComponents
             set 
             { 
                 // The value is stored every time, but it is passed to the active dialog only once
-                // dialogs exist; ActiveDialogName must then name a registered dialog.
+                // dialogs exist, to the active one when one has been opened.
                 frequencyBlanking = value;
-                if (dialogCreated)
+                if (dialogCreated && dialogCollections.ContainsKey(ActiveDialogName))
                     dialogCollections[ActiveDialogName].FrequencyBlanking = value;
             }
         }
@@ -902,6 +904,8 @@ namespace SolriFen.TablesDialogsComponents
         /// not in simulation mode. The count is a field and is reset only after the loop, so it
         /// must start at zero on each call.
         /// </summary>
+        private int iKeyboardCount;
+
         private bool IsKeyBoardHookedUp()
         {
             string strCaption = string.Empty;

@@ -878,6 +878,12 @@ namespace SolriFen.TablesDialogsComponents
             string s = "Source: " + ex.Source + "Message: " + ex.Message;
             EventLog.WriteErrorFromSource(AC_EventLog.ManagedEventLog.LogSources.GUI, s);
         }
+
+        protected void WriteErrorToEventLog(string s, Exception ex)
+        {
+            string log = s + " Source: " + ex.Source + "Message: " + ex.Message;
+            EventLog.WriteErrorFromSource(AC_EventLog.ManagedEventLog.LogSources.GUI, log);
+        }
         #endregion
 
     }

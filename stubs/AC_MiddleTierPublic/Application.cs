@@ -25,6 +25,19 @@ namespace AC_MiddleTierPublic
         SweepTime SweepTime { get; }
         IGainRanging GainRanging { get; }
         void Commit();
+        void SaveTXTFile(string fileName, bool formatted);
+        void SaveTXTFile(string fileName, TXTformat format);
+        void SaveSXPFile(string fileName, SXPFileType type);
+        void SaveS2PFile(string fileName);
+        void SaveMXPFile(string fileName, MXPFileType type);
+        void RecallSXPFile(string fileName, SXPFileType type);
+        void RecallS2PFile(string fileName);
+        void SaveBMPFile(string fileName);
+        void SavePNGFile(string fileName);
+        void SaveJPGFile(string fileName);
+        void WSaveBMPFile(string fileName);
+        void WSavePNGFile(string fileName);
+        void WSaveJPGFile(string fileName);
 
         event EventHandler<ThreeParamEventArgs<ChannelSubChannelLayoutEnum>> SubChannelLayoutEvent;
         event EventHandler<ThreeParamEventArgs<SweepTypeEnum>> SweepTypeChangeEvent;
@@ -41,7 +54,7 @@ namespace AC_MiddleTierPublic
         Sweep.ILinearPowerSweep LinearPowerSweep { get; }
     }
 
-    public class TransmissionReflection : ITransmissionReflection
+    public partial class TransmissionReflection : ITransmissionReflection
     {
         private ChannelSubChannelLayoutEnum subChannelLayout = ChannelSubChannelLayoutEnum.Normal;
         private SweepTypeEnum sweepType = SweepTypeEnum.Linear;

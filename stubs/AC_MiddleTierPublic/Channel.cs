@@ -71,6 +71,10 @@ namespace AC_MiddleTierPublic
         SweepTime SweepTime { get; }
         ChannelStateEnum ChannelState { get; set; }
         ExternalSrcControl ExternalSrcControl { get; }
+        void SaveChannelSetup(string fileName);
+        void SaveChannelSetupAndCal(string fileName);
+        void RecallChannelSetup(string fileName);
+        void RecallChannelSetupAndCal(string fileName);
 
         event EventHandler ApplicationChangeEvent;
         event EventHandler<ThreeParamEventArgs<ChannelStateEnum>> ChannelStateChangeEvent;
@@ -80,7 +84,7 @@ namespace AC_MiddleTierPublic
         event EventHandler<ThreeParamEventArgs<string>> ChannelTitleChangeEvent;
     }
 
-    public class Channel : IChannel
+    public partial class Channel : IChannel
     {
         private readonly TransmissionReflection application;
         private SegSweepType horizontalSweepType = SegSweepType.Index;

@@ -16,8 +16,22 @@ namespace AC_MiddleTierPublic.MTEnum
         VNA_100,
         VNA_20,
         VectorStar,
-        Krakatoa
+        Krakatoa,
+        VESUVIUSB2,
+        Santiago2 = VESUVIUSB2,
+        VESUVIUSB4,
+        Santiago4 = VESUVIUSB4
     }
+
+    /// <summary>The model family under its other name; each value equals the NIVNAModel value of the family.</summary>
+    public enum RENROTIXModel { Tinti = NIVNAModel.VectorStar, Krakatoa = NIVNAModel.Krakatoa }
+
+    public enum SXPFileType { S1P = 1, S2P, S3P, S4P }
+
+    /// <summary>Mixed-mode files; the four-port files come as two differential pairs or one.</summary>
+    public enum MXPFileType { M2P, M3P, M4TwoDiff, M4OneDiff, M4PSEPARATE = M4TwoDiff, M4PSINGLE = M4OneDiff }
+
+    public enum TXTformat { TXT, CSV }
 
     public enum ChannelEnum { Undefined = -1, First = 0, Second, Third, Fourth, Fifth, Sixth, Seventh, Eighth, Ninth, Tenth, Eleventh, Twelfth, Thirteenth, Fourteenth, Fifteenth, Sixteenth }
 
@@ -184,6 +198,13 @@ namespace AC_MiddleTierPublic.MTEnum
     public enum SweepTypeEnum { Linear, Log, ListFrequency, SegmentedFrequency, LinearPower, SegmentedPower, Segment = SegmentedPower }
 
     public enum LimitTestType { Upper, Lower, Off }
+
+    /// <summary>The stages of a preset.</summary>
+    public enum PresetStateEnum
+    {
+        IDLE, PresetStart, Preset, PresetEnd,
+        NoPreset = IDLE, DoPreset = PresetStart, ExecutingPreset = Preset
+    }
 
     public enum GainRangingChannelEnum { A1, A2, B1, B2, RefAttA1 = A1, RefAttA2 = A2, TestAttB1 = B1, TestAttB2 = B2 }
 

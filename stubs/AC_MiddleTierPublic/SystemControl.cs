@@ -21,13 +21,21 @@ namespace AC_MiddleTierPublic
         Trigger Trigger { get; }
         FactoryCal FactoryCal { get; }
         HoldSetup HoldSetup { get; }
+        RENROTIXModel RENROTIXModel { get; }
+        MarkerController MarkerController { get; }
+        void Preset();
+        void SaveAllChannelSetup(string fileName);
+        void SaveAllChannelSetupAndCal(string fileName);
+        void RecallAllChannelSetup(string fileName);
+        void RecallAllChannelSetupAndCal(string fileName);
+        event EventHandler<OneParamEventArg<PresetStateEnum>> PresetStateChangeEvent;
 
         event EventHandler<OneParamEventArg<bool>> DisplayFrequencyLabelEvent;
         event EventHandler<OneParamEventArg<ChannelEnum>> RecallRequestedEventHandle;
         event EventHandler<OneParamEventArg<bool>> TDOptionChangedEvent;
     }
 
-    public class SystemControl : ISystemControl
+    public partial class SystemControl : ISystemControl
     {
         private bool isDisplayFrequencyLabel = true;
 

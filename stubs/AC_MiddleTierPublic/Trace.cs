@@ -80,6 +80,12 @@ namespace AC_MiddleTierPublic
         TraceData GateData { get; }
         IMarkerCollection MarkerCollection { get; }
         ILimitController LimitController { get; }
+        bool MemoryTraceAvailable { get; }
+        bool UnformatttedMemoryDataAvailable { get; }
+        void SaveTraceFormattedData(string fileName, bool withHeader, bool memory);
+        void SaveTraceUnFormattedData(string fileName, bool withHeader, bool memory);
+        void RecallFormattedData(string fileName, bool memory);
+        void RecallUnformattedData(string fileName, bool memory);
         List<double> TimeList { get; }
         List<double> DistanceList { get; }
         GainCompression GainCompression { get; }
@@ -91,7 +97,7 @@ namespace AC_MiddleTierPublic
         event EventHandler<ThreeParamEventArgs<ViewTraceEnum>> ViewTraceModeChangeEvent;
     }
 
-    public class Trace : ITrace
+    public partial class Trace : ITrace
     {
         private GraphTypeEnum graphType = GraphTypeEnum.LOG_MAGNITUDE;
         private Color color;

@@ -13,6 +13,8 @@ namespace AC_MiddleTierPublic.PostProcessing
 {
     public interface IRFCalibrator
     {
+        void SaveCal(string fileName);
+        void RecallCal(string fileName);
         CalKitAccess CalKitAccess { get; }
         LineType LineType { get; set; }
         CalMethod CalMethod { get; set; }
@@ -45,7 +47,7 @@ namespace AC_MiddleTierPublic.PostProcessing
         event EventHandler<ThreeParamEventArgs<RFCalApplyStatusEnum>> RFCalCorrectedEvent;
     }
 
-    public class RFCalibrator : IRFCalibrator
+    public partial class RFCalibrator : IRFCalibrator
     {
         private LineType lineType = LineType.Coax;
         private CalMethod calMethod = CalMethod.SOLT;

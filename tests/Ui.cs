@@ -87,13 +87,16 @@ namespace SolriFen.Tests
             WhenShown(f => f is T, f => act((T)f));
         }
 
-        /// <summary>Closes the next message box and hands on its text.</summary>
-        public static void AnswerMessageBox(Action<string> read)
+        /// <summary>Closes the next message box, or answers it when an answer is given, and hands on its text.</summary>
+        public static void AnswerMessageBox(Action<string> read, DialogResult answer = DialogResult.None)
         {
             WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
             {
                 read(Field<string>(f, "msgbox_text"));
-                f.Close();
+                if (answer == DialogResult.None)
+                    f.Close();
+                else
+                    f.DialogResult = answer;
             });
         }
 

@@ -51,7 +51,7 @@ namespace SolriFen.TablesDialogsComponents
 
         /// <summary>
         /// Estimates the space a setup save needs by actually saving the same content to a scratch
-        /// file under C:\Temp and measuring it. iFilterIndex must match the save dialog's filter
+        /// file in the temp folder and measuring it. iFilterIndex must match the save dialog's filter
         /// order: 1 setup and cal, 2 setup only, 3 all channels with cal, 4 all channels, 5
         /// calibration. Any other index saves nothing, so CheckFreeSpace finds no file and the
         /// result is false. Returns false after showing an error box if the trial save throws.
@@ -61,11 +61,11 @@ namespace SolriFen.TablesDialogsComponents
             bool bSpaceAvail = false;
             try
             {
-                string strSavedSetupFileName = "C:\\Temp\\tempfile.tmp";
-                bool B = System.IO.Directory.Exists("C:\\Temp\\");
+                string strSavedSetupFileName = Path.Combine(Path.GetTempPath(), "tempfile.tmp");
+                bool B = System.IO.Directory.Exists(Path.GetTempPath());
                 if (!B)
                 {
-                    System.IO.Directory.CreateDirectory("C:\\Temp\\");
+                    System.IO.Directory.CreateDirectory(Path.GetTempPath());
                 }
 
                 // The first two indexes and the last three form two separate if/else chains; each
@@ -192,11 +192,11 @@ namespace SolriFen.TablesDialogsComponents
             bool bSpaceAvail = false;
             try
             {
-                string strSavedSetupFileName = "C:\\Temp\\tempfile.txt";
-                bool B = System.IO.Directory.Exists("C:\\Temp\\");
+                string strSavedSetupFileName = Path.Combine(Path.GetTempPath(), "tempfile.txt");
+                bool B = System.IO.Directory.Exists(Path.GetTempPath());
                 if (!B)
                 {
-                    System.IO.Directory.CreateDirectory("C:\\Temp\\");
+                    System.IO.Directory.CreateDirectory(Path.GetTempPath());
                 }
                 switch (filterindex)
                 {

@@ -37,6 +37,17 @@ namespace AC_MiddleTierPublic
         }
 
         public static string Number(double value) => value.ToString("R", CultureInfo.InvariantCulture);
+
+        /// <summary>
+        /// A setup recall takes a moment on the instrument, and the GUI shows a progress window
+        /// beside it meanwhile; the stand-in takes as long, so that the window is up before the
+        /// recall ends.
+        /// </summary>
+        public static List<string> ReadSetup(string fileName)
+        {
+            System.Threading.Thread.Sleep(500);
+            return Read(fileName, SetupHeader);
+        }
     }
 
     public partial class SystemControl
@@ -59,7 +70,7 @@ namespace AC_MiddleTierPublic
 
         private void RecallAll(string fileName, bool withCal)
         {
-            List<string> lines = StateFile.Read(fileName, StateFile.SetupHeader);
+            List<string> lines = StateFile.ReadSetup(fileName);
             for (int i = 0; i < Configuration.MaxChannelAvailable; i++)
             {
                 string prefix = i + ".";
@@ -90,8 +101,8 @@ namespace AC_MiddleTierPublic
     {
         public void SaveChannelSetup(string fileName) => StateFile.Write(fileName, StateFile.SetupHeader, SetupLines(false));
         public void SaveChannelSetupAndCal(string fileName) => StateFile.Write(fileName, StateFile.SetupHeader, SetupLines(true));
-        public void RecallChannelSetup(string fileName) => Apply(StateFile.Read(fileName, StateFile.SetupHeader), false);
-        public void RecallChannelSetupAndCal(string fileName) => Apply(StateFile.Read(fileName, StateFile.SetupHeader), true);
+        public void RecallChannelSetup(string fileName) => Apply(StateFile.ReadSetup(fileName), false);
+        public void RecallChannelSetupAndCal(string fileName) => Apply(StateFile.ReadSetup(fileName), true);
 
         internal IEnumerable<string> SetupLines(bool withCal)
         {

@@ -11,18 +11,22 @@ namespace SolriFen.Tests.TablesDialogsComponents
     {
         private readonly TableDialogHost host = new TableDialogHost();
         private readonly string folder;
+        private readonly string prefix = "test" + Guid.NewGuid().ToString("N");
 
+        /// <summary>The files go to the data folder the save dialog opens in, under names of this test's own.</summary>
         public SaveRecallTests()
         {
-            folder = Path.Combine(Path.GetTempPath(), "SolriFenSaveRecall" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            folder = host.System.SystemPath.DefaultData;
         }
 
         public void Dispose()
         {
             host.Dispose();
-            Directory.Delete(folder, true);
+            foreach (string file in Directory.GetFiles(folder, prefix + "*"))
+                File.Delete(file);
         }
+
+        private string PathOf(string fileName) => Path.Combine(folder, prefix + fileName);
 
         private LinearFrequencySweep Sweep => host.System.ChannelCollection.ActiveChannel.CurrentApplication.LinearFrequencySweep;
 
@@ -37,16 +41,25 @@ namespace SolriFen.Tests.TablesDialogsComponents
             string field = dialogName.StartsWith("Save") ? "saveDialog" : "recallDialog";
             Ui.WhenShown(f => f.GetType().Name == "DialogForm", form =>
             {
+                for (int wait = 0; wait < 10; wait++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
                 FileDialog dialog = Ui.Field<FileDialog>(host.Dialogs, field);
                 proposed = Path.GetFileName(dialog.FileName);
-                Ui.Field<Control>(dialog, "fileNameComboBox").Text = Path.Combine(folder, fileName);
+                Ui.Field<Control>(dialog, "fileNameComboBox").Text = prefix + fileName;
                 Ui.Field<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = filterIndex - 1;
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(dialog, new object[] { null, EventArgs.Empty });
             });
             // Mono's file dialog lists its folder on a worker thread that posts back to the dialog's
-            // window; that thread fails when it ends before the window exists, so it is made first.
-            IntPtr window = Ui.Field<Form>(Ui.Field<FileDialog>(host.Dialogs, field), "form").Handle;
+            // window; that thread fails when it ends before the window exists or after it is gone,
+            // so the window is made first, the listing is let finish before the answer, and the
+            // answer names a file in the folder shown, which starts no other listing.
+            FileDialog fileDialog = Ui.Field<FileDialog>(host.Dialogs, field);
+            IntPtr window = Ui.Field<Form>(fileDialog, "form").Handle;
+            fileDialog.InitialDirectory = folder;
             host.Joiner.ChangeDialog(dialogName);
             return proposed;
         }
@@ -61,7 +74,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             {
                 Sweep.Start = 1.5e9;
                 Assert.Equal("SetupFile#42", Choose("SaveSetupDialog", "setup.stx", 2));
-                Assert.True(File.Exists(Path.Combine(folder, "setup.stx")));
+                Assert.True(File.Exists(PathOf("setup.stx")));
                 Choose("SaveSetupDialog", "all.sta", 4);
 
                 Sweep.Start = 2e9;
@@ -71,7 +84,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Choose("RecallSetupDialog", "all.sta", 4);
                 Assert.Equal(1.5e9, Sweep.Start);
 
-                File.WriteAllText(Path.Combine(folder, "other.stx"), "made elsewhere");
+                File.WriteAllText(PathOf("other.stx"), "made elsewhere");
                 Sweep.Start = 2.5e9;
                 string message = null;
                 Ui.AnswerMessageBox(text => message = text);
@@ -88,15 +101,13 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void SaveDataWritesEachOfferedFormatAndRecallDataReadsSParametersAndTraceDataBack()
         {
-            string[] files = { "d.txt", "d.s1p", "d.s2p", "d.m2p", "d.csv", null, null, null, "d.tdf", "d.tdu" };
+            string[] files = { "d.txt", "d.s1p", "d.s2p", "d.m2p", "d.csv", "d.bmp", "d.png", "d.jpg", "d.tdf", "d.tdu" };
             for (int filter = 1; filter <= files.Length; filter++)
             {
-                if (files[filter - 1] == null)
-                    continue;
                 Choose("SaveDataDialog", files[filter - 1], filter);
-                Assert.True(File.Exists(Path.Combine(folder, files[filter - 1])), files[filter - 1]);
+                Assert.True(File.Exists(PathOf(files[filter - 1])), files[filter - 1]);
             }
-            Assert.Equal(201, File.ReadAllLines(Path.Combine(folder, "d.s2p")).Length - 1);
+            Assert.Equal(201, File.ReadAllLines(PathOf("d.s2p")).Length - 1);
 
             Sweep.Frequency.NumPoints = 11;
             Choose("RecallDataDialog", "d.s2p", 2);

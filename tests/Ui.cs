@@ -87,16 +87,13 @@ namespace SolriFen.Tests
             WhenShown(f => f is T, f => act((T)f));
         }
 
-        /// <summary>Closes the next message box, or answers it when an answer is given, and hands on its text.</summary>
-        public static void AnswerMessageBox(Action<string> read, DialogResult answer = DialogResult.None)
+        /// <summary>Closes the next message box and hands on its text.</summary>
+        public static void AnswerMessageBox(Action<string> read)
         {
             WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
             {
                 read(Field<string>(f, "msgbox_text"));
-                if (answer == DialogResult.None)
-                    f.Close();
-                else
-                    f.DialogResult = answer;
+                f.Close();
             });
         }
 

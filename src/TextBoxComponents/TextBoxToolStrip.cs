@@ -118,8 +118,7 @@ namespace SolriFen.TextBoxComponents
         private void ShowValue()
         {
             valueBox.Text = Math.Round(numericVal, Math.Min(decimalPlaces, 28)).ToString(CultureInfo.CurrentCulture);
-            int prefix = (int)terminatorPrefix < Terminator.TerminatorPrefixString.Length ? (int)terminatorPrefix : 0;
-            unitLabel.Text = Terminator.TerminatorPrefixString[prefix] + Terminator.TerminatorTypeString[(int)terminatorType];
+            unitLabel.Text = Terminator.TerminatorPrefixString[(int)terminatorPrefix] + Terminator.TerminatorTypeString[(int)terminatorType];
         }
 
         private decimal BaseValue

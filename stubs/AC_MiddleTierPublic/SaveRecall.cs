@@ -36,6 +36,12 @@ namespace AC_MiddleTierPublic
             return lines.Skip(1).ToList();
         }
 
+        /// <summary>The "key=value" lines as a lookup by key.</summary>
+        public static Dictionary<string, string> Values(IEnumerable<string> lines)
+        {
+            return lines.Select(l => l.Split(new[] { '=' }, 2)).Where(p => p.Length == 2).ToDictionary(p => p[0], p => p[1]);
+        }
+
         public static string Number(double value) => value.ToString("R", CultureInfo.InvariantCulture);
 
         /// <summary>
@@ -104,6 +110,8 @@ namespace AC_MiddleTierPublic
         public void RecallChannelSetup(string fileName) => Apply(StateFile.ReadSetup(fileName), false);
         public void RecallChannelSetupAndCal(string fileName) => Apply(StateFile.ReadSetup(fileName), true);
 
+        private PostProcessing.RFCalibrator Calibrator => (PostProcessing.RFCalibrator)application.RFCalibrator;
+
         internal IEnumerable<string> SetupLines(bool withCal)
         {
             LinearFrequencySweep sweep = application.LinearFrequencySweep;
@@ -114,14 +122,14 @@ namespace AC_MiddleTierPublic
             yield return "Traces=" + application.NumberOfDisplayTrace;
             if (withCal)
             {
-                yield return "LineType=" + application.RFCalibrator.LineType;
-                yield return "CalMethod=" + application.RFCalibrator.CalMethod;
+                foreach (string line in Calibrator.CalLines())
+                    yield return line;
             }
         }
 
         internal void Apply(IEnumerable<string> lines, bool withCal)
         {
-            var values = lines.Select(l => l.Split(new[] { '=' }, 2)).Where(p => p.Length == 2).ToDictionary(p => p[0], p => p[1]);
+            var values = StateFile.Values(lines);
             LinearFrequencySweep sweep = application.LinearFrequencySweep;
             sweep.Start = double.Parse(values["Start"], CultureInfo.InvariantCulture);
             sweep.Stop = double.Parse(values["Stop"], CultureInfo.InvariantCulture);
@@ -129,10 +137,7 @@ namespace AC_MiddleTierPublic
             application.IFBWVal = (IFBWValEnum)Enum.Parse(typeof(IFBWValEnum), values["IFBW"]);
             application.NumberOfDisplayTrace = int.Parse(values["Traces"]);
             if (withCal && values.ContainsKey("CalMethod"))
-            {
-                application.RFCalibrator.LineType = (LineType)Enum.Parse(typeof(LineType), values["LineType"]);
-                application.RFCalibrator.CalMethod = (CalMethod)Enum.Parse(typeof(CalMethod), values["CalMethod"]);
-            }
+                Calibrator.ApplyCal(values);
         }
     }
 
@@ -232,14 +237,17 @@ namespace AC_MiddleTierPublic.PostProcessing
     public partial class RFCalibrator
     {
         /// <summary>The cal's line type and method; no error terms are measured.</summary>
-        public void SaveCal(string fileName)
+        public void SaveCal(string fileName) => StateFile.Write(fileName, StateFile.SetupHeader, CalLines());
+        public void RecallCal(string fileName) => ApplyCal(StateFile.Values(StateFile.Read(fileName, StateFile.SetupHeader)));
+
+        internal IEnumerable<string> CalLines()
         {
-            StateFile.Write(fileName, StateFile.SetupHeader, new[] { "LineType=" + LineType, "CalMethod=" + CalMethod });
+            yield return "LineType=" + LineType;
+            yield return "CalMethod=" + CalMethod;
         }
 
-        public void RecallCal(string fileName)
+        internal void ApplyCal(IDictionary<string, string> values)
         {
-            var values = StateFile.Read(fileName, StateFile.SetupHeader).Select(l => l.Split('=')).ToDictionary(p => p[0], p => p[1]);
             LineType = (LineType)Enum.Parse(typeof(LineType), values["LineType"]);
             CalMethod = (CalMethod)Enum.Parse(typeof(CalMethod), values["CalMethod"]);
         }

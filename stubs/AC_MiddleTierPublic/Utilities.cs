@@ -39,14 +39,6 @@ namespace AC_MiddleTierPublic.Utilities
 
         internal static readonly double[] PrefixFactor = { 1, 1e12, 1e9, 1e6, 1e3, 1e-3, 1e-6, 1e-9, 1e-12, 1e-15, 1e-2, 1, 1, 1 };
 
-        /// <summary>The prefix a prefix string names; an unknown string names none.</summary>
-        internal static TerminatorPrefix PrefixOf(string text)
-        {
-            for (int i = 1; i < 10; i++)
-                if (TerminatorPrefixString[i] == text)
-                    return (TerminatorPrefix)i;
-            return TerminatorPrefix.None;
-        }
     }
 
     public static class UnitConversion

@@ -19,10 +19,12 @@ namespace SolriFen.Tests.TablesDialogsComponents
         public readonly TableDialogController Joiner;
         private readonly ObjectFactory factory = (ObjectFactory)RootFactory.Instance.GetFactory("");
         private readonly NIVNAModel savedModel;
+        private readonly int savedType;
 
         public TableDialogHost(NIVNAModel model = NIVNAModel.FourPort)
         {
             savedModel = factory.Model;
+            savedType = Settings.Default.InstrumentType;
             factory.Model = model;
             Settings.Default.InstrumentType = (int)GUIEnum.InstrumentType.VectorStar;
             System = factory.GetSystemControl(Guid.NewGuid().ToString());
@@ -48,6 +50,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
         public void Dispose()
         {
             factory.Model = savedModel;
+            Settings.Default.InstrumentType = savedType;
         }
     }
 }

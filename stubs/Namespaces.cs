@@ -30,3 +30,17 @@ namespace AC_FrontPanel { internal class NamespaceMarker { } }
 namespace AC_ControlEnums { internal class NamespaceMarker { } }
 namespace AC_MiddleTierPublic.OutputFiles { internal class NamespaceMarker { } }
 namespace AC_MiddleTierPublic.CommonConstants { internal class NamespaceMarker { } }
+namespace ACMTLib { internal class NamespaceMarker { } }
+namespace CommonInterfacesLib { internal class NamespaceMarker { } }
+namespace Interop2 { internal class NamespaceMarker { } }
+namespace Introscope { internal class NamespaceMarker { } }
+namespace AC_ApplicationSA { internal class NamespaceMarker { } }
+namespace AC_KrakatoaRunnerSpace { internal class NamespaceMarker { } }
+namespace AC_CommonUI.CommonDialogBoxes { internal class NamespaceMarker { } }
+namespace AC_CommonUI.CommonTools { internal class NamespaceMarker { } }
+namespace AC_CommonUI.MenuSystem { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.FrontPanel { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.ServerProxy { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.SettableMeasurementState { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.Preset { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.ObjModelKeys { internal class NamespaceMarker { } }

@@ -30,4 +30,33 @@ namespace SolriFen.GUIEnum
     /// Outcome of a controller request, such as switching the active table.
     /// </summary>
     public enum PassFail { Success, Fail }
+
+    /// <summary>
+    /// The instrument's front-panel keys; each menu names the key that leads to it.
+    /// </summary>
+    public enum FrontPanelKeys
+    {
+        None, Application, Average, Calibration, Channel, Clear, Display, File, Frequency, Help, Knob,
+        Marker, Measurement, Power, Preset, Response, Scale, Select, ShutDown, Sweep, System, Trace
+    }
+
+    /// <summary>
+    /// The two choices of a toggle menu item.
+    /// </summary>
+    public enum ToggleSel { Selection1, Selection2 }
+
+    /// <summary>
+    /// What a toggle menu item switches: off and on, or the driving port.
+    /// </summary>
+    public enum ToggleType { OnOff, DrivingPort }
+
+    /// <summary>
+    /// The readout styles of the Smith chart menus.
+    /// </summary>
+    public enum SmithType { Impedance, LinPhase, LogPhase, RealImag }
+
+    /// <summary>
+    /// The kind of a soft-key menu.
+    /// </summary>
+    public enum MenuType { Normal }
 }

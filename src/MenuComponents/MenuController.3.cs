@@ -21,8 +21,8 @@ namespace SolriFen.MenuComponents
 						// Only models that are neither VectorStar nor Unknown get these extra
 						// menus; VectorStar and Unknown reach only the common menus and their own
 						// branch below.
-						if ( ( SystemControl.NIVNAModel != ObneTec.MTEnum.NIVNAModel.VectorStar ) &&
-																			( SystemControl.NIVNAModel != ObneTec.MTEnum.NIVNAModel.Unknown ) )
+						if ( ( SystemControl.NIVNAModel != AC_MiddleTierPublic.MTEnum.NIVNAModel.VectorStar ) &&
+																			( SystemControl.NIVNAModel != AC_MiddleTierPublic.MTEnum.NIVNAModel.Unknown ) )
 						{
 										wrapSetupMenu	=	new SolriFen.MenuComponents.Menus.WrapSetupMenu();
 										// The second argument is the help topic and need not match
@@ -84,7 +84,7 @@ namespace SolriFen.MenuComponents
 						// VectorStar the plain Menus classes, and every other model the
 						// VectorStarMenus classes. The branch names do not follow the model names,
 						// so check the condition, not the class namespace, when adding a model.
-						if ( SystemControl.NIVNAModel == ObneTec.MTEnum.NIVNAModel.Unknown )
+						if ( SystemControl.NIVNAModel == AC_MiddleTierPublic.MTEnum.NIVNAModel.Unknown )
 						{
 								// The Krakatoa classes are stored in their own fields but
 								// registered under the same names as the other branches, so only
@@ -128,7 +128,7 @@ namespace SolriFen.MenuComponents
 								menuCollections.Add ( "SmithImpedMenu", this.smithImpedMenuKrakatoa );
 						}
 
-						else if ( SystemControl.NIVNAModel == ObneTec.MTEnum.NIVNAModel.VectorStar )
+						else if ( SystemControl.NIVNAModel == AC_MiddleTierPublic.MTEnum.NIVNAModel.VectorStar )
 						{
 								this.viewTracesMenu		=	new SolriFen.MenuComponents.Menus.ViewTraceMenu();
 								CreateDefaultMenuObject( this.viewTracesMenu, "ViewTraceMenu", "ViewTraceMenu", GUIEnum.FrontPanelKeys.Display );
@@ -202,7 +202,7 @@ namespace SolriFen.MenuComponents
 
 			// Unknown gets the Krakatoa sweep menus plus the shared power and power-sweep menus,
 			// but none of the GPIB, external, manual, delay or sweep-time menus.
-			if ( SystemControl.NIVNAModel == ObneTec.MTEnum.NIVNAModel.Unknown )
+			if ( SystemControl.NIVNAModel == AC_MiddleTierPublic.MTEnum.NIVNAModel.Unknown )
 			{
 				this.triggerMenuKrakatoa	=	new SolriFen.MenuComponents.KrakatoaMenus.TriggerMenuKrakatoa();
 				CreateDefaultMenuObject( this.triggerMenuKrakatoa, "TriggerMenu", "TriggerMenu", GUIEnum.FrontPanelKeys.Sweep );
@@ -267,7 +267,7 @@ namespace SolriFen.MenuComponents
 
 			}
 
-			else if ( SystemControl.NIVNAModel != ObneTec.MTEnum.NIVNAModel.VectorStar )
+			else if ( SystemControl.NIVNAModel != AC_MiddleTierPublic.MTEnum.NIVNAModel.VectorStar )
 			{
 				this.triggerMenuVectorStar	=	new SolriFen.MenuComponents.VectorStarMenus.TriggerMenuVectorStar();
 				CreateDefaultMenuObject( this.triggerMenuVectorStar, "TriggerMenu", "TriggerMenu", GUIEnum.FrontPanelKeys.Sweep );

@@ -16,9 +16,7 @@ using AC_EventLog;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.FrontPanel;
 using AC_MiddleTierPublic.Preset;
-using AC_MiddleTierPublic.Channel;
 using AC_MiddleTierPublic.SettableMeasurementState;
-using GUIEnum = AC_MiddleTierPublic.FrontPanel.GUIEnum;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen.MenuComponents.VectorStarMenus;
 
@@ -535,7 +533,7 @@ namespace SolriFen.MenuComponents
           activeMenu.FrequencyBlanking = this.FrequencyBlanking;
           m_strHelpTopicString = this.activeMenu.TopicString;
           
-          this.ad(this, null);
+          this.MenuChanged?.Invoke(this, null);
         }
       }
       catch (Exception ex)
@@ -593,7 +591,7 @@ namespace SolriFen.MenuComponents
           
           BaseMenuControl.SetToolStripEnable(false);
           
-          this.ad(this, null);
+          this.MenuChanged?.Invoke(this, null);
           
           return GUIEnum.PassFail.Success;
         }
@@ -615,8 +613,8 @@ namespace SolriFen.MenuComponents
     /// </summary>
     private void HideMenuClicked() 
     {
-      if (this.ab != null)
-        ab(this, new OneParamEventArg<bool>(true));    
+      if (this.HideMenuEvent != null)
+        HideMenuEvent(this, new OneParamEventArg<bool>(true));    
     }
     private void ChangePrevNextMenu(string newMenuName)
     {
@@ -637,7 +635,7 @@ namespace SolriFen.MenuComponents
           m_strHelpTopicString = this.activeMenu.TopicString;
           
           BaseMenuControl.SetToolStripEnable(false);
-          this.ad(this, null);
+          this.MenuChanged?.Invoke(this, null);
           NumericTextBoxStrip.Visible = false;
         }
       }
@@ -874,9 +872,9 @@ namespace SolriFen.MenuComponents
         this.WriteErrorToEventLog("Error in MenuItemSelected, menuController ", ex);
       }
       
-      if(null != ac)
+      if(null != MenuItemClicked)
       {
-        this.ac(this, new EventArgs());
+        this.MenuItemClicked(this, new EventArgs());
       }
     }
 

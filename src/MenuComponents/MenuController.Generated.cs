@@ -7,7 +7,6 @@ using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_DisplayControl;
 using SolriFen.CommonDialogBoxes;
-using AC_CommonUI.BaseMenuControl;
 using AC_CommonUI.CommonTools;
 using AC_CommonUI.MenuSystem;
 using Introscope;
@@ -228,10 +227,10 @@ namespace SolriFen.MenuComponents
 
             // Each call subscribes the five handlers again. Calling this twice for the same menu
             // instance makes every button and item click reach the controller twice.
-            m.CloseBtnClicked += new AC_CommonUI.BaseMenuControl.BaseMenuControl.CloseButtonClickedHandler(HideMenuClicked);
-            m.ReturnBtnClicked += new AC_CommonUI.BaseMenuControl.BaseMenuControl.ReturnButtonClickedHandler(GotoPrevMenuClicked);
-            m.NextBtnClicked += new AC_CommonUI.BaseMenuControl.BaseMenuControl.NextButtonClickedHandler(GotoNextMenuClicked);
-            m.HomeBtnClicked += new AC_CommonUI.BaseMenuControl.BaseMenuControl.HomeButtonClickedHandler(GotoHomeMenuClicked);
+            m.CloseBtnClicked += new BaseMenuControl.CloseButtonClickedHandler(HideMenuClicked);
+            m.ReturnBtnClicked += new BaseMenuControl.ReturnButtonClickedHandler(GotoPrevMenuClicked);
+            m.NextBtnClicked += new BaseMenuControl.NextButtonClickedHandler(GotoNextMenuClicked);
+            m.HomeBtnClicked += new BaseMenuControl.HomeButtonClickedHandler(GotoHomeMenuClicked);
             m.MenuItemClicked += new EventHandler(MenuItemSelected);
 
             // Only this overload parents the menu. All menus stack at (0,0) with Dock Fill and
@@ -272,10 +271,10 @@ namespace SolriFen.MenuComponents
             m.TypeOfMenu = GUIEnum.MenuType.Normal;
             m.Visible = false;
 
-            m.CloseBtnClicked += new AC_CommonUI.BaseMenuControl.BaseMenuControl.CloseButtonClickedHandler(HideMenuClicked);
-            m.ReturnBtnClicked += new AC_CommonUI.BaseMenuControl.BaseMenuControl.ReturnButtonClickedHandler(GotoPrevMenuClicked);
-            m.NextBtnClicked += new AC_CommonUI.BaseMenuControl.BaseMenuControl.NextButtonClickedHandler(GotoNextMenuClicked);
-            m.HomeBtnClicked += new AC_CommonUI.BaseMenuControl.BaseMenuControl.HomeButtonClickedHandler(GotoHomeMenuClicked);
+            m.CloseBtnClicked += new BaseMenuControl.CloseButtonClickedHandler(HideMenuClicked);
+            m.ReturnBtnClicked += new BaseMenuControl.ReturnButtonClickedHandler(GotoPrevMenuClicked);
+            m.NextBtnClicked += new BaseMenuControl.NextButtonClickedHandler(GotoNextMenuClicked);
+            m.HomeBtnClicked += new BaseMenuControl.HomeButtonClickedHandler(GotoHomeMenuClicked);
             m.MenuItemClicked += new EventHandler(MenuItemSelected);
         }
 

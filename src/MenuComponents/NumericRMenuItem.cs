@@ -10,8 +10,27 @@ namespace SolriFen.MenuComponents
     /// </summary>
     public class NumericRMenuItem : BaseRMenuItem, INumericRMenuItem
     {
+        private decimal numericVal;
+
         /// <summary>The value in the unit of TerminatorPrefix and TerminatorType.</summary>
-        public decimal NumericVal { get; set; }
+        public decimal NumericVal
+        {
+            get { return numericVal; }
+            set { numericVal = value; Invalidate(); }
+        }
+
+        /// <summary>The value as a double.</summary>
+        public double DNumericVal
+        {
+            get { return (double)numericVal; }
+            set { NumericVal = (decimal)value; }
+        }
+
+        public string DecimalPlacesStr { get; set; }
+        public double DielectricVal { get; set; }
+        public string LabelTrailingString { get; set; }
+        public string PreceedingString { get; set; }
+        public string TrailingString { get; set; }
         public int DecimalPlaces { get; set; }
         public decimal MinimumVal { get; set; }
         public decimal MaximumVal { get; set; }
@@ -34,6 +53,15 @@ namespace SolriFen.MenuComponents
                     LargeIncrement = LargeIncrement,
                     ParamLabel = ParamLabel
                 };
+            }
+        }
+
+        protected override string ValueText
+        {
+            get
+            {
+                return PreceedingString + Math.Round(numericVal, Math.Min(DecimalPlaces, 28)).ToString("F" + Math.Min(DecimalPlaces, 28))
+                    + " " + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TerminatorType] + TrailingString;
             }
         }
 

@@ -42,5 +42,30 @@ namespace AC_EventLog
                 File.AppendAllText(LogFile, DateTime.Now.ToString("s") + " " + kind + " " + message + Environment.NewLine);
             }
         }
+
+        public void WriteInfoToCajaNueva(string message)
+        {
+            Write("Info", message);
+        }
+
+        public void WriteErrorToCajaNueva(string message)
+        {
+            Write("Error", message);
+        }
+    }
+
+    /// <summary>The service log: entries are appended to ServiceLog.txt beside the event log.</summary>
+    public class ManagedServiceLog : ManagedEventLog
+    {
+        private static readonly ManagedServiceLog instance = new ManagedServiceLog();
+
+        private ManagedServiceLog() : base("ServiceLog.txt")
+        {
+        }
+
+        public static new ManagedServiceLog GetInstance()
+        {
+            return instance;
+        }
     }
 }

@@ -10,6 +10,8 @@ namespace AC_MiddleTierPublic
 {
     public interface IApplication
     {
+        AppConfigType AppConfigType { get; set; }
+        event EventHandler AppDevTypeChangeEvent;
         TraceCollection TraceCollection { get; }
         int NumberOfDisplayTrace { get; set; }
         ChannelSubChannelLayoutEnum SubChannelLayout { get; set; }

@@ -76,6 +76,7 @@ namespace AC_MiddleTierPublic
         void RecallChannelSetup(string fileName);
         void RecallChannelSetupAndCal(string fileName);
 
+        ApplicationEnum ApplicationType { get; set; }
         event EventHandler ApplicationChangeEvent;
         event EventHandler<ThreeParamEventArgs<ChannelStateEnum>> ChannelStateChangeEvent;
         event EventHandler<ThreeParamEventArgs<ushort>> NumberOfDivisionChangeEvent;

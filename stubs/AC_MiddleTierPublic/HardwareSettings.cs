@@ -14,6 +14,14 @@ namespace AC_MiddleTierPublic
             ParamValue = paramValue;
         }
 
+        public PortRelatedParamEventArgs(PortNumberEnum portNumber, T paramValue)
+        {
+            PortNumber = portNumber;
+            ParamValue = paramValue;
+        }
+
+        public PortNumberEnum PortNumber { get; }
+
         public T ParamValue { get; }
     }
 

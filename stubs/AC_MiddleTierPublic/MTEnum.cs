@@ -17,6 +17,9 @@ namespace AC_MiddleTierPublic.MTEnum
         VNA_20,
         VectorStar,
         Krakatoa,
+        // The model families under the names the menu controller's pieces give them.
+        Titan = VectorStar, Eiger = VectorStar, NIVNARevVesuvius = VectorStar, ML5530 = VectorStar, VectorStar_TypeA = VectorStar,
+        Unknown = Krakatoa, ShockLine = Krakatoa, NIVNARevKrakatoa = Krakatoa, E5090 = Krakatoa,
         VESUVIUSB2,
         Santiago2 = VESUVIUSB2,
         VESUVIUSB4,
@@ -33,7 +36,9 @@ namespace AC_MiddleTierPublic.MTEnum
 
     public enum TXTformat { TXT, CSV }
 
-    public enum ChannelEnum { Undefined = -1, First = 0, Second, Third, Fourth, Fifth, Sixth, Seventh, Eighth, Ninth, Tenth, Eleventh, Twelfth, Thirteenth, Fourteenth, Fifteenth, Sixteenth }
+    public enum ChannelEnum { ANY = -2, Undefined = -1, First = 0, Second, Third, Fourth, Fifth, Sixth, Seventh, Eighth, Ninth, Tenth, Eleventh, Twelfth, Thirteenth, Fourteenth, Fifteenth, Sixteenth }
+
+    public enum MarkerEnum { M1, M2, M3, M4, M5, M6, M7, M8, M9, M10, M11, M12 }
 
     public enum TraceEnum
     {
@@ -57,8 +62,19 @@ namespace AC_MiddleTierPublic.MTEnum
         Logmag_4Ports_Smith_OutofBand, Logmag_4Ports_Phase_Smith_OutofBand, Logmag_4Ports_Smith_Complex_OutofBand,
         NPoint_Smith, NPoint_SmithR, NPoint_SmithG, NPoint_LogMgPhase, NPoint_Real_Imag, NPoint_Polar,
         LogMag = LOG_MAGNITUDE, Phase = PHASE, Real = REAL, Imaginary = IMAG, RealImaginary = R_AND_I,
-        GroupDelay = GROUP_DELAY, Smith = SMITH_IMPEDANCE, PolarMagnitude = POL_LINEAR_MAG,
-        ImpedanceReal = IMPEDANCE_REAL, ImpedanceImag = IMPEDANCE_IMAG, ImpedanceMag = IMPEDANCE_MAGNITUDE
+        GroupDelay = GROUP_DELAY, PolarMagnitude = POL_LINEAR_MAG,
+        ImpedanceReal = IMPEDANCE_REAL, ImpedanceImag = IMPEDANCE_IMAG, ImpedanceMag = IMPEDANCE_MAGNITUDE,
+        Am_Am = AmAm, Am_Pm = AmPm, Imag = IMAG, LinMag = LINEAR_MAGNITUDE, LinMagPhase = LIN_MAG_PHASE,
+        LogMagPhase = LOG_MAG_PHASE, PlrG = POL_LOG_MAG, PolarPlrPhase = POL_LINEAR_REAL_IMAG,
+        PolarPlrSPhase = POL_LOG_REAL_IMAG, PwrIn = POWER_IN, PwrOut = POWER_OUT, RealImag = R_AND_I, Swr = SWR,
+        SmithAdmitt = SMITH_ADMITTANCE, SmithAdmittPlrSPhase = SMITH_LINEARMAG_PHASE, SmithAdmittSPhase = SMITH_LOGMAG_PHASE,
+        SmithImped = SMITH_IMPEDANCE, SmithImpedPlrSPhase = SMITH_IMPEDANCE_LOGMAG_PHASE,
+        SmithImpedSPhase = SMITH_IMPEDANCE_LINEARMAG_PHASE,
+        // The Smith readouts of the three menu families: Lin/Phase, Log/Phase, Real/Imag and impedance.
+        SmithLinMag = SMITH_IMPEDANCE_LINEARMAG_PHASE, Cpair1Smith = SmithLinMag, Smith_LIN_PHASE = SmithLinMag,
+        SmithLogMag = SMITH_IMPEDANCE_LOGMAG_PHASE, Cpair2Smith = SmithLogMag, Smith_LOG_PHASE = SmithLogMag,
+        Smith = SMITH_IMPEDANCE_REAL_IMAG, PPair1Smith = Smith, Smith_REAL_IMAGINARY = Smith,
+        SmithZ = SMITH_IMPEDANCE, PPair2Smith = SmithZ, Smith_IMPEDANCE = SmithZ
     }
 
     public enum ResponseEnum
@@ -76,7 +92,7 @@ namespace AC_MiddleTierPublic.MTEnum
 
     public enum PortNumberEnum
     {
-        Port1 = 0, Port2, Port3, Port4,
+        Port1 = 0, Port2, Port3, Port4, AllPorts,
         PORT_1 = Port1, PORT_2 = Port2, PORT_3 = Port3, PORT_4 = Port4,
         FIRST_PORT = Port1, SECOND_PORT = Port2, THIRD_PORT = Port3, FOURTH_PORT = Port4,
         p1 = Port1, A = Port1, One = Port1, B = Port2, Two = Port2, C = Port3, D = Port4,
@@ -157,7 +173,11 @@ namespace AC_MiddleTierPublic.MTEnum
 
     public enum TDModeEnum { OFF, BANDPASS, IMPULSE, LOWPASS }
 
-    public enum ViewTraceEnum { C_VIEW_DATA, C_DISPLAY_MEMORY, C_DISPLAY_DATA_AND_MEMORY, C_DATA_MEM, C_VIEW_TRACE_OFF }
+    public enum ViewTraceEnum
+    {
+        C_VIEW_DATA, C_DISPLAY_MEMORY, C_DISPLAY_DATA_AND_MEMORY, C_DATA_MEM, C_VIEW_TRACE_OFF,
+        Data = C_VIEW_DATA, Mem = C_DISPLAY_MEMORY, DataMem = C_DISPLAY_DATA_AND_MEMORY, DataMemMath = C_DATA_MEM, VTOff = C_VIEW_TRACE_OFF
+    }
 
     public enum MixedModeEnum { }
 
@@ -177,7 +197,11 @@ namespace AC_MiddleTierPublic.MTEnum
 
     public enum ChannelStateEnum { MeasuringState, RFCalState, DiagnosticMode, InCal }
 
-    public enum ApplicationEnum { TransmissionReflection }
+    public enum ApplicationEnum { TransmissionReflection, Harmonic, Imd, ReflectionTransmission = TransmissionReflection }
+
+    public enum AppConfigType { Standard, MultipleSource, Mixer, BroadbandOrMMWave, ModularBroadband }
+
+    public enum RemoteLanguageSel { NATIVE, LIGHTNING, HP8510 }
 
     // The same values as IFBWValEnum: the application holds one IF bandwidth and hands it out as
     // either.
@@ -195,7 +219,7 @@ namespace AC_MiddleTierPublic.MTEnum
 
     public enum SegSweepType { Index, Frequency, None }
 
-    public enum SweepTypeEnum { Linear, Log, ListFrequency, SegmentedFrequency, LinearPower, SegmentedPower, Segment = SegmentedPower }
+    public enum SweepTypeEnum { Linear, Log, ListFrequency, SegmentedFrequency, LinearPower, SegmentedPower, PNLinear, PNLog, PNPower, Segment = SegmentedPower, Power = LinearPower }
 
     public enum LimitTestType { Upper, Lower, Off }
 

@@ -36,6 +36,33 @@ namespace AC_MiddleTierPublic.Sweep
             }
         }
 
+        private bool isPowerSlopeOn;
+        private bool couplePwrItems = true;
+
+        public bool IsPowerSlopeOn
+        {
+            get { return isPowerSlopeOn; }
+            set { isPowerSlopeOn = value; PortSlopeModeEvent?.Invoke(this, new ThreeParamEventArgs<bool>(value)); }
+        }
+
+        /// <summary>Whether the ports share one power setting.</summary>
+        public bool CouplePwrItems
+        {
+            get { return couplePwrItems; }
+            set { couplePwrItems = value; CouplePowerItemsChangeEvent?.Invoke(this, new ThreeParamEventArgs<bool>(value)); }
+        }
+
+        internal void RaiseSlope(PortPower port, float slope)
+        {
+            foreach (KeyValuePair<PortNumberEnum, PortPower> pair in ports)
+                if (pair.Value == port)
+                    PortSlopeEvent?.Invoke(this, new PortRelatedParamEventArgs<float>(pair.Key, slope));
+        }
+
+        public event EventHandler<ThreeParamEventArgs<bool>> PortSlopeModeEvent;
+        public event EventHandler<ThreeParamEventArgs<bool>> CouplePowerItemsChangeEvent;
+        public event EventHandler<PortRelatedParamEventArgs<float>> PortSlopeEvent;
+
         internal void Raise()
         {
             UpdateEffRangeIfNeededEvent?.Invoke(this, EventArgs.Empty);
@@ -58,7 +85,16 @@ namespace AC_MiddleTierPublic.Sweep
             LinearPowerCal = new LinearPowerCal();
         }
 
+        private float slope;
+
         public LinearPowerCal LinearPowerCal { get; }
+
+        /// <summary>Power slope in dB/GHz.</summary>
+        public float Slope
+        {
+            get { return slope; }
+            set { slope = value; owner.RaiseSlope(this, value); }
+        }
         public Attenuation Attenuation { get; } = new Attenuation();
 
         public bool IsSinglePowerOn

@@ -59,7 +59,9 @@ namespace AC_MiddleTierPublic
     public partial class SystemControl
     {
         public RENROTIXModel RENROTIXModel => (RENROTIXModel)(int)NIVNAModel;
-        public MarkerController MarkerController { get; } = new MarkerController();
+        private MarkerController markerController;
+
+        public MarkerController MarkerController => markerController ?? (markerController = new MarkerController(ChannelCollection));
 
         public void SaveAllChannelSetup(string fileName) => SaveAll(fileName, false);
         public void SaveAllChannelSetupAndCal(string fileName) => SaveAll(fileName, true);
@@ -95,12 +97,6 @@ namespace AC_MiddleTierPublic
         }
 
         public event EventHandler<OneParamEventArg<PresetStateEnum>> PresetStateChangeEvent;
-    }
-
-    public class MarkerController
-    {
-        /// <summary>Whether the marker table is shown with the display.</summary>
-        public bool MarkerTable { get; set; }
     }
 
     public partial class Channel

@@ -23,6 +23,11 @@ namespace AC_MiddleTierPublic
         HoldSetup HoldSetup { get; }
         RENROTIXModel RENROTIXModel { get; }
         MarkerController MarkerController { get; }
+        GpibSetup GpibSetup { get; }
+        USBSetup USBSetup { get; }
+        INetworkConfiguration NetworkSetup { get; }
+        bool IsBlankFrequency { get; set; }
+        event EventHandler BlankFrequencyEvent;
         void Preset();
         void SaveAllChannelSetup(string fileName);
         void SaveAllChannelSetupAndCal(string fileName);
@@ -88,6 +93,7 @@ namespace AC_MiddleTierPublic
         public Model ModelType { get; set; } = Model.Michigan;
         public string SerialNum { get; set; } = "";
         public bool Is100KSetup { get; set; }
+        public OptionsAvailable OptionsAvailable { get; } = new OptionsAvailable();
         public double HighSrcFreq { get; } = 20e9;
         public double LowRcvrFreq { get; } = 70e3;
     }
@@ -175,5 +181,57 @@ namespace AC_MiddleTierPublic
         }
 
         public event EventHandler<SweepRangeEventArgs<uint>> DacSweepRangeChange;
+    }
+}
+
+namespace AC_MiddleTierPublic
+{
+    public interface INetworkConfiguration
+    {
+        int TcpPort { get; set; }
+        event EventHandler<OneParamEventArg<int>> TCPPortChangedEvent;
+    }
+
+    /// <summary>The remote-control TCP port.</summary>
+    public class NetworkConfiguration : INetworkConfiguration
+    {
+        private int tcpPort = 5001;
+
+        public int TcpPort
+        {
+            get { return tcpPort; }
+            set { tcpPort = value; TCPPortChangedEvent?.Invoke(this, new OneParamEventArg<int>(value)); }
+        }
+
+        public event EventHandler<OneParamEventArg<int>> TCPPortChangedEvent;
+    }
+
+    /// <summary>The remote command language.</summary>
+    public class GpibSetup
+    {
+        private RemoteLanguageSel language = RemoteLanguageSel.NATIVE;
+
+        public RemoteLanguageSel Language
+        {
+            get { return language; }
+            set { language = value; RemoteLanguageSelectionChangeEvent?.Invoke(this, new OneParamEventArg<RemoteLanguageSel>(value)); }
+        }
+
+        public event EventHandler<OneParamEventArg<RemoteLanguageSel>> RemoteLanguageSelectionChangeEvent;
+    }
+
+    /// <summary>The USB identity the instrument reports; the stand-in has no USB device, so its strings are empty.</summary>
+    public class USBSetup
+    {
+        public string Vendor { get; set; } = "";
+        public string Product { get; set; } = "";
+        public string SerialNum { get; set; } = "";
+    }
+
+    /// <summary>Installed hardware options; the stand-in has none.</summary>
+    public class OptionsAvailable
+    {
+        public bool ReceiverOffset_007 { get; set; }
+        public bool ModularBB_080 { get; set; }
     }
 }

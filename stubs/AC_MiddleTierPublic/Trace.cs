@@ -25,6 +25,17 @@ namespace AC_MiddleTierPublic
         }
 
         public ITrace this[int index] => traces[index];
+        internal int Count => traces.Count;
+
+        public void NextTraceActive()
+        {
+            ActiveTraceNum = (TraceEnum)(((int)activeTraceNum + 1) % numberOfDisplayTrace);
+        }
+
+        public void PrevTraceActive()
+        {
+            ActiveTraceNum = (TraceEnum)(((int)activeTraceNum + numberOfDisplayTrace - 1) % numberOfDisplayTrace);
+        }
         public ITrace this[TraceEnum index] => traces[(int)index];
         public ITrace ActiveTrace => traces[(int)activeTraceNum];
 
@@ -79,6 +90,10 @@ namespace AC_MiddleTierPublic
         TraceData MemoryData { get; }
         TraceData GateData { get; }
         IMarkerCollection MarkerCollection { get; }
+        float TraceImpedance { get; set; }
+        float TraceImpedanceReactiveTerm { get; set; }
+        event EventHandler<ThreeParamEventArgs<float>> TraceImpedanceChangeEvent;
+        event EventHandler<ThreeParamEventArgs<float>> TraceImpedanceReactiveChangeEvent;
         ILimitController LimitController { get; }
         bool MemoryTraceAvailable { get; }
         bool UnformatttedMemoryDataAvailable { get; }
@@ -426,13 +441,6 @@ namespace AC_MiddleTierPublic
     {
     }
 
-    public interface IMarkerCollection
-    {
-    }
-
-    public class MarkerCollection : IMarkerCollection
-    {
-    }
 
     public interface ILimitSegment
     {

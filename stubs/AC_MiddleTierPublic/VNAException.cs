@@ -34,6 +34,14 @@ namespace AC_MiddleTierPublic.VNAException
         public ExceptionEnum ErrorCode { get; }
     }
 
+    public class VNAArgumentOutOfRangeException : ArgumentOutOfRangeException
+    {
+        public VNAArgumentOutOfRangeException(string paramName, string message)
+            : base(paramName, message)
+        {
+        }
+    }
+
     public class VNAArgumentException : ArgumentException
     {
         public VNAArgumentException(ExceptionEnum errorCode, string message, string paramName)

@@ -17,7 +17,8 @@ namespace SolriFen.Tests.TablesDialogsComponents
     {
         public readonly ISystemControl System;
         public readonly TableDialogController Joiner;
-        private readonly ObjectFactory factory = (ObjectFactory)RootFactory.Instance.GetFactory("");
+        public readonly DisplayController Display;
+        public readonly ObjectFactory factory = (ObjectFactory)RootFactory.Instance.GetFactory("");
         private readonly NIVNAModel savedModel;
         private readonly int savedType;
 
@@ -28,7 +29,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             factory.Model = model;
             Settings.Default.InstrumentType = (int)GUIEnum.InstrumentType.VectorStar;
             System = factory.GetSystemControl(Guid.NewGuid().ToString());
-            var display = new DisplayController(factory)
+            var display = Display = new DisplayController(factory)
             {
                 MTChannels = System.ChannelCollection,
                 SystemControl = System,

@@ -3,7 +3,7 @@ using System;
 using AC_MiddleTierPublic;
 using AC_CommonInterfaces.OBO_UIC;
 
-using GUIEnum;
+using SolriFen.GUIEnum;
 
 
 namespace  SolriFen.MenuComponents.KrakatoaMenus

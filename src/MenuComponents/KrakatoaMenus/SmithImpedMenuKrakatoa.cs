@@ -9,7 +9,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.Utilities;
 using SolriFen;
 using SolriFen.Util;
-using GUIEnum = SolriFen.GUIDefinitions.GUIEnumDefinitions;
 
 using AC_KrakatoaRunnerSpace;
 using SolriFen.Events;
@@ -329,22 +328,22 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
         private void InitializeComponent()
         {
-            this.smithLinPhaseSel = new SolriFen.SubRMenuItem();
+            this.smithLinPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLinPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithLogPhaseSel = new SolriFen.SubRMenuItem();
+            this.smithLogPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLogPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithRealImagSel = new SolriFen.SubRMenuItem();
+            this.smithRealImagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithRealImagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.selectionGrpSeparator = new SolriFen.GroupSeparator();
-            this.traceImpedancePE = new SolriFen.NumericRMenuItem();
+            this.selectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.traceImpedancePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.traceImpedancePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithImpedanceSel = new SolriFen.SubRMenuItem();
+            this.smithImpedanceSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithImpedanceSelSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.readoutLO = new MenuLabel();
             this.readoutLOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.traceImpedanceLO = new MenuLabel();
             this.traceImpedanceLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceReactivePE = new SolriFen.NumericRMenuItem();
+            this.traceImpedanceReactivePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

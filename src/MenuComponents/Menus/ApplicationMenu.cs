@@ -6,7 +6,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.ServerProxy;
 using System.ComponentModel;
 
-using GUIEnum = SolriFen.GUIEnums;
 
 namespace SolriFen.MenuComponents.Menus
 {

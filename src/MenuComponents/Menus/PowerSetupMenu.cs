@@ -4,7 +4,6 @@ namespace SolriFen.MenuComponents.Menus {
     using SolriFen.Events;
     using SolriFen.FrontPanel;
     using SolriFen.MenuComponents;
-    using SolriFen.MenuComponents.RMenuItems;
     using SolriFen.TablesDialogsComponents;
     using SolriFen.TablesDialogsComponents.Dialogs.Utilities;
     using AC_MiddleTierPublic;
@@ -380,20 +379,20 @@ namespace SolriFen.MenuComponents.Menus {
             base.Dispose(disposing);
         }
         private void InitializeComponent() {
-            this.portSelectionTO = new SolriFen.MenuComponents.RMenuItems.ToggleRMenuItem();
+            this.portSelectionTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.portSelectionTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.startCalGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.displayPortCalsFunc = new SolriFen.MenuComponents.RMenuItems.SubRMenuItem();
+            this.displayPortCalsFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.displayPortCalsFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.stopCalGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.slopePE = new SolriFen.MenuComponents.RMenuItems.NumericRMenuItem();
-            this.applySlopeTO = new SolriFen.MenuComponents.RMenuItems.ToggleRMenuItem();
+            this.slopePE = new SolriFen.MenuComponents.NumericRMenuItem();
+            this.applySlopeTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.applySlopeTOSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.slopePESeparator = new System.Windows.Forms.ToolStripSeparator();
             this.slopeGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
-            this.couplePwrSetupTO = new SolriFen.MenuComponents.RMenuItems.ToggleRMenuItem();
+            this.couplePwrSetupTO = new SolriFen.MenuComponents.ToggleRMenuItem();
             this.couplePwrSetupTOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.portSelectionSub = new SolriFen.MenuComponents.RMenuItems.SelectionRMenuItem();
+            this.portSelectionSub = new SolriFen.MenuComponents.SelectionRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using SolriFen.Events;
-using AC_GUIRMenuTools;
-using AC_GUIRMenuTools.RMenu;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
@@ -223,22 +221,22 @@ namespace SolriFen.MenuComponents.Menus {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.smithLinPhaseSel = new AC_GUIRMenuTools.RMenu.SubRMenuItem();
+            this.smithLinPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLinPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithLogPhaseSel = new AC_GUIRMenuTools.RMenu.SubRMenuItem();
+            this.smithLogPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLogPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithRealImagSel = new AC_GUIRMenuTools.RMenu.SubRMenuItem();
+            this.smithRealImagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithRealImagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.selectionGrpSeparator = new AC_GUIRMenuTools.GroupSeparator();
-            this.traceImpedancePE = new AC_GUIRMenuTools.RMenu.NumericRMenuItem();
+            this.selectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.traceImpedancePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.traceImpedancePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithImpedanceSel = new AC_GUIRMenuTools.RMenu.SubRMenuItem();
+            this.smithImpedanceSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithImpedanceSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.readoutLO = new AC_GUIRMenuTools.RMenu.MenuLabel();
+            this.readoutLO = new SolriFen.MenuComponents.MenuLabel();
             this.readoutLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceLO = new AC_GUIRMenuTools.RMenu.MenuLabel();
+            this.traceImpedanceLO = new SolriFen.MenuComponents.MenuLabel();
             this.traceImpedanceLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceReactivePE = new AC_GUIRMenuTools.RMenu.NumericRMenuItem();
+            this.traceImpedanceReactivePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();

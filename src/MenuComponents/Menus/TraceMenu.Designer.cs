@@ -1,5 +1,4 @@
 using System.Drawing;
-using SolriFen.MenuComponents.MenuItems;
 using SolriFen.MenuComponents;
 using AC_MiddleTierPublic;
 using System.Windows.Forms;
@@ -38,39 +37,39 @@ namespace SolriFen.MenuComponents.Menus
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TraceMenu));
 
             // Setup the sub R Menu Items.
-            this.traceMaxFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.traceMaxFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceMaxFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceNextFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.traceNextFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceNextFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.tracePrevFunc = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.tracePrevFunc = new SolriFen.MenuComponents.SubRMenuItem();
             this.tracePrevFuncSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             // Setup Trace Group Separator. 
-            this.traceGroupSeparator = new SolriFen.MenuComponents.MenuItems.GroupSeparator();
+            this.traceGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
 
             // Allocate Trace Sub Item. 
-            this.allocateTraceSub = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.allocateTraceSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.allocateTraceSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.traceFormatSubSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.viewTracesSubSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.perTraceGroupSeparator = new SolriFen.MenuComponents.MenuItems.GroupSeparator();
-            this.startPerTraceGroupSeparator = new SolriFen.MenuComponents.MenuItems.GroupSeparator();
+            this.perTraceGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.startPerTraceGroupSeparator = new SolriFen.MenuComponents.GroupSeparator();
 
             // Setup Limit Lines sub item. 
-            this.traceLimitSub = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.traceLimitSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceLimitSubSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             // Setup Numeric R Menu Items.
-            this.numTracesPE = new SolriFen.MenuComponents.MenuItems.NumericRMenuItem();
+            this.numTracesPE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.numTracesPESeparator = new System.Windows.Forms.ToolStripSeparator();
 
             // Setup the Trace Operation Sub
-            this.traceOperationSub = new SolriFen.MenuComponents.MenuItems.SubRMenuItem();
+            this.traceOperationSub = new SolriFen.MenuComponents.SubRMenuItem();
             this.traceOperationSubSeparator = new System.Windows.Forms.ToolStripSeparator();
 
             // Setup the Selection R MenuItems
-            this.traceFormatSub = new SolriFen.MenuComponents.MenuItems.SelectionRMenuItem();
-            this.viewTraceSub = new SolriFen.MenuComponents.MenuItems.SelectionRMenuItem();
+            this.traceFormatSub = new SolriFen.MenuComponents.SelectionRMenuItem();
+            this.viewTraceSub = new SolriFen.MenuComponents.SelectionRMenuItem();
 
             // Suspend all the layouts.
             this.rMenuStrip.SuspendLayout();
@@ -416,26 +415,26 @@ namespace SolriFen.MenuComponents.Menus
         }
         #endregion
 
-        private SolriFen.MenuComponents.MenuItems.SubRMenuItem traceMaxFunc;
+        private SolriFen.MenuComponents.SubRMenuItem traceMaxFunc;
         private System.Windows.Forms.ToolStripSeparator traceMaxFuncSeparator;
-        private SolriFen.MenuComponents.MenuItems.SubRMenuItem traceNextFunc;
+        private SolriFen.MenuComponents.SubRMenuItem traceNextFunc;
         private System.Windows.Forms.ToolStripSeparator traceNextFuncSeparator;
-        private SolriFen.MenuComponents.MenuItems.SubRMenuItem tracePrevFunc;
+        private SolriFen.MenuComponents.SubRMenuItem tracePrevFunc;
         private System.Windows.Forms.ToolStripSeparator tracePrevFuncSeparator;
-        private SolriFen.MenuComponents.MenuItems.GroupSeparator traceGroupSeparator;
-        private SolriFen.MenuComponents.MenuItems.SubRMenuItem allocateTraceSub;
+        private SolriFen.MenuComponents.GroupSeparator traceGroupSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem allocateTraceSub;
         private System.Windows.Forms.ToolStripSeparator allocateTraceSubSeparator;
-        private SolriFen.MenuComponents.MenuItems.GroupSeparator startPerTraceGroupSeparator;
+        private SolriFen.MenuComponents.GroupSeparator startPerTraceGroupSeparator;
         private System.Windows.Forms.ToolStripSeparator traceFormatSubSeparator;
         private System.Windows.Forms.ToolStripSeparator viewTracesSubSeparator;
-        private SolriFen.MenuComponents.MenuItems.GroupSeparator perTraceGroupSeparator;
-        private SolriFen.MenuComponents.MenuItems.SubRMenuItem traceLimitSub;
+        private SolriFen.MenuComponents.GroupSeparator perTraceGroupSeparator;
+        private SolriFen.MenuComponents.SubRMenuItem traceLimitSub;
         private System.Windows.Forms.ToolStripSeparator traceLimitSubSeparator;
-        private SolriFen.MenuComponents.MenuItems.NumericRMenuItem numTracesPE;
+        private SolriFen.MenuComponents.NumericRMenuItem numTracesPE;
         private System.Windows.Forms.ToolStripSeparator numTracesPESeparator;
-        private SolriFen.MenuComponents.MenuItems.SubRMenuItem traceOperationSub;
+        private SolriFen.MenuComponents.SubRMenuItem traceOperationSub;
         private System.Windows.Forms.ToolStripSeparator traceOperationSubSeparator;
-        private SolriFen.MenuComponents.MenuItems.SelectionRMenuItem traceFormatSub;
-        private SolriFen.MenuComponents.MenuItems.SelectionRMenuItem viewTraceSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem traceFormatSub;
+        private SolriFen.MenuComponents.SelectionRMenuItem viewTraceSub;
     }
 }

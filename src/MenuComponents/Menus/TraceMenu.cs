@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using SolriFen.Events;
-using SolriFen.MenuComponents.MenuItems;
 using AC_MiddleTierPublic.Utilities;
 using AC_MiddleTierPublic.VNAException;
 

@@ -28,22 +28,22 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// </summary>
         private void InitializeComponent()
         {
-            this.smithLinPhaseSel = new SolriFen.SubRMenuItem();
+            this.smithLinPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLinPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithLogPhaseSel = new SolriFen.SubRMenuItem();
+            this.smithLogPhaseSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithLogPhaseSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithRealImagSel = new SolriFen.SubRMenuItem();
+            this.smithRealImagSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithRealImagSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.selectionGrpSeparator = new SolriFen.GroupSeparator();
-            this.traceImpedancePE = new SolriFen.NumericRMenuItem();
+            this.selectionGrpSeparator = new SolriFen.MenuComponents.GroupSeparator();
+            this.traceImpedancePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.traceImpedancePESeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.smithImpedanceSel = new SolriFen.SubRMenuItem();
+            this.smithImpedanceSel = new SolriFen.MenuComponents.SubRMenuItem();
             this.smithImpedanceSelSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.readoutLO = new SolriFen.MenuLabel();
+            this.readoutLO = new SolriFen.MenuComponents.MenuLabel();
             this.readoutLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceLO = new SolriFen.MenuLabel();
+            this.traceImpedanceLO = new SolriFen.MenuComponents.MenuLabel();
             this.traceImpedanceLOSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.traceImpedanceReactivePE = new SolriFen.NumericRMenuItem();
+            this.traceImpedanceReactivePE = new SolriFen.MenuComponents.NumericRMenuItem();
             this.rMenuStrip.SuspendLayout();
             this.scrollablePanel1.SuspendLayout();
             this.SuspendLayout();
@@ -215,8 +215,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             0});
             this.traceImpedancePE.SubMenuName = null;
             this.traceImpedancePE.TableName = null;
-            this.traceImpedancePE.TerminatorPrefix = ObneTec.Utilities.Terminator.TerminatorPrefix.None;
-            this.traceImpedancePE.TerminatorType = ObneTec.Utilities.Terminator.TerminatorType.ABS;
+            this.traceImpedancePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.None;
+            this.traceImpedancePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.ABS;
             this.traceImpedancePE.Text = "Resistive Term";
             this.traceImpedancePE.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.traceImpedancePE.TrailingString = "";
@@ -332,8 +332,8 @@ namespace SolriFen.MenuComponents.VectorStarMenus
             0});
             this.traceImpedanceReactivePE.SubMenuName = null;
             this.traceImpedanceReactivePE.TableName = null;
-            this.traceImpedanceReactivePE.TerminatorPrefix = ObneTec.Utilities.Terminator.TerminatorPrefix.None;
-            this.traceImpedanceReactivePE.TerminatorType = ObneTec.Utilities.Terminator.TerminatorType.ABS;
+            this.traceImpedanceReactivePE.TerminatorPrefix = AC_MiddleTierPublic.Utilities.Terminator.TerminatorPrefix.None;
+            this.traceImpedanceReactivePE.TerminatorType = AC_MiddleTierPublic.Utilities.Terminator.TerminatorType.ABS;
             this.traceImpedanceReactivePE.Text = "Reactive Term (j)";
             this.traceImpedanceReactivePE.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.traceImpedanceReactivePE.TrailingString = "";

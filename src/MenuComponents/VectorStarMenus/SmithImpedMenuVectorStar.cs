@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using ObneTec;
+using AC_MiddleTierPublic;
 
 namespace SolriFen.MenuComponents.VectorStarMenus
 {

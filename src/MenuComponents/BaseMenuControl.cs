@@ -1,0 +1,365 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using AC_EventLog;
+using AC_MiddleTierPublic;
+using SolriFen.DisplayComponents;
+using SolriFen.TablesDialogsComponents;
+
+namespace SolriFen.MenuComponents
+{
+    /// <summary>
+    /// Base of the soft-key menus: a title strip with the close button, the item strip in a
+    /// scrolling panel and a strip with the Return, Next and Home buttons. The context (system
+    /// control, channels, display, dialogs, the menu collection) is shared by all menus, since
+    /// the menu controller hands it to its main menu only. A menu subscribes to the instrument
+    /// when it is shown and unsubscribes when it is hidden; an item click is dispatched here.
+    /// </summary>
+    public class BaseMenuControl : UserControl, IMenu
+    {
+        public delegate void CloseButtonClickedHandler();
+        public delegate void ReturnButtonClickedHandler();
+        public delegate void NextButtonClickedHandler();
+        public delegate void HomeButtonClickedHandler();
+
+        public event CloseButtonClickedHandler CloseBtnClicked;
+        public event ReturnButtonClickedHandler ReturnBtnClicked;
+        public event NextButtonClickedHandler NextBtnClicked;
+        public event HomeButtonClickedHandler HomeBtnClicked;
+
+        /// <summary>Raised with an RMenuItemEventArg; the sender is the item, or the menu for a menu switch.</summary>
+        public event EventHandler MenuItemClicked;
+
+        public static MenuController sMenuCntrller;
+        public static BaseRMenuItem PreviousItem;
+        public static BaseRMenuItem CurrentItem;
+        public static BaseRMenuItem NextItem;
+
+        private static ISystemControl sSystemControl;
+        private static IChannelCollection sChannels;
+        private static DisplayController sDisplayController;
+        private static TableDialogController sTableDialogController;
+        private static IDictionary<string, IMenu> sMenuCollections;
+        private static IFrontPanelKeyBoardFilter sFrontPanelFilter;
+        private static bool sToolStripEnabled;
+
+        protected MenuTitleStrip menuTitleStrip;
+        protected internal ToolStrip rMenuStrip;
+        protected MenuReturnStrip menuReturnStrip1;
+        protected Panel scrollablePanel1;
+
+        private IApplication currentApp;
+        private ITrace subscribedTrace;
+        private bool subscribed;
+
+        public BaseMenuControl()
+        {
+            menuTitleStrip = new MenuTitleStrip { Dock = DockStyle.Top };
+            menuReturnStrip1 = new MenuReturnStrip { Dock = DockStyle.Bottom };
+            rMenuStrip = new ToolStrip
+            {
+                Dock = DockStyle.Top,
+                LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow,
+                GripStyle = ToolStripGripStyle.Hidden,
+                AutoSize = true
+            };
+            scrollablePanel1 = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+            scrollablePanel1.Controls.Add(rMenuStrip);
+            Controls.Add(scrollablePanel1);
+            Controls.Add(menuReturnStrip1);
+            Controls.Add(menuTitleStrip);
+            menuTitleStrip.CloseButton.Click += (sender, e) => CloseBtnClicked?.Invoke();
+            menuReturnStrip1.ReturnButton.Click += (sender, e) => ReturnBtnClicked?.Invoke();
+            menuReturnStrip1.NextButton.Click += (sender, e) => NextBtnClicked?.Invoke();
+            menuReturnStrip1.HomeButton.Click += (sender, e) => HomeBtnClicked?.Invoke();
+        }
+
+        #region Context shared by all menus
+        public ISystemControl SystemControl
+        {
+            get { return sSystemControl; }
+            set { sSystemControl = value; }
+        }
+
+        public IChannelCollection Channels
+        {
+            get { return sChannels; }
+            set { sChannels = value; }
+        }
+
+        public DisplayController DisplayController
+        {
+            get { return sDisplayController; }
+            set { sDisplayController = value; }
+        }
+
+        public TableDialogController TableDialogController
+        {
+            get { return sTableDialogController; }
+            set { sTableDialogController = value; }
+        }
+
+        public IDictionary<string, IMenu> MenuCollections
+        {
+            get { return sMenuCollections; }
+            set { sMenuCollections = value; }
+        }
+
+        public IFrontPanelKeyBoardFilter FrontPanelFilter
+        {
+            get { return sFrontPanelFilter; }
+            set { sFrontPanelFilter = value; }
+        }
+
+        public MenuController MenuCtrl
+        {
+            get { return sMenuCntrller; }
+            set { sMenuCntrller = value; }
+        }
+        #endregion
+
+        #region Menu state
+        public string MenuName { get; set; }
+        public string TopicString { get; set; }
+        public string PrevMenuName { get; set; }
+        public string NextMenuName { get; set; }
+        public GUIEnum.FrontPanelKeys KeyCode { get; set; }
+        public GUIEnum.MenuType TypeOfMenu { get; set; }
+        public bool SwitchfromToolBar { get; set; }
+        public double DielectricVal { get; set; }
+        public virtual bool FrequencyBlanking { get; set; }
+        public MTEnum.ChannelEnum ActiveChanNum { get; set; }
+
+        public string Title
+        {
+            get { return menuTitleStrip.MenuTitle; }
+            set { menuTitleStrip.MenuTitle = value; }
+        }
+
+        /// <summary>The active channel's application, taken when the menu subscribes.</summary>
+        public IApplication CurrentApp
+        {
+            get { return currentApp; }
+            set { currentApp = value; }
+        }
+
+        public IChannel ActiveChannel
+        {
+            get { return Channels.ActiveChannel; }
+        }
+
+        public ITrace ActiveTrace
+        {
+            get { return CurrentApp.TraceCollection.ActiveTrace; }
+        }
+
+        /// <summary>True for the Vesuvius instrument types of the InstrumentType setting.</summary>
+        public bool IsVesuvius
+        {
+            get
+            {
+                GUIEnum.InstrumentType type = (GUIEnum.InstrumentType)Properties.Settings.Default.InstrumentType;
+                return type == GUIEnum.InstrumentType.Vesuvius || type == GUIEnum.InstrumentType.VesuviusT;
+            }
+        }
+
+        /// <summary>Troubleshooting mode is entered from the diagnostics, which this GUI does not hold.</summary>
+        public bool InTroubleShooting
+        {
+            get { return false; }
+        }
+
+        /// <summary>Asks the instrument to apply what the menu has set.</summary>
+        public bool SendCommit
+        {
+            set
+            {
+                if (value && CurrentApp != null)
+                    CurrentApp.Commit();
+            }
+        }
+        #endregion
+
+        #region Subscription
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && !subscribed && Channels != null)
+            {
+                subscribed = true;
+                SubscribeEvents(true);
+            }
+            else if (!Visible && subscribed)
+            {
+                subscribed = false;
+                SubscribeEvents(false);
+            }
+        }
+
+        /// <summary>
+        /// Takes the active channel, its application and trace on subscribing, and follows a
+        /// change of the active channel or trace by subscribing again.
+        /// </summary>
+        protected virtual void SubscribeEvents(bool subscribe)
+        {
+            if (subscribe)
+            {
+                ActiveChanNum = Channels.ActiveChannelNumber;
+                CurrentApp = Channels.ActiveChannel.CurrentApplication;
+                subscribedTrace = ActiveTrace;
+                Channels.ActiveChannelChangeEvent += ActiveChannelOrTraceChanged;
+                CurrentApp.TraceCollection.ActiveTraceChangeEvent += ActiveChannelOrTraceChanged;
+            }
+            else
+            {
+                Channels.ActiveChannelChangeEvent -= ActiveChannelOrTraceChanged;
+                CurrentApp.TraceCollection.ActiveTraceChangeEvent -= ActiveChannelOrTraceChanged;
+            }
+        }
+
+        private void ActiveChannelOrTraceChanged(object sender, EventArgs e)
+        {
+            if (!subscribed || (CurrentApp == Channels.ActiveChannel.CurrentApplication && subscribedTrace == ActiveTrace))
+                return;
+            SubscribeEvents(false);
+            SubscribeEvents(true);
+        }
+
+        /// <summary>Reads the instrument's values into the items; the menus call it last.</summary>
+        protected virtual void updateLocalVariables()
+        {
+            rMenuStrip.Invalidate();
+        }
+        #endregion
+
+        #region Items and navigation
+        /// <summary>
+        /// An item was clicked: a numeric item asks for the entry strip, an item naming a sub-menu
+        /// asks for that menu, then the menu handles the item.
+        /// </summary>
+        internal void ItemClick(BaseRMenuItem item)
+        {
+            CurrentItem = item;
+            item.ActiveItem = true;
+            RMenuItemEventArg args = new RMenuItemEventArg { Label = item.ParamLabel };
+            if (item is INumericRMenuItem)
+                args.ShowTextBox = true;
+            else if (!string.IsNullOrEmpty(item.SubMenuName))
+            {
+                args.SwitchMenu = true;
+                args.SubMenuName = item.SubMenuName;
+            }
+            MenuItemClicked?.Invoke(item, args);
+            HandleSubClick(item);
+        }
+
+        /// <summary>Handles a click on one of the menu's items; the menus override it.</summary>
+        protected virtual void HandleSubClick(BaseRMenuItem item)
+        {
+        }
+
+        public void ReturnToPrevMenu()
+        {
+            ReturnBtnClicked?.Invoke();
+        }
+
+        protected void changeMenu(string menuName)
+        {
+            MenuItemClicked?.Invoke(this, new RMenuItemEventArg { SwitchMenu = true, SubMenuName = menuName });
+        }
+
+        /// <summary>Shows again the settings of the item the entry strip edits, if it is one of this menu's.</summary>
+        protected void UpdateTextBox()
+        {
+            TextBoxComponents.TextBoxToolStrip strip = sMenuCntrller?.NumericTextBoxStrip;
+            if (strip != null && strip.Controller is ToolStripItem && rMenuStrip.Items.Contains((ToolStripItem)strip.Controller))
+                strip.Controller = strip.Controller;
+        }
+
+        /// <summary>Under remote control the items take no clicks.</summary>
+        public void ServiceRemoteStateChange(bool state)
+        {
+            rMenuStrip.Enabled = state;
+        }
+
+        public static Control GetActiveMenu()
+        {
+            return (Control)sMenuCntrller.MenuCollection[sMenuCntrller.ActiveMenuName];
+        }
+
+        public static void SetTextBoxVisible(bool visible)
+        {
+            if (sMenuCntrller?.NumericTextBoxStrip != null)
+                sMenuCntrller.NumericTextBoxStrip.Visible = visible;
+        }
+
+        /// <summary>Whether the arrow keys and knob act on the entry strip (true) or on the menu's items.</summary>
+        public static void SetToolStripEnable(bool enable)
+        {
+            sToolStripEnabled = enable;
+        }
+
+        public static void SetFocusToActiveMenuOnTextBoxHidden()
+        {
+            if (!sToolStripEnabled || sMenuCntrller.NumericTextBoxStrip == null || !sMenuCntrller.NumericTextBoxStrip.Visible)
+                GetActiveMenu().Focus();
+        }
+        #endregion
+
+        #region Event log
+        protected void WriteErrorToEventLog(string s)
+        {
+            ManagedEventLog.GetInstance().WriteErrorFromSource(ManagedEventLog.LogSources.FPGfx, s);
+        }
+
+        protected void WriteErrorToEventLog(Exception ex)
+        {
+            WriteErrorToEventLog("Source: " + ex.Source + "Message: " + ex.Message);
+        }
+
+        protected void WriteErrorToEventLog(string s, Exception ex)
+        {
+            WriteErrorToEventLog(s + " Source: " + ex.Source + "Message: " + ex.Message);
+        }
+        #endregion
+    }
+
+    /// <summary>The menu's title with the close button.</summary>
+    public class MenuTitleStrip : ToolStrip
+    {
+        private readonly ToolStripLabel title = new ToolStripLabel { Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold) };
+
+        public MenuTitleStrip()
+        {
+            GripStyle = ToolStripGripStyle.Hidden;
+            CloseButton = new ToolStripButton("X") { Alignment = ToolStripItemAlignment.Right, ToolTipText = "Close" };
+            Items.AddRange(new ToolStripItem[] { title, CloseButton });
+        }
+
+        public ToolStripButton CloseButton { get; }
+
+        public string MenuTitle
+        {
+            get { return title.Text; }
+            set { title.Text = value; }
+        }
+    }
+
+    /// <summary>The Return, Next and Home buttons under the items.</summary>
+    public class MenuReturnStrip : ToolStrip
+    {
+        public MenuReturnStrip()
+        {
+            GripStyle = ToolStripGripStyle.Hidden;
+            ReturnButton = new ToolStripButton("Return");
+            NextButton = new ToolStripButton("Next");
+            HomeButton = new ToolStripButton("Home");
+            Items.AddRange(new ToolStripItem[] { ReturnButton, NextButton, HomeButton });
+        }
+
+        public ToolStripButton ReturnButton { get; }
+        public ToolStripButton NextButton { get; }
+        public ToolStripButton HomeButton { get; }
+    }
+}

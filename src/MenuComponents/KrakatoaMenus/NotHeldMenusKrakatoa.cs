@@ -1,0 +1,236 @@
+// Menus the menu controller creates whose files are not part of the first commit: each is an
+// empty menu on the common base, with the members the program calls on it.
+
+namespace SolriFen.MenuComponents.KrakatoaMenus
+{
+    public class AlcCalSelectionMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class AlcCalibrationMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class AveragingMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class CalKitMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class DiagnosticsMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class DisplayMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class EditLimitLineMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class EditSegmentedSweepMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class HardwareCalibrationForKrakatoaMenu : BaseMenuControl
+    {
+    }
+
+    public class HoldConditionsMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class HoldFunctionsMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class HundredMhzCalMenu : BaseMenuControl
+    {
+    }
+
+    public class IntSrcControlMenu : BaseMenuControl
+    {
+    }
+
+    public class LimitMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class LinLogFreqPowerMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class MainMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class Marker2CwMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class Marker2MenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class MarkerCwMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class MarkerMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class MarkerSearchMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class MeasurementTRMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class MultipleSourceSetupMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class PerformRcvrCalMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalAutoCalMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalCalibrateMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalModifyCalSetupMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalOptionsMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerform1PortCalSetupMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformCalMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformLRXLineMatchMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformLRXReflectiveMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformReflectiveDeviceMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformSlidingLoadMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformThruRecipMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformThruUpdateMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RFCalTRMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class RecallHardwareCalForKrakatoaMenu : BaseMenuControl
+    {
+    }
+
+    public class ReferencePlaneMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class ResponseMenuTrKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class ResponseParamMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class SaveHardwareCalForKrakatoaMenu : BaseMenuControl
+    {
+    }
+
+    public class ScaleMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class SweepSetupMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class SweepTypesMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class SystemMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class SystemUtilityMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class TraceFormatMenuKrakatoa : BaseMenuControl
+    {
+        /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
+        public void ListenToPresetEvent()
+        {
+        }
+    }
+
+    public class TraceLayoutMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class TraceMathMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class TriggerMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class TriggerSourceMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class TroubleshootingMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class UtilityAutoCalCharacterizationMenuKrakatoa : BaseMenuControl
+    {
+    }
+
+    public class ViewTraceMenuKrakatoa : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.KrakatoaMenus.RFCalibration
+{
+    public class RFCalPerformAutocalMenuKrakatoa : BaseMenuControl
+    {
+    }
+}

@@ -1,0 +1,717 @@
+// Menus the menu controller creates whose files are not part of the first commit: each is an
+// empty menu on the common base, with the members the program calls on it.
+
+namespace SolriFen.MenuComponents.Menus
+{
+    public class AlcCalCalFreqMBBMenu : BaseMenuControl
+    {
+    }
+
+    public class AlcCalCalFreqMenu : BaseMenuControl
+    {
+    }
+
+    public class AlcCalCalPhaseMenu : BaseMenuControl
+    {
+    }
+
+    public class AlcCalSelectionMenu : BaseMenuControl
+    {
+    }
+
+    public class AlcCalibrationMBBMenu : BaseMenuControl
+    {
+    }
+
+    public class AlcCalibrationMenu : BaseMenuControl
+    {
+    }
+
+    public class AveragingMenu : BaseMenuControl
+    {
+    }
+
+    public class BBorMMWaveSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class CalKitMenu : BaseMenuControl
+    {
+    }
+
+    public class ChanLayoutMenu : BaseMenuControl
+    {
+    }
+
+    public class ChannelMenu : BaseMenuControl
+    {
+    }
+
+    public class ConversionMenu : BaseMenuControl
+    {
+    }
+
+    public class DataTraceOperationMenu : BaseMenuControl
+    {
+    }
+
+    public class DiagnosticsMenu : BaseMenuControl
+    {
+    }
+
+    public class DisplayAreaSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class DisplayMenu : BaseMenuControl
+    {
+    }
+
+    public class EditLimitLineMenu : BaseMenuControl
+    {
+    }
+
+    public class EditSegmentedSweepMenu : BaseMenuControl
+    {
+    }
+
+    public class EmbeddingDeembeddingMenu : BaseMenuControl
+    {
+    }
+
+    public class ExtSrcAddressSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class ExtSrcControlMenu : BaseMenuControl
+    {
+    }
+
+    public class ExtTestSetSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class ExternalAnalogIn1Menu : BaseMenuControl
+    {
+    }
+
+    public class ExternalAnalogIn2Menu : BaseMenuControl
+    {
+    }
+
+    public class ExternalSrcSelectionMenu : BaseMenuControl
+    {
+    }
+
+    public class ExternalSrcSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class FileMenu : BaseMenuControl
+    {
+    }
+
+    public class HardwareCalApplyMenu : BaseMenuControl
+    {
+    }
+
+    public class HardwareCalibrationForVesuviusMenu : BaseMenuControl
+    {
+    }
+
+    public class HardwareCalibrationMenu : BaseMenuControl
+    {
+    }
+
+    public class HoldFunctionsMenu : BaseMenuControl
+    {
+    }
+
+    public class IFBWMenu : BaseMenuControl
+    {
+    }
+
+    public class ImpedanceGrphMenu : BaseMenuControl
+    {
+    }
+
+    public class ImpedanceTransformationMenu : BaseMenuControl
+    {
+    }
+
+    public class IntraTraceOperationMenu : BaseMenuControl
+    {
+    }
+
+    public class IntraTraceSelectOpMenu : BaseMenuControl
+    {
+    }
+
+    public class LOLevelCalMenu : BaseMenuControl
+    {
+    }
+
+    public class LimitMenu : BaseMenuControl
+    {
+    }
+
+    public class LinIndexedSegSweepFrequencyMenu : BaseMenuControl
+    {
+    }
+
+    public class LinLogFreqPowerMenu : BaseMenuControl
+    {
+    }
+
+    public class LinLogFrequencyMenu : BaseMenuControl
+    {
+    }
+
+    public class LinSegSweepFrequencyMenu : BaseMenuControl
+    {
+    }
+
+    public class LinearPolarMenu : BaseMenuControl
+    {
+    }
+
+    public class LogPolarMenu : BaseMenuControl
+    {
+    }
+
+    public class MFGCPowerMenu : BaseMenuControl
+    {
+    }
+
+    public class MFGCSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class MainMenu : BaseMenuControl
+    {
+    }
+
+    public class Marker2CwMenu : BaseMenuControl
+    {
+    }
+
+    public class Marker2IndexBasedMenu : BaseMenuControl
+    {
+    }
+
+    public class Marker2Menu : BaseMenuControl
+    {
+    }
+
+    public class MarkerAdvancedSearchMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerClearMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerCwMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerFilterParametersMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerFunctionMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerIndexBasedMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerNotchParamMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerSearchMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerSearchMultiPeakMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerSearchMultiTargetMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerSearchPeakMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerSearchRangeMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerSearchTargetMenu : BaseMenuControl
+    {
+    }
+
+    public class MarkerSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class MaxDataPointSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class MeasurementTRMenu : BaseMenuControl
+    {
+    }
+
+    public class MiscSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class MixerSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class OnePortRFCalSelMenu : BaseMenuControl
+    {
+    }
+
+    public class PerformFlatnessCalMenu : BaseMenuControl
+    {
+    }
+
+    public class PerformPowerCalMenu : BaseMenuControl
+    {
+    }
+
+    public class PostProcessingOrderMenu : BaseMenuControl
+    {
+    }
+
+    public class PowerCalibrationMenu : BaseMenuControl
+    {
+    }
+
+    public class PowerLinearFlatnessCalibrationMenu : BaseMenuControl
+    {
+    }
+
+    public class PowerOnSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class PowerSweepFrequencyMenu : BaseMenuControl
+    {
+    }
+
+    public class PowerSweepPortPowerMenu : BaseMenuControl
+    {
+    }
+
+    public class PowerSweepPowerMenu : BaseMenuControl
+    {
+    }
+
+    public class PowerSweepSinglePowerMenu : BaseMenuControl
+    {
+    }
+
+    public class PresetSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalAutoCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalCalMethodMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalCalibrateMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalLineTypeMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalManualCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalModifyCalSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerform12TermCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerform12TermCalReflMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerform1Path2PortMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerform1PortCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerform1PortCalSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerform2PortCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformHybridCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformIsolationMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformReflectionBothPortsMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformReflectionResponseMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformReflectiveDeviceMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformSlidingLoadMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformSlidingLoadOnePortMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformSlidingLoadTwoPortMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformThruRecipMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformThruUpdateMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformTransFreqRespCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalTRMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalTwoPortTransmissionPortSelMenu : BaseMenuControl
+    {
+    }
+
+    public class RcvrCalUtilitiesMenu : BaseMenuControl
+    {
+    }
+
+    public class RecallHardwareCalForVesuviusMenu : BaseMenuControl
+    {
+    }
+
+    public class RecallHardwareCalMenu : BaseMenuControl
+    {
+    }
+
+    public class RefPlaneDielectricMenu : BaseMenuControl
+    {
+    }
+
+    public class ReferencePlaneMenu : BaseMenuControl
+    {
+    }
+
+    public class ResponseMenuTr : BaseMenuControl
+    {
+    }
+
+    public class ResponseMenuTr2 : BaseMenuControl
+    {
+    }
+
+    public class ResponseParamMenu : BaseMenuControl
+    {
+    }
+
+    public class SaveHardwareCalForVesuviusMenu : BaseMenuControl
+    {
+    }
+
+    public class SaveHardwareCalMenu : BaseMenuControl
+    {
+    }
+
+    public class SaveLoadDataFileMenu : BaseMenuControl
+    {
+    }
+
+    public class ScaleMenu : BaseMenuControl
+    {
+    }
+
+    public class SegmentedSweepPowerMenu : BaseMenuControl
+    {
+    }
+
+    public class SingleCwFrequencyMenu : BaseMenuControl
+    {
+    }
+
+    public class SmithAdmittanceMenu : BaseMenuControl
+    {
+    }
+
+    public class SnpSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class SweepSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class SweepTimeSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class SweepTypesMenu : BaseMenuControl
+    {
+    }
+
+    public class SystemAttenuatorsMenu : BaseMenuControl
+    {
+    }
+
+    public class SystemMenu : BaseMenuControl
+    {
+    }
+
+    public class SystemRearPanelMenu : BaseMenuControl
+    {
+    }
+
+    public class SystemRemoteInterfaceMenu : BaseMenuControl
+    {
+    }
+
+    public class SystemSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class SystemUtilityMenu : BaseMenuControl
+    {
+    }
+
+    public class TDDCTermMenu : BaseMenuControl
+    {
+    }
+
+    public class TDExtrapMethodMenu : BaseMenuControl
+    {
+    }
+
+    public class TDGateFunctionMenu : BaseMenuControl
+    {
+        /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
+        public void ListenToPresetEvent()
+        {
+        }
+    }
+
+    public class TDGateSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class TDGateShapeMenu : BaseMenuControl
+    {
+    }
+
+    public class TDRangeSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class TDTimeDefinitionMenu : BaseMenuControl
+    {
+    }
+
+    public class TDTimeZoomMenu : BaseMenuControl
+    {
+    }
+
+    public class TDWindowShapeMenu : BaseMenuControl
+    {
+        /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
+        public void ListenToPresetEvent()
+        {
+        }
+    }
+
+    public class TenMhzCalMenu : BaseMenuControl
+    {
+    }
+
+    public class TimeDomainMenu : BaseMenuControl
+    {
+    }
+
+    public class TraceFormatMenu : BaseMenuControl
+    {
+        /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
+        public void ListenToPresetEvent()
+        {
+        }
+    }
+
+    public class TraceLayoutMenu : BaseMenuControl
+    {
+    }
+
+    public class TraceMathMenu : BaseMenuControl
+    {
+    }
+
+    public class TracesResponseSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class TriggerBackPlaneSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class TriggerExternalSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class TriggerGPIBSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class TriggerManualSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class TriggerMenu : BaseMenuControl
+    {
+    }
+
+    public class TriggerSetupMenu : BaseMenuControl
+    {
+    }
+
+    public class TriggerSourceMenu : BaseMenuControl
+    {
+    }
+
+    public class TroubleshootingMenu : BaseMenuControl
+    {
+    }
+
+    public class UserDefinedDenominatorMenu : BaseMenuControl
+    {
+    }
+
+    public class UserDefinedNumeratorMenu : BaseMenuControl
+    {
+    }
+
+    public class UtilityAutoCalCharacterizationMenu : BaseMenuControl
+    {
+    }
+
+    public class ViewTraceMenu : BaseMenuControl
+    {
+    }
+
+    public class WrapSetupMenu : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.Menus.BroadBandMMWave
+{
+    public class ExternalModuleMenu : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.Menus.Diagnostics
+{
+    public class PeripheralTestMenu : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.Menus.Display.GainCompression
+{
+    public class ResponseSelMenu : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.Menus.MultipleSource
+{
+    public class ExtModuleCtrlMenu : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.Menus.Power.PowerCalibration.RcvrCal
+{
+    public class ReceiverSetupMenu : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.Menus.RFCalibration
+{
+    public class RFCalPerformAutocalMenu : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformTwoPortReflectionResponseMenu : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.Menus.Response
+{
+    public class MixedModeTwoPortMenuTr : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.Menus.SweepSetup
+{
+    public class SweepDelayTypeMenu : BaseMenuControl
+    {
+    }
+}

@@ -1,0 +1,212 @@
+// Menus the menu controller creates whose files are not part of the first commit: each is an
+// empty menu on the common base, with the members the program calls on it.
+
+namespace SolriFen.MenuComponents.VectorStarMenus
+{
+    public class AveragingMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class CalKitMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class DiagnosticsMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class DisplayMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class EditLimitLineMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class EditSegmentedSweepMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class FactoryCalMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class HoldConditionsMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class HoldFunctionsMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class LimitMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class LinLogFreqPowerMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class MainMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class Marker2CwMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class Marker2MenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class MarkerCwMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class MarkerMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class MarkerSearchMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class MarkerSetupMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class MeasurementTRMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class MultipleSourceSetupMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class PerformRcvrCalMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalAutoCalMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalCalibrateMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalModifyCalSetupMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalOptionsMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerform1PortCalSetupMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformCalMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformLRXLineMatchMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformLRXReflectiveMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformReflectiveDeviceMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformSlidingLoadMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformThruRecipMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalPerformThruUpdateMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class RFCalTRMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class ReferencePlaneMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class ResponseMenuTrVectorStar : BaseMenuControl
+    {
+    }
+
+    public class ResponseParamMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class ScaleMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class SweepSetupMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class SweepTypesMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class SystemMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class SystemUtilityMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class TraceFormatMenuVectorStar : BaseMenuControl
+    {
+        /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
+        public void ListenToPresetEvent()
+        {
+        }
+    }
+
+    public class TraceLayoutMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class TraceMathMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class TriggerMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class TriggerSourceMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class UtilityAutoCalCharacterizationMenuVectorStar : BaseMenuControl
+    {
+    }
+
+    public class ViewTraceMenuVectorStar : BaseMenuControl
+    {
+    }
+}
+
+namespace SolriFen.MenuComponents.VectorStarMenus.RFCalibration
+{
+    public class RFCalPerformAutocalMenuVectorStar : BaseMenuControl
+    {
+    }
+}

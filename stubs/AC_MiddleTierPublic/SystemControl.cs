@@ -228,10 +228,10 @@ namespace AC_MiddleTierPublic
         public string SerialNum { get; set; } = "";
     }
 
-    /// <summary>Installed hardware options; the stand-in has none.</summary>
+    /// <summary>The instrument's installed options: none is installed, and nothing installs one.</summary>
     public class OptionsAvailable
     {
-        public bool ReceiverOffset_007 { get; set; }
-        public bool ModularBB_080 { get; set; }
+        public bool ReceiverOffset_007 => false;
+        public bool ModularBB_080 => false;
     }
 }

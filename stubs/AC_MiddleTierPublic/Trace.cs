@@ -16,8 +16,13 @@ namespace AC_MiddleTierPublic
         private TraceEnum activeTraceNum = TraceEnum.Tr1;
         private int numberOfDisplayTrace = 4;
 
+        /// <summary>Traces the model can show: twelve on four ports, four on two ports with aux, else three.</summary>
+        private readonly int maxTraces;
+
         internal TraceCollection(NIVNAModel model)
         {
+            maxTraces = model == NIVNAModel.FourPort ? 12 : model == NIVNAModel.TwoPortOrTwoPortAndAux ? 4 : 3;
+            numberOfDisplayTrace = Math.Min(numberOfDisplayTrace, maxTraces);
             Color[] colors = { Color.Yellow, Color.Cyan, Color.Magenta, Color.LimeGreen, Color.Orange, Color.DodgerBlue };
             ResponseEnum[] responses = { ResponseEnum.S_11, ResponseEnum.S_12, ResponseEnum.S_21, ResponseEnum.S_22 };
             for (int i = 0; i < 12; i++)
@@ -56,8 +61,8 @@ namespace AC_MiddleTierPublic
             get { return numberOfDisplayTrace; }
             set
             {
-                if (value < 1 || value > traces.Count)
-                    throw new ArgumentOutOfRangeException(nameof(value));
+                if (value < 1 || value > maxTraces)
+                    throw new VNAException.VNAArgumentOutOfRangeException(nameof(value), "The model shows at most " + maxTraces + " traces.");
                 numberOfDisplayTrace = value;
                 NumberOfTraceEvent?.Invoke(this, new ThreeParamEventArgs<int>(value));
                 if ((int)activeTraceNum >= value)

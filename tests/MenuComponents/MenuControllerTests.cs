@@ -1,7 +1,7 @@
-using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents;
+using SolriFen.Tests.TablesDialogsComponents;
 using Xunit;
 
 namespace SolriFen.Tests.MenuComponents
@@ -18,6 +18,101 @@ namespace SolriFen.Tests.MenuComponents
             {
                 Assert.Equal(keys, host.Menus.Count);
                 Assert.True(((Control)host.Menus.MenuCollection["MainMenu"]).Visible);
+            }
+        }
+
+        [Theory]
+        [InlineData(NIVNAModel.VectorStar)]
+        [InlineData(NIVNAModel.Krakatoa)]
+        [InlineData(NIVNAModel.FourPort)]
+        public void ChangeActiveMenuShowsTheMenuAndMarksItsMainMenuItem(NIVNAModel model)
+        {
+            using (var host = new MenuHost(model))
+            {
+                BaseMenuControl trace = host.Show("TraceMenu");
+                Assert.True(trace.Visible);
+                Assert.False(((Control)host.Menus.MenuCollection["MainMenu"]).Visible);
+                BaseMenuControl main = (BaseMenuControl)host.Menus.MenuCollection["MainMenu"];
+                Assert.True(MenuHost.Item<BaseRMenuItem>(main, "TraceMenuSub").ActiveItem);
+                Assert.Equal("TraceMenu", host.Menus.TopicString);
+
+                Assert.Equal(GUIEnum.PassFail.Fail, host.Menus.ChangeActiveMenu("NoSuchMenu"));
+                Assert.True(main.Visible);
+            }
+        }
+
+        [Fact]
+        public void ReturnNextHomeAndCloseButtonsMoveBetweenMenus()
+        {
+            using (var host = new MenuHost(NIVNAModel.FourPort))
+            {
+                BaseMenuControl main = host.Show("MainMenu");
+                MenuHost.Click(main, "TraceMenuSub");
+                BaseMenuControl trace = (BaseMenuControl)host.Menus.MenuCollection["TraceMenu"];
+                Assert.True(trace.Visible);
+
+                PressButton(trace, "ReturnButton");
+                Assert.True(main.Visible);
+                PressButton(main, "NextButton");
+                Assert.True(trace.Visible);
+                MenuHost.Click(trace, "traceLimitSub");
+                BaseMenuControl limit = (BaseMenuControl)host.Menus.MenuCollection["LimitMenu"];
+                Assert.True(limit.Visible);
+                PressButton(limit, "HomeButton");
+                Assert.True(main.Visible);
+
+                PressButton(main, "CloseButton");
+                Assert.Equal(1, host.HideMenuEvents);
+            }
+        }
+
+        private static void PressButton(BaseMenuControl menu, string button)
+        {
+            ToolStrip strip = button == "CloseButton" ? (ToolStrip)Ui.Field<MenuTitleStrip>(menu, "menuTitleStrip") : Ui.Field<MenuReturnStrip>(menu, "menuReturnStrip1");
+            ((ToolStripItem)strip.GetType().GetProperty(button).GetValue(strip)).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ANumericItemBindsTheStripAndATypedValueReachesTheInstrument()
+        {
+            using (var host = new MenuHost(NIVNAModel.Krakatoa))
+            {
+                BaseMenuControl trace = host.Show("TraceMenu");
+                MenuHost.Click(trace, "numTracesPE");
+                Assert.True(host.Strip.Visible);
+                Assert.Same(MenuHost.Item<NumericRMenuItem>(trace, "numTracesPE"), host.Strip.Controller);
+
+                TableHost.Enter(host.Strip, "3");
+                Assert.Equal(3, host.App.TraceCollection.NumberOfDisplayTrace);
+                Assert.Equal(3m, MenuHost.Item<NumericRMenuItem>(trace, "numTracesPE").NumericVal);
+            }
+        }
+
+        [Fact]
+        public void FrequencyBlankingReachesTheMenuAndTheDisplayAndHidesAUnitlessEntry()
+        {
+            using (var host = new MenuHost(NIVNAModel.VectorStar))
+            {
+                BaseMenuControl trace = host.Show("TraceMenu");
+                MenuHost.Click(trace, "numTracesPE");
+                host.System.IsBlankFrequency = true;
+                Application.DoEvents();
+                Assert.True(trace.FrequencyBlanking);
+                Assert.True(host.Tables.Display.BlankFrequency);
+                Assert.False(host.Strip.Visible);
+            }
+        }
+
+        [Theory]
+        [InlineData(NIVNAModel.VectorStar, 8, 30000)]
+        [InlineData(NIVNAModel.Krakatoa, 23, 500000)]
+        public void TheIFBandwidthsFollowTheFamily(NIVNAModel model, int count, int widest)
+        {
+            using (new MenuHost(model))
+            {
+                Assert.Equal(count, GUIConstants.NUM_IFBW_VALUES);
+                Assert.Equal(widest, GUIConstants.mnIFBWValues[count - 1]);
             }
         }
     }

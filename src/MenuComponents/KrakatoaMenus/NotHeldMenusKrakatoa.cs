@@ -65,6 +65,25 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class MainMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The family's main menu: one item for each menu the main-menu map of the menu controller names.</summary>
+        public MainMenuKrakatoa()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip,
+                "Frequency", "LinLogFrequencyMenu",
+                "Power", "LinLogFreqPowerMenu",
+                "Sweep\r\nSetup", "SweepSetupMenu",
+                "Averaging", "AveragingMenu",
+                "Trace Layout", "TraceLayoutMenu",
+                "Trace", "TraceMenu",
+                "Response", "ResponseMenuTr",
+                "Display", "DisplayMenu",
+                "Scale", "ScaleMenu",
+                "Marker", "MarkerMenu",
+                "Calibration", "RFCalTRMenu",
+                "Measurement", "MeasurementTRMenu",
+                "Application", "ApplicationMenu",
+                "System", "SystemMenu");
+        }
     }
 
     public class Marker2CwMenuKrakatoa : BaseMenuControl

@@ -3,6 +3,24 @@
 
 namespace SolriFen.MenuComponents.Menus
 {
+    /// <summary>Fills a main menu with sub-menu items, given as pairs of item label and menu name.</summary>
+    internal static class MainMenuItems
+    {
+        internal static void Add(System.Windows.Forms.ToolStrip strip, params string[] labelsAndMenus)
+        {
+            for (int i = 0; i < labelsAndMenus.Length; i += 2)
+            {
+                strip.Items.Add(new SubRMenuItem
+                {
+                    Name = labelsAndMenus[i + 1] + "Sub",
+                    ParamLabel = labelsAndMenus[i],
+                    SubMenuName = labelsAndMenus[i + 1],
+                    ShowHasSubMenu = true
+                });
+            }
+        }
+    }
+
     public class AlcCalCalFreqMBBMenu : BaseMenuControl
     {
     }
@@ -189,6 +207,24 @@ namespace SolriFen.MenuComponents.Menus
 
     public class MainMenu : BaseMenuControl
     {
+        /// <summary>The family's main menu: one item for each menu the main-menu map of the menu controller names.</summary>
+        public MainMenu()
+        {
+            MainMenuItems.Add(rMenuStrip,
+                "Frequency", "LinLogFrequencyMenu",
+                "Power", "LinLogFreqPowerMenu",
+                "Sweep\r\nSetup", "SweepSetupMenu",
+                "Averaging", "AveragingMenu",
+                "Trace Layout", "TraceLayoutMenu",
+                "Trace", "TraceMenu",
+                "Response", "ResponseMenuTr",
+                "Display", "DisplayMenu",
+                "Scale", "ScaleMenu",
+                "Marker", "MarkerMenu",
+                "Calibration", "RFCalTRMenu",
+                "Measurement", "MeasurementTRMenu",
+                "System", "SystemMenu");
+        }
     }
 
     public class Marker2CwMenu : BaseMenuControl

@@ -49,6 +49,27 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class MainMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The family's main menu: one item for each menu the main-menu map of the menu controller names.</summary>
+        public MainMenuVectorStar()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip,
+                "Frequency", "LinLogFrequencyMenu",
+                "Channel", "ChannelMenu",
+                "Chan. Layout", "ChanLayoutMenu",
+                "Power", "LinLogFreqPowerMenu",
+                "Sweep\r\nSetup", "SweepSetupMenu",
+                "Averaging", "AveragingMenu",
+                "Trace Layout", "TraceLayoutMenu",
+                "Trace", "TraceMenu",
+                "Response", "ResponseMenuTr",
+                "Display", "DisplayMenu",
+                "Scale", "ScaleMenu",
+                "Marker", "MarkerMenu",
+                "Calibration", "RFCalTRMenu",
+                "Measurement", "MeasurementTRMenu",
+                "Application", "ApplicationMenu",
+                "System", "SystemMenu");
+        }
     }
 
     public class Marker2CwMenuVectorStar : BaseMenuControl

@@ -297,7 +297,7 @@ namespace SolriFen.MenuComponents
                     this.menuCollections.Add("TroubleshootingMenuKrakatoa", this.troubleshootingMenuKrakatoa);
                 }
 
-                else
+                else if (SystemControl.NIVNAModel == MTEnum.NIVNAModel.ML5530)
                 {
                     this.troubleshootingMenu = new TroubleshootingMenu();
                     this.CreateDefaultMenuObject(this.troubleshootingMenu, "TroubleshootingMenu", "Missing Menu", GUIEnum.FrontPanelKeys.System);

@@ -236,7 +236,7 @@ namespace SolriFen.TablesDialogsComponents
                     programHardwareTableKrakatoa.Name = "ProgramHardwareTableKrakatoa";
                     programHardwareTableKrakatoa.Channels = channels;
                 }
-                else
+                else if (m_objectFactory.GetNIVNAModel() == AC_MiddleTierPublic.MTEnum.NIVNAModel.VectorStar)
                 {
                     tableCollections.Add("ProgramHardwareTable", programHardwareTable);
                     programHardwareTable.Name = "ProgramHardwareTable";

@@ -9,12 +9,15 @@ namespace SolriFen.Tests.MenuComponents
     public class MenuControllerTests
     {
         [Theory]
-        [InlineData(NIVNAModel.VectorStar, 92)]
-        [InlineData(NIVNAModel.Krakatoa, 119)]
-        [InlineData(NIVNAModel.FourPort, 178)]
-        public void InitializeControllerRegistersTheFamilyAndShowsTheMainMenu(NIVNAModel model, int keys)
+        [InlineData(NIVNAModel.VectorStar, GUIEnum.InstrumentType.VectorStar, 92)]
+        [InlineData(NIVNAModel.Krakatoa, GUIEnum.InstrumentType.VectorStar, 119)]
+        [InlineData(NIVNAModel.FourPort, GUIEnum.InstrumentType.VectorStar, 178)]
+        [InlineData(NIVNAModel.VectorStar, GUIEnum.InstrumentType.VesuviusT, 93)]
+        [InlineData(NIVNAModel.Krakatoa, GUIEnum.InstrumentType.VesuviusT, 120)]
+        [InlineData(NIVNAModel.FourPort, GUIEnum.InstrumentType.VesuviusT, 178)]
+        public void InitializeControllerRegistersTheFamilyAndShowsTheMainMenu(NIVNAModel model, GUIEnum.InstrumentType type, int keys)
         {
-            using (var host = new MenuHost(model))
+            using (var host = new MenuHost(model, type))
             {
                 Assert.Equal(keys, host.Menus.Count);
                 Assert.True(((Control)host.Menus.MenuCollection["MainMenu"]).Visible);

@@ -21,9 +21,9 @@ namespace SolriFen.Tests.MenuComponents
         public readonly Form Form = new Form { Width = 700, Height = 760 };
         public int HideMenuEvents;
 
-        public MenuHost(NIVNAModel model)
+        public MenuHost(NIVNAModel model, GUIEnum.InstrumentType type = GUIEnum.InstrumentType.VectorStar)
         {
-            Tables = new TableDialogHost(model);
+            Tables = new TableDialogHost(model, type);
             Menus = new MenuController(Tables.factory);
             Form.Controls.Add(Menus);
             Form.Controls.Add(Strip);

@@ -26,6 +26,8 @@ namespace SolriFen.Tests.MenuComponents
 
                 host.App.TraceCollection.ActiveTrace.GraphType = GraphTypeEnum.SmithImped;
                 Assert.Equal("Smith Imped.", MenuHost.Item<SelectionRMenuItem>(menu, "traceFormatSub").Selection);
+                host.App.TraceCollection.ActiveTrace.GraphType = GraphTypeEnum.Smith;
+                Assert.Equal("Smith Imped.", MenuHost.Item<SelectionRMenuItem>(menu, "traceFormatSub").Selection);
 
                 MenuHost.Click(menu, "traceMaxFunc");
                 Assert.True(host.Tables.Display.DisplayControls[0].isTraceMax());
@@ -91,6 +93,31 @@ namespace SolriFen.Tests.MenuComponents
                 MenuHost.Click(menu, "TCPPortNumSel");
                 TableHost.Enter(host.Strip, "6001");
                 Assert.Equal(6001, host.System.NetworkSetup.TcpPort);
+
+                host.Show("MainMenu");
+                host.Show("NetworkInterfaceMenu");
+                host.System.NetworkSetup.TcpPort = 7001;
+                Assert.Equal(7001m, MenuHost.Item<NumericRMenuItem>(menu, "TCPPortNumSel").NumericVal);
+            }
+        }
+
+        [Fact]
+        public void TheNumericStripConvertsAcceleratorsStepsAndKeepsToTheItemsLimits()
+        {
+            using (var host = new MenuHost(NIVNAModel.FourPort))
+            {
+                BaseMenuControl menu = host.Show("NetworkInterfaceMenu");
+                MenuHost.Click(menu, "TCPPortNumSel");
+                TableHost.Enter(host.Strip, "6k");
+                Assert.Equal(6000, host.System.NetworkSetup.TcpPort);
+
+                Ui.Field<ToolStripItem>(host.Strip, "upButton").PerformClick();
+                Assert.Equal(6001, host.System.NetworkSetup.TcpPort);
+
+                TableHost.Enter(host.Strip, "20000");
+                Assert.Equal(10001, host.System.NetworkSetup.TcpPort);
+                TableHost.Enter(host.Strip, "12");
+                Assert.Equal(5001, host.System.NetworkSetup.TcpPort);
             }
         }
 

@@ -22,12 +22,12 @@ namespace SolriFen.Tests.TablesDialogsComponents
         private readonly NIVNAModel savedModel;
         private readonly int savedType;
 
-        public TableDialogHost(NIVNAModel model = NIVNAModel.FourPort)
+        public TableDialogHost(NIVNAModel model = NIVNAModel.FourPort, GUIEnum.InstrumentType type = GUIEnum.InstrumentType.VectorStar)
         {
             savedModel = factory.Model;
             savedType = Settings.Default.InstrumentType;
             factory.Model = model;
-            Settings.Default.InstrumentType = (int)GUIEnum.InstrumentType.VectorStar;
+            Settings.Default.InstrumentType = (int)type;
             System = factory.GetSystemControl(Guid.NewGuid().ToString());
             var display = Display = new DisplayController(factory)
             {

@@ -159,7 +159,8 @@ namespace SolriFen.MenuComponents.Menus
                 case MTEnum.GraphTypeEnum.SmithAdmittSPhase:
                     graphTypeLabel = "Smith Admitt.";
                     break;
-                // All three impedance Smith variants share one label.
+                // The impedance Smith variants, and the Real/Imag readout of the Smith menus, share one label.
+                case MTEnum.GraphTypeEnum.Smith:
                 case MTEnum.GraphTypeEnum.SmithImped:
                 case MTEnum.GraphTypeEnum.SmithImpedPlrSPhase:
                 case MTEnum.GraphTypeEnum.SmithImpedSPhase:

@@ -44,3 +44,9 @@ namespace AC_MiddleTierPublic.ServerProxy { internal class NamespaceMarker { } }
 namespace AC_MiddleTierPublic.SettableMeasurementState { internal class NamespaceMarker { } }
 namespace AC_MiddleTierPublic.Preset { internal class NamespaceMarker { } }
 namespace AC_MiddleTierPublic.ObjModelKeys { internal class NamespaceMarker { } }
+namespace VCN { internal class NamespaceMarker { } }
+namespace AC_VNAEventLog.VNAEventLog { internal class NamespaceMarker { } }
+namespace AC_FPGA { internal class NamespaceMarker { } }
+namespace DriverConstants { internal class NamespaceMarker { } }
+namespace AC_MiddleTierPublic.SystemPathConfiguration { internal class NamespaceMarker { } }
+namespace AC_MiddleTier.ProxyOnly { internal class NamespaceMarker { } }

@@ -59,4 +59,7 @@ namespace SolriFen.GUIEnum
     /// The kind of a soft-key menu.
     /// </summary>
     public enum MenuType { Normal }
+
+    /// <summary>The top menu whose drop-down is open.</summary>
+    public enum TopMenuItem { None, File, Channel, Trace }
 }

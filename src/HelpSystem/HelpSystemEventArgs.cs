@@ -7,5 +7,6 @@ namespace SolriFen.HelpSystem
     /// </summary>
     public class HelpSystemEventArgs : EventArgs
     {
+        public HELPSTATE HelpState { get; set; }
     }
 }

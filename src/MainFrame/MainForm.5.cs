@@ -9,7 +9,6 @@ using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.Utilities;
 using AC_DisplayControl;
-using GUIEnum = SolriFen.Utility.GUIEnum.EnumCollection;
 
 using SolriFen.MenuComponents;
 using SolriFen.TablesDialogsComponents;

@@ -1,20 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MiscUtil;
-using EventLogger;
-using ThermownProbeTask;
-using ProgressReportContainer;
-using Drivers.GenericErrors;
-using GpibHostControlTask;
-using ExerciseSys;
-using GeneralUtils;
-using AutoCal;
-using TraceDevApp;
-using SPAN_MTX_Control;
-using FWUpdater;
-using BCML.rsaCore;
 using SolriFen.MainTextBoxComponents;
-using IO.Serial.SerialFS;
 
 namespace SolriFen.MainFrame
 {
@@ -40,11 +26,6 @@ namespace SolriFen.MainFrame
         private static string key = "KEY_PLACEHOLDER";
 
         private delegate void SingleCallDelegate();
-        /// <summary>
-        /// Matches the standard (sender, EventArgs) event signature, so an exit menu item click
-        /// handler fits it.
-        /// </summary>
-        private delegate void exitTopMenuItemHandler(object sender, EventArgs e);
 
         #endregion
     }

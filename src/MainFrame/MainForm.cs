@@ -20,7 +20,7 @@ namespace SolriFen.MainFrame {
     using System.Xml;
     using SolriFen.TablesDialogsComponents.Dialogs;
     using SolriFen.TextBoxComponents;
-    using VallaLioPublic;
+    using AC_MiddleTierPublic;
 using milaVel;
     using Microsoft.Win32;
 
@@ -42,14 +42,14 @@ using milaVel;
         private const string m_strStartVectorStar_Dest_25K_100k = @"C:\Documents and Settings\All Users\Start Menu\Programs\Startup\StartVectorStar.vbs";
         #endregion
 
-        private BrireZo.ManagedEventLog mElog;
-        private BrireZo.ManagedEventLog Mel;
-        private BrireZo.ManagedServiceLog Msl;
+        private AC_EventLog.ManagedEventLog mElog;
+        private AC_EventLog.ManagedEventLog Mel;
+        private AC_EventLog.ManagedServiceLog Msl;
         
         private bool menuIsNotDisplay = false;
         private bool showTable = false;
-        private VallaLioPublic.ISystemControl systemControl = null;
-        private VallaLioPublic.ISystemConfiguration m_iSystemConfiguration = null;
+        private AC_MiddleTierPublic.ISystemControl systemControl = null;
+        private AC_MiddleTierPublic.ISystemConfiguration m_iSystemConfiguration = null;
         private IChannelCollection channels;
         private DisplayController displayController;
         public  GUIEnum.TopMenuItem activeTopMenuItem = GUIEnum.TopMenuItem.None;
@@ -91,7 +91,7 @@ using milaVel;
         private bool useFakeMeasData = false;
         private bool bypassPhaseLckCheck = false;
 
-        VallaLio.IObjectFactory m_objectFactory = VallaLio.RootFactory.Instance.GetFactory("");
+        AC_MiddleTier.IObjectFactory m_objectFactory = AC_MiddleTier.RootFactory.Instance.GetFactory("");
 
         private int _DeviceId = -1;
         private Exception m_dummyexceptionbucket = null;
@@ -165,7 +165,7 @@ using milaVel;
         /// Parameterless-constructor path: enumerates both board families and lets the user pick
         /// when more than one board is available. Sets key, serialNum and slotNum as side effects.
         /// </summary>
-        private uint HandleNIDeviceCreation(VallaLio.IObjectFactory objectFactory, ref int numPCIDevices)
+        private uint HandleNIDeviceCreation(AC_MiddleTier.IObjectFactory objectFactory, ref int numPCIDevices)
         {
             uint deviceId = 0;
             numPCIDevices = 0;
@@ -291,8 +291,8 @@ using milaVel;
                             }
                             else
                             {
-                                throw new VallaLioPublic.VNAException.VNAArgumentException(
-                                    VallaLioPublic.VNAException.ExceptionEnum.GENERAL_ERROR,
+                                throw new AC_MiddleTierPublic.VNAException.VNAArgumentException(
+                                    AC_MiddleTierPublic.VNAException.ExceptionEnum.GENERAL_ERROR,
                                     "unknown product id", "productid");
                             }
 
@@ -323,7 +323,7 @@ using milaVel;
                     }
                 }
             }
-            catch (VallaLioPublic.VNAException.VNASystemException vnaSysEx)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaSysEx)
             {
                 throw;
             }
@@ -336,7 +336,7 @@ using milaVel;
             return deviceId;
         }
 
-        private uint HandleNIDeviceCreation(VallaLio.IObjectFactory objectFactory,
+        private uint HandleNIDeviceCreation(AC_MiddleTier.IObjectFactory objectFactory,
             uint deviceId, ref int numPCIDevices)
         {
             // Returns the driver's enumeration index of the matching board, not its unique id.
@@ -484,7 +484,7 @@ using milaVel;
                     }
                 }
             }
-            catch (VallaLioPublic.VNAException.VNASystemException vnaSysEx)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaSysEx)
             {
                 throw;
             }
@@ -496,14 +496,14 @@ using milaVel;
             return theDevId;
         }
 
-        private uint HandleVesuviusCreation(VallaLio.IObjectFactory objectFactory,
+        private uint HandleVesuviusCreation(AC_MiddleTier.IObjectFactory objectFactory,
                                             ref int numPCIDevices)
         {
             uint theDevId = 0;
             return theDevId;
         }
 
-        private uint HandleVesuviusCreation(VallaLio.IObjectFactory objectFactory,
+        private uint HandleVesuviusCreation(AC_MiddleTier.IObjectFactory objectFactory,
                                             ref int numPCIDevices,
                                             uint devId)
         {
@@ -556,7 +556,7 @@ using milaVel;
         public MainForm(uint argDeviceId) {
             CheckIfInRemoteDesktop();
 
-            VallaLio.IObjectFactory objectFactory = VallaLio.RootFactory.Instance.GetFactory("");
+            AC_MiddleTier.IObjectFactory objectFactory = AC_MiddleTier.RootFactory.Instance.GetFactory("");
             numDevices = 0;
             deviceId = 0;
 
@@ -568,7 +568,7 @@ using milaVel;
 
             CheckIfInRemoteDesktop();
 
-            VallaLio.IObjectFactory objectFactory = VallaLio.RootFactory.Instance.GetFactory("");
+            AC_MiddleTier.IObjectFactory objectFactory = AC_MiddleTier.RootFactory.Instance.GetFactory("");
             numDevices = 0;
             deviceId = 0;
 
@@ -582,7 +582,7 @@ using milaVel;
         /// designer controls exist before system control is created, and the system control exists
         /// before the splash version info and the mode handling that read it.
         /// </summary>
-        private void Initialize(VallaLio.IObjectFactory objectFactory)
+        private void Initialize(AC_MiddleTier.IObjectFactory objectFactory)
         {
             Exception ex;
             try
@@ -598,8 +598,8 @@ using milaVel;
 
                 try
                 {
-                    Mel = BrireZo.ManagedEventLog.GetInstance();
-                    Msl = BrireZo.ManagedServiceLog.GetInstance();
+                    Mel = AC_EventLog.ManagedEventLog.GetInstance();
+                    Msl = AC_EventLog.ManagedServiceLog.GetInstance();
                 }
                 catch (Exception eventLogOpenFile)
                 {
@@ -609,7 +609,7 @@ using milaVel;
 
                 // Fetched again outside the guarded block, so a failure here is not caught locally
                 // and falls to the outer handlers.
-                mElog = BrireZo.ManagedEventLog.GetInstance();
+                mElog = AC_EventLog.ManagedEventLog.GetInstance();
 
                 tableDialogControl = new TablesDialogsComponents.TableDialogController(m_objectFactory);
 
@@ -621,7 +621,7 @@ using milaVel;
                 {
                     // The designer error is replaced by a VNASystemException, which the outer
                     // handler rethrows instead of swallowing.
-                    throw new VallaLioPublic.VNAException.VNASystemException(VallaLioPublic.VNAException.ExceptionEnum.NVNA_TBD_ERROR, "Issue when creating DisplayControl.", "Displaycontrol Isssue.");
+                    throw new AC_MiddleTierPublic.VNAException.VNASystemException(AC_MiddleTierPublic.VNAException.ExceptionEnum.NVNA_TBD_ERROR, "Issue when creating DisplayControl.", "Displaycontrol Isssue.");
                 }
                 this.Icon = new System.Drawing.Icon(Properties.Resources.NI_VNA_SFP, new Size());
                 this.WindowState = FormWindowState.Minimized;
@@ -644,7 +644,7 @@ using milaVel;
                 markerTable.Visible = false;
                 menuController.MenuChanged += new EventHandler(menuController_MenuChanged);
             }
-            catch (VallaLioPublic.VNAException.VNASystemException vnaSysEx)
+            catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaSysEx)
             {
                 m_dummyexceptionbucket = vnaSysEx;
                 this.WindowState = FormWindowState.Minimized;
@@ -671,9 +671,9 @@ using milaVel;
         /// With no enumerated boards (simulated mode), the control is looked up by key alone;
         /// otherwise the device index is passed as well.
         /// </summary>
-        private VallaLioPublic.ISystemControl GetSystemControl(VallaLio.IObjectFactory objectFactory)
+        private AC_MiddleTierPublic.ISystemControl GetSystemControl(AC_MiddleTier.IObjectFactory objectFactory)
         {
-            VallaLioPublic.ISystemControl systemCtrl = null;
+            AC_MiddleTierPublic.ISystemControl systemCtrl = null;
             try
             {
                 if (numDevices == 0)
@@ -767,7 +767,6 @@ using milaVel;
         /// "RENROTIX&lt;random&gt;" plus the time in simulated mode; it identifies the system
         /// control.
         /// </summary>
-        private static string key;
 
         public static String Key
         {
@@ -776,7 +775,7 @@ using milaVel;
         }
         #endregion
 
-        public VallaLioPublic.ISystemControl SystemControl
+        public AC_MiddleTierPublic.ISystemControl SystemControl
         {
             get { return systemControl; }
         }
@@ -815,7 +814,7 @@ using milaVel;
         private System.Windows.Forms.ToolStripContainer displayToolStripContainer;
         private SolriFen.MenuComponents.MenuController menuController;
         private System.Windows.Forms.SplitContainer displayDialogSplitContainer;
-        private BelveBex.VnaDisplayControl vnaDisplayControl;
+        private AC_DisplayControl.VnaDisplayControl vnaDisplayControl;
         private SolriFen.TablesDialogsComponents.TableController tableController;
         private System.Windows.Forms.PrintDialog printDialog;
         private System.Drawing.Printing.PrintDocument printDocument;
@@ -856,7 +855,7 @@ using milaVel;
         private System.Windows.Forms.ToolStripMenuItem multipleSourceTopMenuItem;
         private System.Windows.Forms.ToolTip statusStripToolTip;
         private System.Windows.Forms.ToolStripStatusLabel activeChannelLabel;
-        private BelveBex.MarkerTable markerTable;
+        private AC_DisplayControl.MarkerTable markerTable;
         private System.Windows.Forms.Panel pnlHelp;
         private System.Windows.Forms.WebBrowser m_webBrowser;
         private System.Windows.Forms.ToolStripMenuItem InstrumentOptionsMenuItem;

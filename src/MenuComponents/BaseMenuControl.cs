@@ -47,7 +47,7 @@ namespace SolriFen.MenuComponents
         protected MenuTitleStrip menuTitleStrip;
         protected internal ToolStrip rMenuStrip;
         protected MenuReturnStrip menuReturnStrip1;
-        protected Panel scrollablePanel1;
+        protected TablesDialogsComponents.Dialog_Items.ScrollablePanel scrollablePanel1;
 
         private IApplication currentApp;
         private ITrace subscribedTrace;
@@ -64,7 +64,7 @@ namespace SolriFen.MenuComponents
                 GripStyle = ToolStripGripStyle.Hidden,
                 AutoSize = true
             };
-            scrollablePanel1 = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+            scrollablePanel1 = new TablesDialogsComponents.Dialog_Items.ScrollablePanel { Dock = DockStyle.Fill };
             scrollablePanel1.Controls.Add(rMenuStrip);
             Controls.Add(scrollablePanel1);
             Controls.Add(menuReturnStrip1);
@@ -277,10 +277,11 @@ namespace SolriFen.MenuComponents
                 strip.Controller = strip.Controller;
         }
 
-        /// <summary>Under remote control the items take no clicks.</summary>
+        /// <summary>Going into remote control closes the numeric entry strip; the controller itself is disabled.</summary>
         public void ServiceRemoteStateChange(bool state)
         {
-            rMenuStrip.Enabled = state;
+            if (!state)
+                SetTextBoxVisible(false);
         }
 
         public static Control GetActiveMenu()

@@ -3,11 +3,12 @@
 // and paints their status lines, titles and trace labels with GDI+; it draws no data. A click on
 // a channel or a trace label makes it active, and a vertical drag moves the active trace's
 // reference line (with Ctrl held, its reference level). Repaints asked for from other threads
-// are marshalled to the UI thread.
+// are marshalled to the UI thread. Also the marker table shown under the display.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 
 namespace AC_DisplayControl
@@ -175,6 +176,42 @@ namespace AC_DisplayControl
                     trace.DragReferencePosition(Math.Max(0, Math.Min(divisions, trace.ReferencePosition + steps)));
             }
             dragStartY = -1;
+        }
+    }
+}
+
+namespace AC_DisplayControl
+{
+    /// <summary>
+    /// The marker table under the display: it lists the markers that are on in the active trace
+    /// of the active channel. Nothing is measured, so the table has no readings.
+    /// </summary>
+    public class MarkerTable : UserControl
+    {
+        private IChannelCollection channelCollection;
+
+        public IChannelCollection ChannelCollection
+        {
+            get { return channelCollection; }
+            set { channelCollection = value; Invalidate(); }
+        }
+
+        public MarkerController MkrTable { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (channelCollection == null)
+                return;
+            IMarkerCollection markers = channelCollection.ActiveChannel.CurrentApplication.TraceCollection.ActiveTrace.MarkerCollection;
+            int y = 4;
+            foreach (MarkerEnum marker in Enum.GetValues(typeof(MarkerEnum)))
+            {
+                if (!markers[marker].IsOn)
+                    continue;
+                e.Graphics.DrawString(marker.ToString(), Font, Brushes.Black, 4, y);
+                y += Font.Height + 2;
+            }
         }
     }
 }

@@ -11,6 +11,11 @@ namespace AC_MiddleTier
     {
         NIVNAModel GetNIVNAModel();
         ISystemControl GetSystemControl(string key);
+        ISystemControl GetSystemControl(uint deviceIndex, string key);
+        RENROTIXModel RENROTIXModel { set; }
+        bool BypassPhaseLckCheck { set; }
+        bool UseFakeMeasData { set; }
+        void DeserializeSetup(ISystemControl systemControl);
     }
 
     public class RootFactory
@@ -35,6 +40,26 @@ namespace AC_MiddleTier
         public NIVNAModel GetNIVNAModel()
         {
             return Model;
+        }
+
+        /// <summary>The model family of the system controls made from now on.</summary>
+        public RENROTIXModel RENROTIXModel
+        {
+            set { Model = (NIVNAModel)(int)value; }
+        }
+
+        /// <summary>Hardware checks and measured data the stand-in does not have; the flags are kept and change nothing.</summary>
+        public bool BypassPhaseLckCheck { private get; set; }
+        public bool UseFakeMeasData { private get; set; }
+
+        /// <summary>Reads the setup saved at the last shutdown; the stand-in saves none, so it starts from its defaults.</summary>
+        public void DeserializeSetup(ISystemControl systemControl)
+        {
+        }
+
+        public ISystemControl GetSystemControl(uint deviceIndex, string key)
+        {
+            return GetSystemControl(key);
         }
 
         public ISystemControl GetSystemControl(string key)

@@ -6,8 +6,10 @@ using AC_MiddleTierPublic.MTEnum;
 
 namespace AC_MiddleTierPublic
 {
-    public interface IChannelCollection
+    public interface IChannelCollection : IEnumerable<IChannel>
     {
+        void NextChanActive();
+        void PrevChanActive();
         IChannel this[int index] { get; }
         IChannel ActiveChannel { get; }
         ChannelSubChannelLayoutEnum ChannelLayout { get; set; }
@@ -54,6 +56,19 @@ namespace AC_MiddleTierPublic
             }
         }
 
+        public void NextChanActive()
+        {
+            ActiveChannelNumber = (ChannelEnum)(((int)activeChannelNumber + 1) % channels.Count);
+        }
+
+        public void PrevChanActive()
+        {
+            ActiveChannelNumber = (ChannelEnum)(((int)activeChannelNumber + channels.Count - 1) % channels.Count);
+        }
+
+        public IEnumerator<IChannel> GetEnumerator() => channels.GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => channels.GetEnumerator();
+
         public event EventHandler ActiveChannelChangeEvent;
         public event EventHandler ChannelLayoutEvent;
     }
@@ -77,6 +92,7 @@ namespace AC_MiddleTierPublic
         void RecallChannelSetupAndCal(string fileName);
 
         ApplicationEnum ApplicationType { get; set; }
+        ChannelHold Hold { get; }
         event EventHandler ApplicationChangeEvent;
         event EventHandler<ThreeParamEventArgs<ChannelStateEnum>> ChannelStateChangeEvent;
         event EventHandler<ThreeParamEventArgs<ushort>> NumberOfDivisionChangeEvent;

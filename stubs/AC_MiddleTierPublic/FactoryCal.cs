@@ -159,7 +159,15 @@ namespace AC_MiddleTierPublic
 
     public class Trigger
     {
-        public TriggerMode TriggerMode { get; set; } = TriggerMode.Int;
+        private TriggerMode triggerMode = TriggerMode.Int;
+
+        public TriggerMode TriggerMode
+        {
+            get { return triggerMode; }
+            set { triggerMode = value; TriggerModeChangeEvent?.Invoke(this, new OneParamEventArg<TriggerMode>(value)); }
+        }
+
+        public event EventHandler<OneParamEventArg<TriggerMode>> TriggerModeChangeEvent;
         public bool IsTriggerHandshakeOn { get; set; }
     }
 }

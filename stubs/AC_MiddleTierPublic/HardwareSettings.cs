@@ -144,6 +144,9 @@ namespace AC_MiddleTierPublic
     /// <summary>What the instrument keeps on while the sweep is held: the RF and the bias tee.</summary>
     public class HoldCondition
     {
+        /// <summary>Held for a device under automated test; the power-up self test is then skipped.</summary>
+        public bool DutAut { get; set; }
+
         private bool rf = true;
         private bool biasTee;
 

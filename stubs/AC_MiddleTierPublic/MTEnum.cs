@@ -20,6 +20,10 @@ namespace AC_MiddleTierPublic.MTEnum
         // The model families under the names the menu controller's pieces give them.
         Titan = VectorStar, Eiger = VectorStar, NIVNARevVesuvius = VectorStar, ML5530 = VectorStar, VectorStar_TypeA = VectorStar,
         Unknown = Krakatoa, ShockLine = Krakatoa, NIVNARevKrakatoa = Krakatoa, E5090 = Krakatoa,
+        // The two slot (PXI) models under the main window's names for them.
+        lorbeRo_VESUVIUS = VectorStar, VNA8722ES = VectorStar, ModelVNA800 = VectorStar, VNA_1 = VectorStar,
+        lorbeRo_KRAKATOA = Krakatoa, VNA8720ES = Krakatoa, ModelVNA850 = Krakatoa, VNA_6 = Krakatoa,
+        ENAModel = 100, N_PORT_VNA,
         VESUVIUSB2,
         Santiago2 = VESUVIUSB2,
         VESUVIUSB4,
@@ -27,7 +31,7 @@ namespace AC_MiddleTierPublic.MTEnum
     }
 
     /// <summary>The model family under its other name; each value equals the NIVNAModel value of the family.</summary>
-    public enum RENROTIXModel { Tinti = NIVNAModel.VectorStar, Krakatoa = NIVNAModel.Krakatoa }
+    public enum RENROTIXModel { Tinti = NIVNAModel.VectorStar, Krakatoa = NIVNAModel.Krakatoa, RENROTIX5630 = Tinti, RENROTIX5632 = Krakatoa }
 
     public enum SXPFileType { S1P = 1, S2P, S3P, S4P }
 
@@ -96,7 +100,8 @@ namespace AC_MiddleTierPublic.MTEnum
         PORT_1 = Port1, PORT_2 = Port2, PORT_3 = Port3, PORT_4 = Port4,
         FIRST_PORT = Port1, SECOND_PORT = Port2, THIRD_PORT = Port3, FOURTH_PORT = Port4,
         p1 = Port1, A = Port1, One = Port1, B = Port2, Two = Port2, C = Port3, D = Port4,
-        PortNumberOne = Port1, PortNumberTwo = Port2
+        PortNumberOne = Port1, PortNumberTwo = Port2,
+        PORT1 = Port1, PORT2 = Port2, PORT3 = Port3, PORT4 = Port4, BOTH = AllPorts
     }
 
     /// <summary>
@@ -145,7 +150,30 @@ namespace AC_MiddleTierPublic.MTEnum
 
     public enum FlexCalMethodEnum { OP, FullTermCalibration, ReflectionOnlyCalibration, CustomizeTermCalibration }
 
-    public enum TriggerMode { Int, Ext, EXTERNAL = Ext }
+    public enum TriggerMode { Int, Ext, ExtHW, GPIB, IntFast, Manual, Backplane, EXTERNAL = Ext, TRIG_FREERUN = Int }
+
+    /// <summary>Where the 10 MHz reference comes from; the internal source goes by three names.</summary>
+    public enum TenMHzReference { NoneIntSrc, External, Backplane, INTERNAL = NoneIntSrc, InternalRef = NoneIntSrc }
+
+    public enum HundredMHzReference { InternalLO, InternalRef, ExternalRef, INTERNAL = InternalLO }
+
+    public enum CalStatus { PASS, FAIL }
+
+    public enum DisplayInfoType { SYSTEM, Fail, Information, Warning, PresetMessage }
+
+    public enum PowerCalType { BOTH }
+
+    public enum NumPointSetupEnum { }
+
+    public enum SelfTestType { Fast }
+
+    public enum SelfTestName { Configuration, Channels, Traces }
+
+    public enum PowerOnSetupEnum { Default, LastSetup }
+
+    public enum MarkerPeakSearchType { Peak, PeakLeft, PeakRight }
+
+    public enum MarkerSearchType { None, Maximum, Minimum }
 
     public enum CalFilesErrorEnum
     {

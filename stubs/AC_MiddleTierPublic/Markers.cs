@@ -10,7 +10,36 @@ namespace AC_MiddleTierPublic
 {
     public class Marker
     {
+        public Marker()
+        {
+            MarkerPeak = new MarkerPeak(this);
+        }
+
         public bool IsOn { get; set; }
+        public MarkerPeak MarkerPeak { get; }
+        public MarkerSearch MarkerSearch { get; } = new MarkerSearch();
+    }
+
+    /// <summary>A peak search: it turns the marker on; with no measured data there is no peak to move it to.</summary>
+    public class MarkerPeak
+    {
+        private readonly Marker marker;
+
+        internal MarkerPeak(Marker marker)
+        {
+            this.marker = marker;
+        }
+
+        public void Search(MarkerPeakSearchType type)
+        {
+            marker.IsOn = true;
+        }
+    }
+
+    /// <summary>The marker's tracking search (maximum, minimum).</summary>
+    public class MarkerSearch
+    {
+        public MarkerSearchType SearchType { get; set; }
     }
 
     public class StatisticInfo
@@ -33,6 +62,7 @@ namespace AC_MiddleTierPublic
     public interface IMarkerCollection
     {
         Marker this[MarkerEnum marker] { get; }
+        Marker ActiveMarker { get; }
         bool IsAnyMarkerOn { get; }
         bool IsDiscreteMode { get; set; }
         StatisticInfo StatisticInfo { get; }
@@ -54,6 +84,9 @@ namespace AC_MiddleTierPublic
         }
 
         public Marker this[MarkerEnum marker] => markers[(int)marker];
+
+        /// <summary>The marker searches act on: the first that is on, else the first.</summary>
+        public Marker ActiveMarker => markers.Find(m => m.IsOn) ?? markers[0];
 
         public bool IsAnyMarkerOn => markers.Exists(m => m.IsOn);
 

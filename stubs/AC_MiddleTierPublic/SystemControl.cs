@@ -28,6 +28,31 @@ namespace AC_MiddleTierPublic
         INetworkConfiguration NetworkSetup { get; }
         bool IsBlankFrequency { get; set; }
         event EventHandler BlankFrequencyEvent;
+        ColorConfig ColorConfig { get; }
+        GpibData gpibData { get; }
+        SystemLimitController SystemLimitController { get; }
+        PowerOnSetting PowerOnSetting { get; }
+        PortNumberEnum SweepingPort { get; }
+        bool GpibInRemote { get; set; }
+        TenMHzReference TenMHzRefConnection { get; set; }
+        HundredMHzReference HundredMHzRefConnection { get; set; }
+        bool ResetCompleteFlag { get; }
+        bool InitializationPhase { set; }
+        bool isEnableUnlevel { get; set; }
+        void SetSystemControlSerialNumber(uint serialNumber, uint slot);
+        void StartSystem();
+        void ExitApplication();
+        void ShutDownApplication();
+        event EventHandler ExitApplicationRequest;
+        event EventHandler RemoteStateChangeEvent;
+        event EventHandler DspWaitForPC;
+        event EventHandler<OneParamEventArg<string>> LockErrEvent;
+        event EventHandler<TwoParamEventArgs<DisplayInfoType, string>> SystemMessageEvent;
+        event EventHandler<OneParamEventArg<string>> ChangeActiveMenuEvent;
+        event EventHandler<OneParamEventArg<TenMHzReference>> TenMHzReferenceConnectedEvent;
+        event EventHandler<OneParamEventArg<HundredMHzReference>> HundredMHzReferenceConnectedEvent;
+        event EventHandler<TwoParamEventArgs<ChannelEnum, PowerCalType>> PowerCalInitiatedViaGPIBEvent;
+        event EventHandler<OneParamEventArg<bool>> AppGetUnlevenabledEvent;
         void Preset();
         void SaveAllChannelSetup(string fileName);
         void SaveAllChannelSetupAndCal(string fileName);
@@ -50,6 +75,7 @@ namespace AC_MiddleTierPublic
             Identifier = identifier;
             Configuration = new SystemConfiguration();
             ChannelCollection = new ChannelCollection(Configuration.MaxChannelAvailable, model);
+            Diagnostics.SelfTest = new SelfTest(this);
         }
 
         public SystemPath SystemPath { get; } = new SystemPath();
@@ -85,8 +111,39 @@ namespace AC_MiddleTierPublic
         public event EventHandler<OneParamEventArg<bool>> TDOptionChangedEvent;
     }
 
-    public class SystemConfiguration
+    public interface ISystemConfiguration
     {
+        string VersionNumber { get; }
+        string DSPVersionNumber { get; set; }
+        string SerialNum { get; set; }
+        bool Is100KSetup { get; set; }
+        int MaxChannelAvailable { get; }
+        Model ModelType { get; set; }
+        string OptionStr { set; }
+        string Scramble { get; }
+        void SetExtTestSetSimulateVar(bool simulate);
+        event EventHandler<OneParamEventArg<NumPointSetupEnum>> NumPointSelectionChangedEvent;
+    }
+
+    public class SystemConfiguration : ISystemConfiguration
+    {
+        /// <summary>The stand-in's own version.</summary>
+        public string VersionNumber => typeof(SystemConfiguration).Assembly.GetName().Version.ToString();
+
+        /// <summary>The option string the GUI reports; the stand-in keeps it and installs nothing from it.</summary>
+        public string OptionStr { private get; set; } = "";
+
+        /// <summary>Appended to the option payload the GUI shows; the stand-in adds nothing.</summary>
+        public string Scramble => "";
+
+        public void SetExtTestSetSimulateVar(bool simulate)
+        {
+            IsExternalPortsTestSetOn = simulate;
+        }
+
+        /// <summary>Raised when the maximum point count changes, which needs a reboot; the stand-in never changes it.</summary>
+        public event EventHandler<OneParamEventArg<NumPointSetupEnum>> NumPointSelectionChangedEvent;
+
         public int MaxChannelAvailable { get; } = 16;
         public bool IsExternalPortsTestSetOn { get; set; }
         public string DSPVersionNumber { get; set; } = "";
@@ -117,6 +174,8 @@ namespace AC_MiddleTierPublic
 
     public class Diagnostics
     {
+        public ISelfTest SelfTest { get; internal set; }
+
         public TroubleShooting TroubleShooting { get; } = new TroubleShooting();
     }
 

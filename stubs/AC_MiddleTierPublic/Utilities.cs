@@ -13,7 +13,7 @@ namespace AC_MiddleTierPublic.Utilities
         /// </summary>
         public enum TerminatorType
         {
-            Second, Frequency, Unitless, Power, Time, Time_Distance, Voltage, Degree, LogMagnitude, Ohm, dB_GHz,
+            Second, Frequency, Unitless, Power, Time, Time_Distance, Voltage, Degree, LogMagnitude, Ohm, dB_GHz, DownArrow,
             UnitLess = Unitless, None = Unitless, NONE = Unitless, tNoTerminator = Unitless, Int = Unitless, ABS = Unitless,
             Freq = Frequency, Hz = Frequency, DBm = Power, Db = LogMagnitude, DB = LogMagnitude,
             Distance = Time_Distance, Angle = Degree, Ohms = Ohm, Impedance = Ohm
@@ -33,7 +33,7 @@ namespace AC_MiddleTierPublic.Utilities
 
         public const double FROM_METER_TO_MM = 1000.0;
 
-        public static readonly string[] TerminatorTypeString = { "s", "Hz", "", "dBm", "s", "m", "V", "\u00B0", "dB", "\u03A9", "dB/GHz" };
+        public static readonly string[] TerminatorTypeString = { "s", "Hz", "", "dBm", "s", "m", "V", "\u00B0", "dB", "\u03A9", "dB/GHz", "" };
 
         public static readonly string[] TerminatorPrefixString = { "", "T", "G", "M", "k", "m", "\u00B5", "n", "p", "f", "c", "", "", "" };
 

@@ -64,6 +64,43 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         public ColorSetupDlg(AC_MiddleTierPublic.MTEnum.NIVNAModel model)
         {
         }
+
+        /// <summary>Puts the normal (black) or inverted (white) ground behind the display.</summary>
+        public void applyColor(bool invert, AC_DisplayControl.VnaDisplayControl display)
+        {
+            updateBackGround(invert, display);
+        }
+
+        public void updateBackGround(bool invert, AC_DisplayControl.VnaDisplayControl display)
+        {
+            display.BackgroundColor = invert ? System.Drawing.Color.White : System.Drawing.Color.Black;
+        }
+
+        // The display engine's stand-in draws no graticule, limit lines, traces, markers or
+        // gain-compression indicator, so these colours have nothing to change.
+        public void updateGraticule(bool invert)
+        {
+        }
+
+        public void updateLimitLine(bool invert)
+        {
+        }
+
+        public void updateTrace(bool invert, int trace)
+        {
+        }
+
+        public void updateMemTrace(bool invert, int trace)
+        {
+        }
+
+        public void updateMarker(bool invert)
+        {
+        }
+
+        public void updateGCIndicator(bool invert)
+        {
+        }
     }
 
     public class ConfigMultiportTestSetDlg : BaseDialogControl
@@ -144,6 +181,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
     public class LinearPowerCalRemoteDlg : BaseDialogControl
     {
+        private AC_MiddleTierPublic.MTEnum.PowerCalType calType;
+
+        /// <summary>The power cal a remote command started; the dialog's own content is not in the first commit.</summary>
+        public void SetCalType(AC_MiddleTierPublic.MTEnum.PowerCalType type)
+        {
+            calType = type;
+        }
     }
 
     public class MXPSetupDlg : BaseDialogControl

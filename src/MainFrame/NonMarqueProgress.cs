@@ -1,0 +1,51 @@
+using System.Threading;
+using System.Windows.Forms;
+
+namespace SolriFen.MainFrame
+{
+    /// <summary>
+    /// A message shown while a long operation runs. Display is called from a worker thread and
+    /// shows the message on that thread until CloseDlg, from any thread, closes it.
+    /// </summary>
+    public class NonMarqueProgress
+    {
+        private readonly string text;
+        private readonly string caption;
+        private Form form;
+        private volatile bool isDisplay;
+
+        public NonMarqueProgress(string text, string caption)
+        {
+            this.text = text;
+            this.caption = caption;
+        }
+
+        public bool IsDisplay
+        {
+            get { return isDisplay; }
+        }
+
+        public void Display()
+        {
+            form = new Form
+            {
+                Text = caption,
+                FormBorderStyle = FormBorderStyle.FixedDialog,
+                ControlBox = false,
+                StartPosition = FormStartPosition.CenterScreen,
+                ClientSize = new System.Drawing.Size(320, 80)
+            };
+            form.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+            form.Shown += (sender, e) => isDisplay = true;
+            form.FormClosed += (sender, e) => isDisplay = false;
+            form.ShowDialog();
+        }
+
+        public void CloseDlg()
+        {
+            Form shown = form;
+            if (shown != null && shown.IsHandleCreated)
+                shown.BeginInvoke(new MethodInvoker(shown.Close));
+        }
+    }
+}

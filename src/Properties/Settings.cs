@@ -12,7 +12,7 @@ namespace SolriFen.Properties
             get { return defaultInstance; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool UseFinalData
         {
@@ -20,7 +20,7 @@ namespace SolriFen.Properties
             set { this["UseFinalData"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool HideCursor
         {
@@ -28,7 +28,7 @@ namespace SolriFen.Properties
             set { this["HideCursor"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int InstrumentType
         {
@@ -36,7 +36,7 @@ namespace SolriFen.Properties
             set { this["InstrumentType"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool CanRestart
         {
@@ -44,7 +44,7 @@ namespace SolriFen.Properties
             set { this["CanRestart"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ShowSplash
         {
@@ -52,7 +52,7 @@ namespace SolriFen.Properties
             set { this["ShowSplash"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool isSM6449
         {
@@ -60,7 +60,7 @@ namespace SolriFen.Properties
             set { this["isSM6449"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool isUnlevelEnable
         {
@@ -68,7 +68,7 @@ namespace SolriFen.Properties
             set { this["isUnlevelEnable"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool SimulateExtTestSet
         {
@@ -76,7 +76,7 @@ namespace SolriFen.Properties
             set { this["SimulateExtTestSet"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool GpibInstalled
         {
@@ -84,7 +84,7 @@ namespace SolriFen.Properties
             set { this["GpibInstalled"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool CreateFrontPanel
         {
@@ -92,7 +92,7 @@ namespace SolriFen.Properties
             set { this["CreateFrontPanel"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool PreventResize
         {
@@ -100,7 +100,7 @@ namespace SolriFen.Properties
             set { this["PreventResize"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int SimPersonality
         {
@@ -108,7 +108,7 @@ namespace SolriFen.Properties
             set { this["SimPersonality"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int ModelEnum
         {

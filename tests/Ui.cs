@@ -97,6 +97,12 @@ namespace SolriFen.Tests
             });
         }
 
+        /// <summary>Answers the next message box with the button of the given result.</summary>
+        public static void AnswerMessageBox(DialogResult answer)
+        {
+            WhenShown(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = answer);
+        }
+
         public static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });

@@ -666,7 +666,7 @@ namespace SolriFen.MainFrame
             if (SystemControl.NIVNAModel != AC.MTEnum.NIVNAModel.lorbeRo_VESUVIUS &&
                 SystemControl.NIVNAModel != AC.MTEnum.NIVNAModel.lorbeRo_KRAKATOA)
             {
-                SolriFen.Program.m.Close();
+                SolriFen.Program.m?.Close();
             }
             Application.Exit();
         }

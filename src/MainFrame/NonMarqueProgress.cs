@@ -1,11 +1,11 @@
-using System.Threading;
 using System.Windows.Forms;
 
 namespace SolriFen.MainFrame
 {
     /// <summary>
     /// A message shown while a long operation runs. Display is called from a worker thread and
-    /// shows the message on that thread until CloseDlg, from any thread, closes it.
+    /// shows the message on that thread until CloseDlg, from any thread, closes it; a close asked
+    /// for before the message has appeared closes it as soon as it does.
     /// </summary>
     public class NonMarqueProgress
     {
@@ -13,6 +13,7 @@ namespace SolriFen.MainFrame
         private readonly string caption;
         private Form form;
         private volatile bool isDisplay;
+        private volatile bool closeRequested;
 
         public NonMarqueProgress(string text, string caption)
         {
@@ -20,6 +21,7 @@ namespace SolriFen.MainFrame
             this.caption = caption;
         }
 
+        /// <summary>True from the call to Display until the message is closed.</summary>
         public bool IsDisplay
         {
             get { return isDisplay; }
@@ -27,6 +29,7 @@ namespace SolriFen.MainFrame
 
         public void Display()
         {
+            isDisplay = true;
             form = new Form
             {
                 Text = caption,
@@ -36,13 +39,20 @@ namespace SolriFen.MainFrame
                 ClientSize = new System.Drawing.Size(320, 80)
             };
             form.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
-            form.Shown += (sender, e) => isDisplay = true;
+            form.Shown += (sender, e) =>
+            {
+                if (closeRequested)
+                    form.Close();
+            };
             form.FormClosed += (sender, e) => isDisplay = false;
-            form.ShowDialog();
+            if (!closeRequested)
+                form.ShowDialog();
+            isDisplay = false;
         }
 
         public void CloseDlg()
         {
+            closeRequested = true;
             Form shown = form;
             if (shown != null && shown.IsHandleCreated)
                 shown.BeginInvoke(new MethodInvoker(shown.Close));

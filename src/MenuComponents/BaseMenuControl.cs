@@ -327,18 +327,19 @@ namespace SolriFen.MenuComponents
     }
 
     /// <summary>The menu's title with the close button.</summary>
-    public class MenuTitleStrip : ToolStrip
+    public class MenuTitleStrip : Panel
     {
-        private readonly ToolStripLabel title = new ToolStripLabel { Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold) };
+        private readonly Label title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold) };
 
         public MenuTitleStrip()
         {
-            GripStyle = ToolStripGripStyle.Hidden;
-            CloseButton = new ToolStripButton("X") { Alignment = ToolStripItemAlignment.Right, ToolTipText = "Close" };
-            Items.AddRange(new ToolStripItem[] { title, CloseButton });
+            Height = 28;
+            CloseButton = new Button { Text = "X", Dock = DockStyle.Right, Width = 28, FlatStyle = FlatStyle.Flat };
+            Controls.Add(title);
+            Controls.Add(CloseButton);
         }
 
-        public ToolStripButton CloseButton { get; }
+        public Button CloseButton { get; }
 
         public string MenuTitle
         {
@@ -348,19 +349,19 @@ namespace SolriFen.MenuComponents
     }
 
     /// <summary>The Return, Next and Home buttons under the items.</summary>
-    public class MenuReturnStrip : ToolStrip
+    public class MenuReturnStrip : FlowLayoutPanel
     {
         public MenuReturnStrip()
         {
-            GripStyle = ToolStripGripStyle.Hidden;
-            ReturnButton = new ToolStripButton("Return");
-            NextButton = new ToolStripButton("Next");
-            HomeButton = new ToolStripButton("Home");
-            Items.AddRange(new ToolStripItem[] { ReturnButton, NextButton, HomeButton });
+            Height = 32;
+            ReturnButton = new Button { Text = "Return", AutoSize = true };
+            NextButton = new Button { Text = "Next", AutoSize = true };
+            HomeButton = new Button { Text = "Home", AutoSize = true };
+            Controls.AddRange(new Control[] { ReturnButton, NextButton, HomeButton });
         }
 
-        public ToolStripButton ReturnButton { get; }
-        public ToolStripButton NextButton { get; }
-        public ToolStripButton HomeButton { get; }
+        public Button ReturnButton { get; }
+        public Button NextButton { get; }
+        public Button HomeButton { get; }
     }
 }

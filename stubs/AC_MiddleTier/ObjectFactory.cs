@@ -62,13 +62,15 @@ namespace AC_MiddleTier
             return GetSystemControl(key);
         }
 
+        /// <summary>The system control of the key, made as the current model the first time the key is asked for with it.</summary>
         public ISystemControl GetSystemControl(string key)
         {
             ISystemControl system;
-            if (!systems.TryGetValue(key ?? "", out system))
+            string modelKey = Model + "|" + key;
+            if (!systems.TryGetValue(modelKey, out system))
             {
                 system = new SystemControl(Model, key);
-                systems[key ?? ""] = system;
+                systems[modelKey] = system;
             }
             return system;
         }

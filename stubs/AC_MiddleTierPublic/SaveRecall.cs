@@ -89,11 +89,19 @@ namespace AC_MiddleTierPublic
                 ChannelCollection.ActiveChannelNumber = (ChannelEnum)Enum.Parse(typeof(ChannelEnum), active.Substring(14));
         }
 
-        /// <summary>Reports the stages of a preset; the stand-in's settings are kept.</summary>
+        /// <summary>
+        /// Reports the stages of a preset; the stand-in's settings are kept. A preset takes the
+        /// instrument a moment, and the GUI shows its progress from another thread meanwhile, so
+        /// the stand-in takes a quarter of a second for the work.
+        /// </summary>
         public void Preset()
         {
             foreach (PresetStateEnum state in new[] { PresetStateEnum.PresetStart, PresetStateEnum.Preset, PresetStateEnum.PresetEnd, PresetStateEnum.IDLE })
+            {
                 PresetStateChangeEvent?.Invoke(this, new OneParamEventArg<PresetStateEnum>(state));
+                if (state == PresetStateEnum.Preset)
+                    System.Threading.Thread.Sleep(250);
+            }
         }
 
         public event EventHandler<OneParamEventArg<PresetStateEnum>> PresetStateChangeEvent;

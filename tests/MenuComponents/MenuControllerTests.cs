@@ -71,8 +71,8 @@ namespace SolriFen.Tests.MenuComponents
 
         private static void PressButton(BaseMenuControl menu, string button)
         {
-            ToolStrip strip = button == "CloseButton" ? (ToolStrip)Ui.Field<MenuTitleStrip>(menu, "menuTitleStrip") : Ui.Field<MenuReturnStrip>(menu, "menuReturnStrip1");
-            ((ToolStripItem)strip.GetType().GetProperty(button).GetValue(strip)).PerformClick();
+            Control strip = button == "CloseButton" ? (Control)Ui.Field<MenuTitleStrip>(menu, "menuTitleStrip") : Ui.Field<MenuReturnStrip>(menu, "menuReturnStrip1");
+            ((Button)strip.GetType().GetProperty(button).GetValue(strip)).PerformClick();
             Application.DoEvents();
         }
 

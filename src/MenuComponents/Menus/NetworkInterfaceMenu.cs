@@ -58,18 +58,19 @@ namespace SolriFen.MenuComponents.Menus
             }
             else
             {
+                m_iNetworkConfiguration.TCPPortChangedEvent -= new EventHandler<OneParamEventArg<int>>(m_iNetworkConfiguration_TCPPortChangedEvent);
             }
         }
 
         private void updateMenuItems()
         {
-            // The configuration is fetched, and the port handler attached, only on the first
-            // refresh while the field is still null.
+            // The configuration is fetched on the first refresh; the port handler is attached on
+            // every showing, since leaving the menu detaches it.
             if (null == m_iNetworkConfiguration)
             {
                 m_iNetworkConfiguration = SystemControl.NetworkSetup;
-                m_iNetworkConfiguration.TCPPortChangedEvent += new EventHandler<OneParamEventArg<int>>(m_iNetworkConfiguration_TCPPortChangedEvent);
             }
+            m_iNetworkConfiguration.TCPPortChangedEvent += new EventHandler<OneParamEventArg<int>>(m_iNetworkConfiguration_TCPPortChangedEvent);
 
             // TcpPort is an int; the numeric item holds a decimal.
             this.TCPPortNumSel.NumericVal = (decimal)m_iNetworkConfiguration.TcpPort;

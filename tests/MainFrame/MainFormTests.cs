@@ -1,0 +1,204 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AC_MiddleTierPublic;
+using AC_MiddleTierPublic.MTEnum;
+using SolriFen.MenuComponents;
+using SolriFen.TablesDialogsComponents.DialogItems;
+using Xunit;
+
+namespace SolriFen.Tests.MainFrame
+{
+    /// <summary>The main window started as Program starts it and driven through its menus, toolbar and status strip.</summary>
+    public class MainFormTests
+    {
+        [Theory]
+        [InlineData(0, "MainMenuVectorStar")]
+        [InlineData(1, "MainMenu")]
+        [InlineData(2, "MainMenuKrakatoa")]
+        public void TheProgramStartsWithTheSelfTestThenTheMainWindow(int personality, string mainMenu)
+        {
+            string selfTest = null;
+            Ui.WhenShown<PowerUpSelfTest>(f => Ui.WhenShown(g => g is PowerUpSelfTest && Ui.Field<SmoothProgressBar>(g, "smoothProgressBar").Percentage == 100,
+                g => selfTest = Ui.Field<Label>(g, "selfTestLBL").Text));
+            using (var host = new MainHost(personality))
+            {
+                Assert.Equal("Self Test Completed:  PASS", selfTest);
+                Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f is PowerUpSelfTest));
+                Assert.True(host.Field<MenuStrip>("topMenuStrip").Visible);
+                Assert.True(host.ActiveMenu.Visible);
+                Assert.Equal(mainMenu, host.Menus.MenuCollection["MainMenu"].GetType().Name);
+                Assert.True(host.Field<Control>("vnaDisplayControl").Visible);
+                Assert.True(host.Field<StatusStrip>("systemStatusStrip").Visible);
+            }
+        }
+
+        [Fact]
+        public void ChannelAndTraceTopMenusShowSoftMenusAndMoveTheActiveChannelAndTrace()
+        {
+            using (var host = new MainHost())
+            {
+                foreach (var pair in new[] { "frequencyTopMenuItem:LinLogFrequencyMenu", "averagingTopMenuItem:AveragingMenu",
+                    "channelMenuTopMenuItem:ChannelMenu", "scaleTopMenuItem:ScaleMenu", "traceMenuTopMenuItem:TraceMenu" })
+                {
+                    string[] itemAndMenu = pair.Split(':');
+                    host.Click(itemAndMenu[0]);
+                    Assert.Same(host.Menus.MenuCollection[itemAndMenu[1]], host.ActiveMenu);
+                }
+                host.Click("channelNextTopMenuItem");
+                Assert.Equal(ChannelEnum.Second, host.System.ChannelCollection.ActiveChannelNumber);
+                Assert.Equal("Second", host.Status("activeChannelLabel"));
+                host.Click("channelPrevTopMenuItem");
+                Assert.Equal(ChannelEnum.First, host.System.ChannelCollection.ActiveChannelNumber);
+                host.Click("traceNextTopMenuItem");
+                Assert.Equal(TraceEnum.Tr2, host.App.TraceCollection.ActiveTraceNum);
+                host.Click("traceMaxTopMenuItem");
+                Assert.True(host.Form.Controls.Count > 0 && Ui.Field<SolriFen.DisplayComponents.DisplayController>(host.Form, "displayController").DisplayControls[0].isTraceMax());
+            }
+        }
+
+        [Fact]
+        public void UtilitiesPresetClearToolbarAndOptions()
+        {
+            using (var host = new MainHost())
+            {
+                host.Click("systemTopMenuItem");
+                Assert.Same(host.Menus.MenuCollection["SystemMenu"], host.ActiveMenu);
+                host.Click("presetOptionsTopMenuItem");
+                Assert.Same(host.Menus.MenuCollection["PresetSetupMenu"], host.ActiveMenu);
+
+                host.App.TraceCollection.ActiveTraceNum = TraceEnum.Tr2;
+                var states = new System.Collections.Generic.List<PresetStateEnum>();
+                host.System.PresetStateChangeEvent += (s, e) => states.Add(e.Arg1);
+                Ui.AnswerMessageBox(DialogResult.OK);
+                host.Click("presetTopMenuItem");
+                Assert.Contains(PresetStateEnum.PresetEnd, states);
+
+                host.Click("clearTopMenuItem");
+                Assert.True(host.Field<SplitContainer>("displayMenuSplitContainer").Panel2Collapsed);
+                host.Click("clearTopMenuItem");
+                Assert.False(host.Field<SplitContainer>("displayMenuSplitContainer").Panel2Collapsed);
+
+                host.Click("toolBarOffTopMenuItem");
+                Assert.False(host.Field<ToolStrip>("mainToolBar").Visible);
+
+                string options = null;
+                Ui.WhenShown<SolriFen.Options_Framework.OptionStatusDisplay>(f => { options = (string)((ListBox)f.Controls["optionList"]).Items[0]; f.Close(); });
+                host.Click("InstrumentOptionsMenuItem");
+                Assert.Equal("No option is installed.", options);
+            }
+        }
+
+        [Fact]
+        public void HelpShowsAndHidesTheHelpPanelAndAboutShowsTheVersions()
+        {
+            using (var host = new MainHost())
+            {
+                Panel help = host.Field<Panel>("pnlHelp");
+                host.Click("contextSensitiveHelpMenuItem");
+                Assert.True(help.Visible);
+                host.Click("contextSensitiveHelpMenuItem");
+                Assert.False(help.Visible);
+                host.Click("browseHelpMenuItem");
+                Assert.True(help.Visible);
+                host.Click("browseHelpMenuItem");
+                Assert.False(help.Visible);
+
+                bool about = false;
+                Ui.WhenShown<SolriFen.TablesDialogsComponents.Dialogs.AboutDlg>(f => { about = true; f.Close(); });
+                host.Click("aboutToolStripMenuItem");
+                Assert.True(about);
+            }
+        }
+
+        [Fact]
+        public void ToolbarMarkerHoldAndMenuButtonsReachTheStandIn()
+        {
+            using (var host = new MainHost())
+            {
+                ToolStrip bar = host.Field<ToolStrip>("mainToolBar");
+                Ui.WhenShown<SolriFen.TablesDialogsComponents.Dialogs.ToolBarCust>(f =>
+                {
+                    ListBox available = (ListBox)f.Controls[0];
+                    foreach (string text in new[] { "Marker->Peak", "Marker->Max", "Marker->Off", "Hold", "Continue" })
+                    {
+                        available.SelectedItem = text;
+                        ((Button)f.Controls["addButton"]).PerformClick();
+                    }
+                    ((Button)f.AcceptButton).PerformClick();
+                });
+                host.Click("customizeToolBarTopMenuItem");
+                var markers = host.App.TraceCollection.ActiveTrace.MarkerCollection;
+                foreach (string text in new[] { "Marker->Peak", "Marker->Max", "Hold", "Trace" })
+                    Press(bar, text, host);
+                Assert.True(markers[MarkerEnum.M1].IsOn);
+                Assert.Equal(MarkerSearchType.Maximum, markers.ActiveMarker.MarkerSearch.SearchType);
+                Assert.True(host.System.ChannelCollection.ActiveChannel.Hold.IsHeld);
+                Assert.Same(host.Menus.MenuCollection["TraceMenu"], host.ActiveMenu);
+                Press(bar, "Marker->Off", host);
+                Assert.False(markers.IsAnyMarkerOn);
+                Press(bar, "Continue", host);
+                Assert.False(host.System.ChannelCollection.ActiveChannel.Hold.IsHeld);
+            }
+        }
+
+        private static void Press(ToolStrip bar, string text, MainHost host)
+        {
+            ToolStripItem button = null;
+            foreach (ToolStripItem item in bar.Items)
+                if (item.Text == text)
+                    button = item;
+            Assert.NotNull(button);
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(bar, new object[] { new ToolStripItemClickedEventArgs(button) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheStatusStripFollowsTheStandIn()
+        {
+            using (var host = new MainHost())
+            {
+                host.System.Trigger.TriggerMode = TriggerMode.Manual;
+                host.System.GpibInRemote = true;
+                host.System.TenMHzRefConnection = TenMHzReference.External;
+                Application.DoEvents();
+                Assert.Equal("Manual", host.Status("statusLabel"));
+                Assert.Equal("Remote", host.Status("remoteLabel"));
+                Assert.Equal("Ext. 10 Mhz", host.Status("referenceStatusLabel"));
+                Assert.False(host.Menus.Enabled);
+                host.System.TenMHzRefConnection = TenMHzReference.NoneIntSrc;
+                host.System.HundredMHzRefConnection = HundredMHzReference.InternalLO;
+                Application.DoEvents();
+                Assert.Equal("Int. 10 MHz", host.Status("referenceStatusLabel"));
+            }
+        }
+
+        [Fact]
+        public void ExitAsksThenSavesTheToolbarAndCloses()
+        {
+            using (var host = new MainHost())
+            {
+                string saved = System.IO.Path.Combine(host.System.SystemPath.SerializationPath, "ToolBarContent.xml");
+                System.IO.File.Delete(saved);
+                string question = null;
+                Ui.WhenShown<SolriFen.TablesDialogsComponents.Dialogs.Shutdown.ShuttingDownDlg>(f =>
+                {
+                    question = f.Controls.OfType<Label>().First().Text;
+                    f.DialogResult = DialogResult.OK;
+                });
+                host.Click("exitTopMenuItem");
+                Assert.Equal("Are you sure you want to exit?", question);
+                Assert.True(System.IO.File.Exists(saved));
+                Assert.False(host.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void AStartWithADeviceIdRunsInSimulatedMode()
+        {
+            using (var host = new MainHost(0, 5))
+                Assert.NotNull(host.System);
+        }
+    }
+}

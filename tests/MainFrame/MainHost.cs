@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using AC_MiddleTierPublic;
+using SolriFen.MainFrame;
+using SolriFen.MenuComponents;
+using SolriFen.Properties;
+
+namespace SolriFen.Tests.MainFrame
+{
+    /// <summary>
+    /// The main window started as Program starts it, in simulated mode (HamConfig.xml as the
+    /// README's start command writes it), for one model family.
+    /// </summary>
+    internal sealed class MainHost : IDisposable
+    {
+        private const string HamFolder = "/usr/share/National Instruments/NI-VNA/Dependencies/Serialization";
+        private readonly int savedPersonality;
+        public readonly MainForm Form;
+
+        public MainHost(int simPersonality = 0, uint? deviceId = null)
+        {
+            Directory.CreateDirectory(HamFolder);
+            File.WriteAllText(Path.Combine(HamFolder, "HamConfig.xml"),
+                "<HamConfig><useSimulatedData>true</useSimulatedData><useFakeMeasData>false</useFakeMeasData>" +
+                "<bypassPhaseLckCheck>false</bypassPhaseLckCheck></HamConfig>");
+            savedPersonality = Settings.Default.SimPersonality;
+            Settings.Default.SimPersonality = simPersonality;
+            Settings.Default.InstrumentType = 0;
+            Form = deviceId.HasValue ? new MainForm(deviceId.Value) : new MainForm();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public ISystemControl System => Form.SystemControl;
+        public IApplication App => System.ChannelCollection.ActiveChannel.CurrentApplication;
+        public MenuController Menus => Ui.Field<MenuController>(Form, "menuController");
+
+        public T Field<T>(string name) where T : class
+        {
+            return Ui.Field<T>(Form, name);
+        }
+
+        public BaseMenuControl ActiveMenu => (BaseMenuControl)BaseMenuControl.GetActiveMenu();
+
+        /// <summary>Clicks a top-menu item as a user does.</summary>
+        public void Click(string item)
+        {
+            Field<ToolStripMenuItem>(item).PerformClick();
+            Application.DoEvents();
+        }
+
+        public void ClickToolBar(string text)
+        {
+            ToolStrip bar = Field<ToolStrip>("mainToolBar");
+            foreach (ToolStripItem button in bar.Items)
+                if (button.Text == text)
+                    button.PerformClick();
+            Application.DoEvents();
+        }
+
+        public string Status(string label)
+        {
+            return Field<ToolStripStatusLabel>(label).Text;
+        }
+
+        /// <summary>
+        /// Closes the window. The stand-in hands the same system control to a window started with
+        /// the same key (the minute of the start), so the window's exit and message handlers are
+        /// taken off it first, as the program's shutdown does.
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (string method in new[] { "SubscribeExitApplicationRequest", "SubscribeToStatusMessage" })
+                typeof(MainForm).GetMethod(method, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(Form, new object[] { false });
+            Form.Dispose();
+            Settings.Default.SimPersonality = savedPersonality;
+        }
+    }
+}

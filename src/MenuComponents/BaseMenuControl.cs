@@ -354,9 +354,9 @@ namespace SolriFen.MenuComponents
         public MenuReturnStrip()
         {
             Height = 32;
-            ReturnButton = new Button { Text = "Return", AutoSize = true };
-            NextButton = new Button { Text = "Next", AutoSize = true };
-            HomeButton = new Button { Text = "Home", AutoSize = true };
+            ReturnButton = new Button { Text = "Return", Width = 62 };
+            NextButton = new Button { Text = "Next", Width = 62 };
+            HomeButton = new Button { Text = "Home", Width = 62 };
             Controls.AddRange(new Control[] { ReturnButton, NextButton, HomeButton });
         }
 

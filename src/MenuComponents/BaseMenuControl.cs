@@ -236,7 +236,7 @@ namespace SolriFen.MenuComponents
         #region Items and navigation
         /// <summary>
         /// An item was clicked: a numeric item asks for the entry strip, an item naming a sub-menu
-        /// asks for that menu, then the menu handles the item.
+        /// asks for that menu, an item with a table shows it, then the menu handles the item.
         /// </summary>
         internal void ItemClick(BaseRMenuItem item)
         {
@@ -251,6 +251,11 @@ namespace SolriFen.MenuComponents
                 args.SubMenuName = item.SubMenuName;
             }
             MenuItemClicked?.Invoke(item, args);
+            if (item.HasAssociatedTable && TableDialogController != null)
+            {
+                TableDialogController.TableControl.ChangeActiveTable(item.TableName);
+                TableDialogController.TableVisible = true;
+            }
             HandleSubClick(item);
         }
 

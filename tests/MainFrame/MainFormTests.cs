@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents;
+using SolriFen.Tests.MenuComponents;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using Xunit;
 
@@ -171,6 +172,24 @@ namespace SolriFen.Tests.MainFrame
                 host.System.HundredMHzRefConnection = HundredMHzReference.InternalLO;
                 Application.DoEvents();
                 Assert.Equal("Int. 10 MHz", host.Status("referenceStatusLabel"));
+            }
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        public void TheLimitLineTableIsReachedFromTheTraceMenu(int personality)
+        {
+            using (var host = new MainHost(personality))
+            {
+                host.Click("traceMenuTopMenuItem");
+                MenuHost.Click(host.ActiveMenu, "traceLimitSub");
+                MenuHost.Click(host.ActiveMenu, "EditLimitLineMenuSub");
+                MenuHost.Click(host.ActiveMenu, "LimitLineTableItem");
+                var tables = host.Field<SolriFen.TablesDialogsComponents.TableController>("tableController");
+                Assert.True(tables.TableVisible);
+                Assert.True(((Control)tables["LimitLineTable"]).Visible);
+                Assert.False(host.Field<SplitContainer>("displayDialogSplitContainer").Panel2Collapsed);
             }
         }
 

@@ -29,6 +29,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class EditLimitLineMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that shows the limit-line table.</summary>
+        public EditLimitLineMenuKrakatoa()
+        {
+            Menus.MainMenuItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
+        }
     }
 
     public class EditSegmentedSweepMenuKrakatoa : BaseMenuControl
@@ -57,6 +62,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class LimitMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that leads on to the limit-line editing menu.</summary>
+        public LimitMenuKrakatoa()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
+        }
     }
 
     public class LinLogFreqPowerMenuKrakatoa : BaseMenuControl

@@ -3,9 +3,23 @@
 
 namespace SolriFen.MenuComponents.Menus
 {
-    /// <summary>Fills a main menu with sub-menu items, given as pairs of item label and menu name.</summary>
+    /// <summary>
+    /// Fills a menu the first commit does not hold with the items that lead on from it: sub-menu
+    /// items given as pairs of item label and menu name, or an item that shows a table.
+    /// </summary>
     internal static class MainMenuItems
     {
+        internal static void AddTable(System.Windows.Forms.ToolStrip strip, string label, string tableName)
+        {
+            strip.Items.Add(new SubRMenuItem
+            {
+                Name = tableName + "Item",
+                ParamLabel = label,
+                HasAssociatedTable = true,
+                TableName = tableName
+            });
+        }
+
         internal static void Add(System.Windows.Forms.ToolStrip strip, params string[] labelsAndMenus)
         {
             for (int i = 0; i < labelsAndMenus.Length; i += 2)
@@ -87,6 +101,11 @@ namespace SolriFen.MenuComponents.Menus
 
     public class EditLimitLineMenu : BaseMenuControl
     {
+        /// <summary>The item that shows the limit-line table.</summary>
+        public EditLimitLineMenu()
+        {
+            MainMenuItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
+        }
     }
 
     public class EditSegmentedSweepMenu : BaseMenuControl
@@ -171,6 +190,11 @@ namespace SolriFen.MenuComponents.Menus
 
     public class LimitMenu : BaseMenuControl
     {
+        /// <summary>The item that leads on to the limit-line editing menu.</summary>
+        public LimitMenu()
+        {
+            MainMenuItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
+        }
     }
 
     public class LinIndexedSegSweepFrequencyMenu : BaseMenuControl

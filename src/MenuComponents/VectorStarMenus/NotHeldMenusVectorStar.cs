@@ -21,6 +21,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class EditLimitLineMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The item that shows the limit-line table.</summary>
+        public EditLimitLineMenuVectorStar()
+        {
+            Menus.MainMenuItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
+        }
     }
 
     public class EditSegmentedSweepMenuVectorStar : BaseMenuControl
@@ -41,6 +46,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class LimitMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The item that leads on to the limit-line editing menu.</summary>
+        public LimitMenuVectorStar()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
+        }
     }
 
     public class LinLogFreqPowerMenuVectorStar : BaseMenuControl

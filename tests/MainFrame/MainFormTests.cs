@@ -194,6 +194,28 @@ namespace SolriFen.Tests.MainFrame
         }
 
         [Fact]
+        public void TheFirstCommitsMenusAndTheHardwareTableAreReachedFromTheirFamilysMenus()
+        {
+            using (var host = new MainHost(0, null, GUIEnum.InstrumentType.VesuviusT))
+            {
+                Assert.Same(host.Menus.MenuCollection["RemoteLanguageSelectionMenu"],
+                    host.Walk("systemTopMenuItem", "SystemRemoteInterfaceMenuSub", "RemoteLanguageSelectionMenuSub"));
+                Assert.Same(host.Menus.MenuCollection["NetworkInterfaceMenu"],
+                    host.Walk("systemTopMenuItem", "SystemRemoteInterfaceMenuSub", "NetworkInterfaceMenuSub"));
+                Assert.IsType<SolriFen.MenuComponents.Menus.PowerSetupMenu>(host.Walk("powerTopMenuItem", "PowerSetupMenuSub"));
+                Assert.IsType<SolriFen.MenuComponents.VectorStarMenus.SmithImpedMenuVectorStar>(host.Walk("traceMenuTopMenuItem", "traceFormatSub", "SmithImpedMenuSub"));
+                host.Walk("systemTopMenuItem", "DiagnosticsMenuSub", "TroubleshootingMenuSub", "ProgramHardwareTableItem");
+                Assert.True(((Control)host.Field<SolriFen.TablesDialogsComponents.TableController>("tableController")["ProgramHardwareTable"]).Visible);
+            }
+            using (var host = new MainHost(2, null, GUIEnum.InstrumentType.VesuviusT))
+            {
+                Assert.IsType<SolriFen.MenuComponents.KrakatoaMenus.MarkerSetupMenuKrakatoa>(host.Walk("markerTopMenuItem", "MarkerSetupMenuSub"));
+                host.Walk("systemTopMenuItem", "DiagnosticsMenuSub", "TroubleshootingMenuKrakatoaSub", "ProgramHardwareTableKrakatoaItem");
+                Assert.True(((Control)host.Field<SolriFen.TablesDialogsComponents.TableController>("tableController")["ProgramHardwareTableKrakatoa"]).Visible);
+            }
+        }
+
+        [Fact]
         public void ExitAsksThenSavesTheToolbarAndCloses()
         {
             using (var host = new MainHost())

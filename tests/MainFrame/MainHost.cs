@@ -18,7 +18,7 @@ namespace SolriFen.Tests.MainFrame
         private readonly int savedPersonality;
         public readonly MainForm Form;
 
-        public MainHost(int simPersonality = 0, uint? deviceId = null)
+        public MainHost(int simPersonality = 0, uint? deviceId = null, GUIEnum.InstrumentType type = GUIEnum.InstrumentType.VectorStar)
         {
             Directory.CreateDirectory(HamFolder);
             File.WriteAllText(Path.Combine(HamFolder, "HamConfig.xml"),
@@ -26,7 +26,7 @@ namespace SolriFen.Tests.MainFrame
                 "<bypassPhaseLckCheck>false</bypassPhaseLckCheck></HamConfig>");
             savedPersonality = Settings.Default.SimPersonality;
             Settings.Default.SimPersonality = simPersonality;
-            Settings.Default.InstrumentType = 0;
+            Settings.Default.InstrumentType = (int)type;
             Form = deviceId.HasValue ? new MainForm(deviceId.Value) : new MainForm();
             Form.Show();
             Application.DoEvents();
@@ -69,8 +69,18 @@ namespace SolriFen.Tests.MainFrame
         /// the same key (the minute of the start), so the window's exit and message handlers are
         /// taken off it first, as the program's shutdown does.
         /// </summary>
+        /// <summary>Opens a top-menu item, then clicks the soft-menu items in turn; returns the menu shown last.</summary>
+        public BaseMenuControl Walk(string topItem, params string[] items)
+        {
+            Click(topItem);
+            foreach (string item in items)
+                SolriFen.Tests.MenuComponents.MenuHost.Click(ActiveMenu, item);
+            return ActiveMenu;
+        }
+
         public void Dispose()
         {
+            Settings.Default.InstrumentType = 0;
             foreach (string method in new[] { "SubscribeExitApplicationRequest", "SubscribeToStatusMessage" })
                 typeof(MainForm).GetMethod(method, global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic)
                     .Invoke(Form, new object[] { false });

@@ -21,6 +21,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class DiagnosticsMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that leads on to the troubleshooting menu.</summary>
+        public DiagnosticsMenuKrakatoa()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenuKrakatoa");
+        }
     }
 
     public class DisplayMenuKrakatoa : BaseMenuControl
@@ -71,6 +76,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class LinLogFreqPowerMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that leads on to the power setup menu.</summary>
+        public LinLogFreqPowerMenuKrakatoa()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Power Setup", "PowerSetupMenu");
+        }
     }
 
     public class MainMenuKrakatoa : BaseMenuControl
@@ -110,6 +120,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class MarkerMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that leads on to the marker setup menu.</summary>
+        public MarkerMenuKrakatoa()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Marker Setup", "MarkerSetupMenu");
+        }
     }
 
     public class MarkerSearchMenuKrakatoa : BaseMenuControl
@@ -214,6 +229,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class SystemMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that leads on to the diagnostics menu.</summary>
+        public SystemMenuKrakatoa()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu");
+        }
     }
 
     public class SystemUtilityMenuKrakatoa : BaseMenuControl
@@ -222,6 +242,12 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class TraceFormatMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that leads on to the Smith chart menu.</summary>
+        public TraceFormatMenuKrakatoa()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
+        }
+
         /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
         public void ListenToPresetEvent()
         {
@@ -246,6 +272,11 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class TroubleshootingMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that shows the program-hardware table.</summary>
+        public TroubleshootingMenuKrakatoa()
+        {
+            Menus.MainMenuItems.AddTable(rMenuStrip, "Program Hardware", "ProgramHardwareTableKrakatoa");
+        }
     }
 
     public class UtilityAutoCalCharacterizationMenuKrakatoa : BaseMenuControl

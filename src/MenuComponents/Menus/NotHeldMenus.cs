@@ -89,6 +89,11 @@ namespace SolriFen.MenuComponents.Menus
 
     public class DiagnosticsMenu : BaseMenuControl
     {
+        /// <summary>The item that leads on to the troubleshooting menu.</summary>
+        public DiagnosticsMenu()
+        {
+            MainMenuItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenu");
+        }
     }
 
     public class DisplayAreaSetupMenu : BaseMenuControl
@@ -573,6 +578,11 @@ namespace SolriFen.MenuComponents.Menus
 
     public class SystemMenu : BaseMenuControl
     {
+        /// <summary>The item that leads on to the diagnostics menu.</summary>
+        public SystemMenu()
+        {
+            MainMenuItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu");
+        }
     }
 
     public class SystemRearPanelMenu : BaseMenuControl
@@ -581,6 +591,11 @@ namespace SolriFen.MenuComponents.Menus
 
     public class SystemRemoteInterfaceMenu : BaseMenuControl
     {
+        /// <summary>The items that lead on to the remote language and network interface menus.</summary>
+        public SystemRemoteInterfaceMenu()
+        {
+            MainMenuItems.Add(rMenuStrip, "Remote Language", "RemoteLanguageSelectionMenu", "Network Interface", "NetworkInterfaceMenu");
+        }
     }
 
     public class SystemSetupMenu : BaseMenuControl
@@ -645,6 +660,12 @@ namespace SolriFen.MenuComponents.Menus
 
     public class TraceFormatMenu : BaseMenuControl
     {
+        /// <summary>The item that leads on to the Smith chart menu.</summary>
+        public TraceFormatMenu()
+        {
+            MainMenuItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
+        }
+
         /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
         public void ListenToPresetEvent()
         {
@@ -693,6 +714,11 @@ namespace SolriFen.MenuComponents.Menus
 
     public class TroubleshootingMenu : BaseMenuControl
     {
+        /// <summary>The item that shows the program-hardware table.</summary>
+        public TroubleshootingMenu()
+        {
+            MainMenuItems.AddTable(rMenuStrip, "Program Hardware", "ProgramHardwareTable");
+        }
     }
 
     public class UserDefinedDenominatorMenu : BaseMenuControl

@@ -13,6 +13,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class DiagnosticsMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The item that leads on to the troubleshooting menu.</summary>
+        public DiagnosticsMenuVectorStar()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenu");
+        }
     }
 
     public class DisplayMenuVectorStar : BaseMenuControl
@@ -55,6 +60,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class LinLogFreqPowerMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The item that leads on to the power setup menu.</summary>
+        public LinLogFreqPowerMenuVectorStar()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Power Setup", "PowerSetupMenu");
+        }
     }
 
     public class MainMenuVectorStar : BaseMenuControl
@@ -196,6 +206,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class SystemMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The items that lead on to the diagnostics and remote interface menus.</summary>
+        public SystemMenuVectorStar()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu", "Remote Interface", "SystemRemoteInterfaceMenu");
+        }
     }
 
     public class SystemUtilityMenuVectorStar : BaseMenuControl
@@ -204,6 +219,12 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class TraceFormatMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The item that leads on to the Smith chart menu.</summary>
+        public TraceFormatMenuVectorStar()
+        {
+            Menus.MainMenuItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
+        }
+
         /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
         public void ListenToPresetEvent()
         {

@@ -24,6 +24,9 @@ namespace SolriFen.Tests.MainFrame
             File.WriteAllText(Path.Combine(HamFolder, "HamConfig.xml"),
                 "<HamConfig><useSimulatedData>true</useSimulatedData><useFakeMeasData>false</useFakeMeasData>" +
                 "<bypassPhaseLckCheck>false</bypassPhaseLckCheck></HamConfig>");
+            // A start with SimPersonality 0 leaves the factory's model as it is: begin from the
+            // stand-in's default, as a fresh program does.
+            ((AC_MiddleTier.ObjectFactory)AC_MiddleTier.RootFactory.Instance.GetFactory("")).Model = AC_MiddleTierPublic.MTEnum.NIVNAModel.FourPort;
             savedPersonality = Settings.Default.SimPersonality;
             Settings.Default.SimPersonality = simPersonality;
             Settings.Default.InstrumentType = (int)type;

@@ -77,18 +77,12 @@ namespace SolriFen.HelpSystem
             return currentState == lookupShowState ? 1 : 0;
         }
 
-        /// <summary>Follows the provider's notices while the main window lives.</summary>
+        /// <summary>
+        /// The main window releases the controller's subscriptions at shutdown. It holds none: it
+        /// drives the content provider and the panel directly.
+        /// </summary>
         public void SubscribeEvents(bool subscribe)
         {
-            if (subscribe)
-                HTMLHelpContentProvider.HelpSystemEvent += ContentProvider_HelpSystemEvent;
-            else
-                HTMLHelpContentProvider.HelpSystemEvent -= ContentProvider_HelpSystemEvent;
-        }
-
-        private void ContentProvider_HelpSystemEvent(object sender, HelpSystemEventArgs e)
-        {
-            SetCurrentState(e.HelpState == HELPSTATE.HIDE ? hideState : currentState);
         }
     }
 }

@@ -44,7 +44,6 @@ namespace SolriFen.MainFrame
                 if (closeRequested)
                     form.Close();
             };
-            form.FormClosed += (sender, e) => isDisplay = false;
             if (!closeRequested)
                 form.ShowDialog();
             isDisplay = false;

@@ -60,7 +60,7 @@ namespace SolriFen.MenuComponents
         {
             get
             {
-                return PreceedingString + Math.Round(numericVal, Math.Min(DecimalPlaces, 28)).ToString("F" + Math.Min(DecimalPlaces, 28))
+                return PreceedingString + numericVal.ToString("F" + Math.Min(DecimalPlaces, 28))
                     + " " + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TerminatorType] + TrailingString;
             }
         }

@@ -24,7 +24,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that leads on to the troubleshooting menu.</summary>
         public DiagnosticsMenuKrakatoa()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenuKrakatoa");
+            Menus.LeadOnItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenuKrakatoa");
         }
     }
 
@@ -37,7 +37,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that shows the limit-line table.</summary>
         public EditLimitLineMenuKrakatoa()
         {
-            Menus.MainMenuItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
+            Menus.LeadOnItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
         }
     }
 
@@ -70,7 +70,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that leads on to the limit-line editing menu.</summary>
         public LimitMenuKrakatoa()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
         }
     }
 
@@ -79,7 +79,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that leads on to the power setup menu.</summary>
         public LinLogFreqPowerMenuKrakatoa()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Power Setup", "PowerSetupMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Power Setup", "PowerSetupMenu");
         }
     }
 
@@ -88,7 +88,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The family's main menu: one item for each menu the main-menu map of the menu controller names.</summary>
         public MainMenuKrakatoa()
         {
-            Menus.MainMenuItems.Add(rMenuStrip,
+            Menus.LeadOnItems.Add(rMenuStrip,
                 "Frequency", "LinLogFrequencyMenu",
                 "Power", "LinLogFreqPowerMenu",
                 "Sweep\r\nSetup", "SweepSetupMenu",
@@ -123,7 +123,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that leads on to the marker setup menu.</summary>
         public MarkerMenuKrakatoa()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Marker Setup", "MarkerSetupMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Marker Setup", "MarkerSetupMenu");
         }
     }
 
@@ -232,7 +232,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that leads on to the diagnostics menu.</summary>
         public SystemMenuKrakatoa()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu");
         }
     }
 
@@ -245,7 +245,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that leads on to the Smith chart menu.</summary>
         public TraceFormatMenuKrakatoa()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
         }
 
         /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
@@ -275,7 +275,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that shows the program-hardware table.</summary>
         public TroubleshootingMenuKrakatoa()
         {
-            Menus.MainMenuItems.AddTable(rMenuStrip, "Program Hardware", "ProgramHardwareTableKrakatoa");
+            Menus.LeadOnItems.AddTable(rMenuStrip, "Program Hardware", "ProgramHardwareTableKrakatoa");
         }
     }
 

@@ -7,7 +7,7 @@ namespace SolriFen.MenuComponents.Menus
     /// Fills a menu the first commit does not hold with the items that lead on from it: sub-menu
     /// items given as pairs of item label and menu name, or an item that shows a table.
     /// </summary>
-    internal static class MainMenuItems
+    internal static class LeadOnItems
     {
         internal static void AddTable(System.Windows.Forms.ToolStrip strip, string label, string tableName)
         {
@@ -92,7 +92,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The item that leads on to the troubleshooting menu.</summary>
         public DiagnosticsMenu()
         {
-            MainMenuItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenu");
+            LeadOnItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenu");
         }
     }
 
@@ -109,7 +109,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The item that shows the limit-line table.</summary>
         public EditLimitLineMenu()
         {
-            MainMenuItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
+            LeadOnItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
         }
     }
 
@@ -198,7 +198,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The item that leads on to the limit-line editing menu.</summary>
         public LimitMenu()
         {
-            MainMenuItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
+            LeadOnItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
         }
     }
 
@@ -239,7 +239,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The family's main menu: one item for each menu the main-menu map of the menu controller names.</summary>
         public MainMenu()
         {
-            MainMenuItems.Add(rMenuStrip,
+            LeadOnItems.Add(rMenuStrip,
                 "Frequency", "LinLogFrequencyMenu",
                 "Power", "LinLogFreqPowerMenu",
                 "Sweep\r\nSetup", "SweepSetupMenu",
@@ -581,7 +581,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The item that leads on to the diagnostics menu.</summary>
         public SystemMenu()
         {
-            MainMenuItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu");
+            LeadOnItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu");
         }
     }
 
@@ -594,7 +594,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The items that lead on to the remote language and network interface menus.</summary>
         public SystemRemoteInterfaceMenu()
         {
-            MainMenuItems.Add(rMenuStrip, "Remote Language", "RemoteLanguageSelectionMenu", "Network Interface", "NetworkInterfaceMenu");
+            LeadOnItems.Add(rMenuStrip, "Remote Language", "RemoteLanguageSelectionMenu", "Network Interface", "NetworkInterfaceMenu");
         }
     }
 
@@ -663,7 +663,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The item that leads on to the Smith chart menu.</summary>
         public TraceFormatMenu()
         {
-            MainMenuItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
+            LeadOnItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
         }
 
         /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>
@@ -717,7 +717,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The item that shows the program-hardware table.</summary>
         public TroubleshootingMenu()
         {
-            MainMenuItems.AddTable(rMenuStrip, "Program Hardware", "ProgramHardwareTable");
+            LeadOnItems.AddTable(rMenuStrip, "Program Hardware", "ProgramHardwareTable");
         }
     }
 

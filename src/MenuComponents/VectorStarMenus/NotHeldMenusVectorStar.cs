@@ -16,7 +16,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>The item that leads on to the troubleshooting menu.</summary>
         public DiagnosticsMenuVectorStar()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Trouble-shooting", "TroubleshootingMenu");
         }
     }
 
@@ -29,7 +29,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>The item that shows the limit-line table.</summary>
         public EditLimitLineMenuVectorStar()
         {
-            Menus.MainMenuItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
+            Menus.LeadOnItems.AddTable(rMenuStrip, "Limit Table", "LimitLineTable");
         }
     }
 
@@ -54,7 +54,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>The item that leads on to the limit-line editing menu.</summary>
         public LimitMenuVectorStar()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Edit Limit Line", "EditLimitLineMenu");
         }
     }
 
@@ -63,7 +63,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>The item that leads on to the power setup menu.</summary>
         public LinLogFreqPowerMenuVectorStar()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Power Setup", "PowerSetupMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Power Setup", "PowerSetupMenu");
         }
     }
 
@@ -72,7 +72,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>The family's main menu: one item for each menu the main-menu map of the menu controller names.</summary>
         public MainMenuVectorStar()
         {
-            Menus.MainMenuItems.Add(rMenuStrip,
+            Menus.LeadOnItems.Add(rMenuStrip,
                 "Frequency", "LinLogFrequencyMenu",
                 "Channel", "ChannelMenu",
                 "Chan. Layout", "ChanLayoutMenu",
@@ -209,7 +209,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>The items that lead on to the diagnostics and remote interface menus.</summary>
         public SystemMenuVectorStar()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu", "Remote Interface", "SystemRemoteInterfaceMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu", "Remote Interface", "SystemRemoteInterfaceMenu");
         }
     }
 
@@ -222,7 +222,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>The item that leads on to the Smith chart menu.</summary>
         public TraceFormatMenuVectorStar()
         {
-            Menus.MainMenuItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Smith (R+jX)", "SmithImpedMenu");
         }
 
         /// <summary>Called once the menus exist; the menu's own content is not in the first commit.</summary>

@@ -20,24 +20,25 @@ namespace SolriFen.Tests
         }
 
         /// <summary>
-        /// Shows the form modally, as its opener does; whatever is still open after the time
+        /// Runs what opens a modal form, as its opener does; whatever is still open after the time
         /// allowed is closed, so a test that waits in vain fails instead of hanging.
         /// </summary>
-        public static DialogResult ShowDialog(Form form, int seconds = 20)
+        public static void Modal(string name, Action open, int seconds = 20)
         {
             Errors.Clear();
             Timer watchdog = new Timer { Interval = seconds * 1000 };
             watchdog.Tick += (s, e) =>
             {
                 watchdog.Stop();
-                Errors.Add(new TimeoutException(form.Name + " was still open"));
+                Errors.Add(new TimeoutException(name + " was still open"));
                 foreach (Form open in new List<Form>(EnumerateOpenForms()))
-                    open.Close();
+                    if (open.Modal)
+                        open.Close();
             };
             watchdog.Start();
             try
             {
-                return form.ShowDialog();
+                open();
             }
             finally
             {

@@ -759,7 +759,11 @@ namespace SolriFen.TablesDialogsComponents
                 this.dialogCollections.Add("UserDefineShortDialog", this.userDefineShortDialog);
                 this.userDefineShortDialog.Name = "UserDefineShortDialog";
                 this.userDefineShortDialog.DisplayController = this.displayController;
+            }
 
+            // The SSLT, SSST, waveguide and microstrip kit editors serve every model: the
+            // microstrip and waveguide cal setup dialogs of the other models open them too.
+            {
                 this.userDefineSSLLDialog = new UserDefineSSLLDlg();
                 this.dialogCollections.Add("UserDefineSSLLDialog", this.userDefineSSLLDialog);
                 this.userDefineSSLLDialog.Name = "UserDefineSSLLDialog";

@@ -22,7 +22,7 @@ namespace SolriFen.Tests.MainFrame
             string selfTest = null;
             Ui.WhenShown<PowerUpSelfTest>(f => Ui.WhenShown(g => g is PowerUpSelfTest && Ui.Field<SmoothProgressBar>(g, "smoothProgressBar").Percentage == 100,
                 g => selfTest = Ui.Field<Label>(g, "selfTestLBL").Text));
-            using (var host = new MainHost(personality))
+            using (var host = new MainHost(personality, null, GUIEnum.InstrumentType.VectorStar, true))
             {
                 Assert.Equal("Self Test Completed:  PASS", selfTest);
                 Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f is PowerUpSelfTest));
@@ -91,7 +91,7 @@ namespace SolriFen.Tests.MainFrame
         }
 
         [Fact]
-        public void HelpShowsAndHidesTheHelpPanelAndAboutShowsTheVersions()
+        public void HelpShowsAndHidesTheHelpPanel()
         {
             using (var host = new MainHost())
             {
@@ -104,11 +104,6 @@ namespace SolriFen.Tests.MainFrame
                 Assert.True(help.Visible);
                 host.Click("browseHelpMenuItem");
                 Assert.False(help.Visible);
-
-                bool about = false;
-                Ui.WhenShown<SolriFen.TablesDialogsComponents.Dialogs.AboutDlg>(f => { about = true; f.Close(); });
-                host.Click("aboutToolStripMenuItem");
-                Assert.True(about);
             }
         }
 

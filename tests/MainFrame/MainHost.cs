@@ -5,6 +5,7 @@ using AC_MiddleTierPublic;
 using SolriFen.MainFrame;
 using SolriFen.MenuComponents;
 using SolriFen.Properties;
+using SolriFen.TablesDialogsComponents.DialogItems;
 
 namespace SolriFen.Tests.MainFrame
 {
@@ -18,15 +19,24 @@ namespace SolriFen.Tests.MainFrame
         private readonly int savedPersonality;
         public readonly MainForm Form;
 
-        public MainHost(int simPersonality = 0, uint? deviceId = null, GUIEnum.InstrumentType type = GUIEnum.InstrumentType.VectorStar)
+        /// <summary>
+        /// Starts the program; the self-test window is closed once it shows its result, unless the
+        /// test waits the three seconds it stays up by itself.
+        /// </summary>
+        public MainHost(int simPersonality = 0, uint? deviceId = null, GUIEnum.InstrumentType type = GUIEnum.InstrumentType.VectorStar, bool waitForSelfTest = false)
         {
+            if (!waitForSelfTest)
+                Ui.WhenShown(f => f is PowerUpSelfTest && Ui.Field<SmoothProgressBar>(f, "smoothProgressBar").Percentage == 100, f => f.Close());
             Directory.CreateDirectory(HamFolder);
             File.WriteAllText(Path.Combine(HamFolder, "HamConfig.xml"),
                 "<HamConfig><useSimulatedData>true</useSimulatedData><useFakeMeasData>false</useFakeMeasData>" +
                 "<bypassPhaseLckCheck>false</bypassPhaseLckCheck></HamConfig>");
-            // A start with SimPersonality 0 leaves the factory's model as it is: begin from the
-            // stand-in's default, as a fresh program does.
-            ((AC_MiddleTier.ObjectFactory)AC_MiddleTier.RootFactory.Instance.GetFactory("")).Model = AC_MiddleTierPublic.MTEnum.NIVNAModel.FourPort;
+            // A start with SimPersonality 0 leaves the factory's model as it is, and the factory
+            // keeps the system controls it made: begin from the stand-in's default model and a
+            // new system control, as a fresh program does.
+            var factory = (AC_MiddleTier.ObjectFactory)AC_MiddleTier.RootFactory.Instance.GetFactory("");
+            factory.Model = AC_MiddleTierPublic.MTEnum.NIVNAModel.FourPort;
+            Ui.Field<global::System.Collections.IDictionary>(factory, "systems").Clear();
             savedPersonality = Settings.Default.SimPersonality;
             Settings.Default.SimPersonality = simPersonality;
             Settings.Default.InstrumentType = (int)type;
@@ -38,6 +48,7 @@ namespace SolriFen.Tests.MainFrame
         public ISystemControl System => Form.SystemControl;
         public IApplication App => System.ChannelCollection.ActiveChannel.CurrentApplication;
         public MenuController Menus => Ui.Field<MenuController>(Form, "menuController");
+        public SolriFen.TablesDialogsComponents.TableDialogController Joiner => Field<SolriFen.TablesDialogsComponents.TableDialogController>("tableDialogControl");
 
         public T Field<T>(string name) where T : class
         {

@@ -102,7 +102,7 @@ namespace SolriFen.Tests.MenuComponents
                 host.System.IsBlankFrequency = true;
                 Application.DoEvents();
                 Assert.True(trace.FrequencyBlanking);
-                Assert.True(host.Tables.Display.BlankFrequency);
+                Assert.True(host.Display.BlankFrequency);
                 Assert.False(host.Strip.Visible);
             }
         }

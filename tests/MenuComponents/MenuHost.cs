@@ -1,51 +1,62 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
+using SolriFen.DisplayComponents;
 using SolriFen.MenuComponents;
-using SolriFen.Tests.TablesDialogsComponents;
+using SolriFen.Tests.MainFrame;
 using SolriFen.TextBoxComponents;
-using Xunit;
 
 namespace SolriFen.Tests.MenuComponents
 {
     /// <summary>
-    /// A MenuController on the stand-in of one model, joined as MainForm's InitializeMenuController
-    /// joins it, shown in a form beside its numeric entry strip.
+    /// The program started as Program starts it for the family of one model, with its menus
+    /// reached as a user reaches them: a top-menu item, then the soft-menu items on the way.
     /// </summary>
     internal sealed class MenuHost : IDisposable
     {
-        public readonly TableDialogHost Tables;
-        public readonly MenuController Menus;
-        public readonly TextBoxToolStrip Strip = new TextBoxToolStrip();
-        public readonly Form Form = new Form { Width = 700, Height = 760 };
+        /// <summary>The top-menu item and the soft-menu items that lead to each menu.</summary>
+        private static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
+        {
+            { "TraceMenu", new[] { "traceMenuTopMenuItem" } },
+            { "ApplicationMenu", new[] { "applicationTopMenu" } },
+            { "PowerSetupMenu", new[] { "powerTopMenuItem", "PowerSetupMenuSub" } },
+            { "NetworkInterfaceMenu", new[] { "systemTopMenuItem", "SystemRemoteInterfaceMenuSub", "NetworkInterfaceMenuSub" } },
+            { "RemoteLanguageSelectionMenu", new[] { "systemTopMenuItem", "SystemRemoteInterfaceMenuSub", "RemoteLanguageSelectionMenuSub" } },
+            { "SmithImpedMenu", new[] { "traceMenuTopMenuItem", "traceFormatSub", "SmithImpedMenuSub" } },
+            { "MarkerSetupMenu", new[] { "markerTopMenuItem", "MarkerSetupMenuSub" } },
+        };
+
+        public readonly MainHost Main;
         public int HideMenuEvents;
 
         public MenuHost(NIVNAModel model, GUIEnum.InstrumentType type = GUIEnum.InstrumentType.VectorStar)
         {
-            Tables = new TableDialogHost(model, type);
-            Menus = new MenuController(Tables.factory);
-            Form.Controls.Add(Menus);
-            Form.Controls.Add(Strip);
-            Menus.Dock = DockStyle.Right;
-            Form.Show();
-            Menus.DisplayController = Tables.Display;
-            Menus.SystemControl = Tables.System;
-            Menus.Channels = Tables.System.ChannelCollection;
-            Menus.TableDialogController = Tables.Joiner;
-            Menus.NumericTextBoxStrip = Strip;
-            Menus.InitializeController();
+            Main = new MainHost(model == NIVNAModel.Krakatoa ? 2 : model == NIVNAModel.VectorStar ? 1 : 0, null, type);
             Menus.HideMenuEvent += (s, e) => HideMenuEvents++;
-            Application.DoEvents();
         }
 
-        public ISystemControl System => Tables.System;
-        public IApplication App => System.ChannelCollection.ActiveChannel.CurrentApplication;
+        public MenuController Menus => Main.Menus;
+        public TextBoxToolStrip Strip => Main.Field<TextBoxToolStrip>("mainTextBoxToolStrip");
+        public DisplayController Display => Main.Field<DisplayController>("displayController");
+        public ISystemControl System => Main.System;
+        public IApplication App => Main.App;
 
+        /// <summary>Reaches the menu as a user does; the main menu with the Home button.</summary>
         public BaseMenuControl Show(string name)
         {
-            Assert.Equal(GUIEnum.PassFail.Success, Menus.ChangeActiveMenu(name));
-            Application.DoEvents();
+            if (name == "MainMenu")
+            {
+                Ui.Field<MenuReturnStrip>(Main.ActiveMenu, "menuReturnStrip1").HomeButton.PerformClick();
+                Application.DoEvents();
+            }
+            else
+            {
+                string[] path = Paths[name];
+                Main.Walk(path[0], path.Skip(1).ToArray());
+            }
             return (BaseMenuControl)Menus.MenuCollection[name];
         }
 
@@ -62,9 +73,7 @@ namespace SolriFen.Tests.MenuComponents
 
         public void Dispose()
         {
-            Form.Close();
-            Form.Dispose();
-            Tables.Dispose();
+            Main.Dispose();
         }
     }
 }

@@ -30,7 +30,7 @@ namespace SolriFen.Tests.MenuComponents
                 Assert.Equal("Smith Imped.", MenuHost.Item<SelectionRMenuItem>(menu, "traceFormatSub").Selection);
 
                 MenuHost.Click(menu, "traceMaxFunc");
-                Assert.True(host.Tables.Display.DisplayControls[0].isTraceMax());
+                Assert.True(host.Display.DisplayControls[0].isTraceMax());
             }
         }
 
@@ -134,7 +134,7 @@ namespace SolriFen.Tests.MenuComponents
                 MenuHost.Click(menu, "lightningSel");
                 Assert.Equal(RemoteLanguageSel.LIGHTNING, host.System.GpibSetup.Language);
                 Assert.False(menu.Visible);
-                Assert.True(((Control)host.Menus.MenuCollection["MainMenu"]).Visible);
+                Assert.True(((Control)host.Menus.MenuCollection["SystemRemoteInterfaceMenu"]).Visible);
             }
         }
 

@@ -15,12 +15,15 @@ using Xunit;
 
 namespace SolriFen.Tests.TablesDialogsComponents
 {
-    public class CalKitEditorTests
+    public class CalKitEditorTests : IDisposable
     {
         private readonly DialogHost host = new DialogHost();
         private IRFCalibrator calibrator => host.Calibrator;
 
-        private T Create<T>(string name) where T : BaseDialogControl, new() => host.Create<T>(name);
+        public void Dispose() => host.Dispose();
+
+        /// <summary>The editor as the program registered it, given the kit its opener chooses.</summary>
+        private T Create<T>(string name) where T : BaseDialogControl => host.Dialog<T>(name);
 
         private UserDefineSOLLDlg Soll(SOLXConnectorId id)
         {
@@ -58,7 +61,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "applyButton");
             });
 
-            Assert.Equal(DialogResult.OK, Ui.ShowDialog(soll));
+            Assert.Equal(DialogResult.OK, host.Open(soll.Name));
             Assert.Equal(new[] { "2.5", "3", "12", "2", "type3_5" }, shown);
             Assert.Equal(4.0, kit.MaleModel.OpenModel.Capacitance0 * 1e15, 9);
             Assert.Equal(50, kit.MaleModel.LoadModel2.Resistance);
@@ -89,7 +92,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "cancelButton");
             });
 
-            Assert.Equal(DialogResult.Cancel, Ui.ShowDialog(soll));
+            Assert.Equal(DialogResult.Cancel, host.Open(soll.Name));
             Assert.Equal(new[] { "Connector label already exsits.", "Blank label is not allowed." }, messages);
             Assert.Equal("type3_5", kit.Label);
             Assert.Equal(0, kit.MaleModel.OpenModel.Capacitance0);
@@ -120,7 +123,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "saveToDiskbutton");
             });
 
-            Assert.Equal(DialogResult.OK, Ui.ShowDialog(soll));
+            Assert.Equal(DialogResult.OK, host.Open(soll.Name));
             Assert.Empty(Ui.Errors);
             Assert.Equal("Kit77_SN77.ccf", offered);
             string written = File.ReadAllText(chosen);
@@ -133,7 +136,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void PolynomialTermsAndPsToMmConversionReachTheKit()
         {
-            Create<ConvertpsTOmmDlg>("ConvertPsToMmDialog");
             CalKit kit = calibrator.CalKitAccess.SOLXCoaxKits[SOLXConnectorId.X];
             kit.FemaleModel.LoadModel1.Capacitance2 = 6e-36;
             UserDefineSOLLDlg soll = Soll(SOLXConnectorId.X);
@@ -158,7 +160,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "applyButton");
             });
 
-            Assert.Equal(DialogResult.OK, Ui.ShowDialog(soll));
+            Assert.Equal(DialogResult.OK, host.Open(soll.Name));
             Assert.Empty(Ui.Errors);
             Assert.Equal("6", seeded);
             Assert.Equal(7.0, kit.FemaleModel.LoadModel1.Capacitance1 * 1e27, 9);
@@ -193,7 +195,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "applyButton");
             });
 
-            Assert.Equal(DialogResult.OK, Ui.ShowDialog(ssll));
+            Assert.Equal(DialogResult.OK, host.Open(ssll.Name));
             Assert.Empty(Ui.Errors);
             Assert.Equal("5", shown);
             Assert.Equal(new[] { "Connector label already exsits." }, messages);
@@ -221,7 +223,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "applyButton");
             });
 
-            Assert.Equal(DialogResult.OK, Ui.ShowDialog(sss));
+            Assert.Equal(DialogResult.OK, host.Open(sss.Name));
             Assert.Empty(Ui.Errors);
             Assert.Equal("4.5", shown);
             Assert.Equal(8.0, kit.FemaleModel.ShortsModel[1].Inductance3 * 1e42, 9);

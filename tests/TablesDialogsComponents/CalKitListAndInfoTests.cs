@@ -10,20 +10,18 @@ using AC_MiddleTierPublic.PostProcessing.Calibration;
 using AC_MiddleTierPublic.PostProcessing.Calibration.CalKitConst;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
+using SolriFen.Tests.MainFrame;
 using Xunit;
 
 namespace SolriFen.Tests.TablesDialogsComponents
 {
-    public class CalKitListAndInfoTests
+    public class CalKitListAndInfoTests : IDisposable
     {
-        private readonly ISystemControl system;
-        private readonly IRFCalibrator calibrator;
+        private readonly DialogHost host = new DialogHost();
+        private ISystemControl system => host.System;
+        private IRFCalibrator calibrator => host.Calibrator;
 
-        public CalKitListAndInfoTests()
-        {
-            system = RootFactory.Instance.GetFactory("").GetSystemControl(Guid.NewGuid().ToString());
-            calibrator = system.ChannelCollection.ActiveChannel.TransmisionReflection.RFCalibrator;
-        }
+        public void Dispose() => host.Dispose();
 
         private ConnectorList List(LineType lineType, CalMethod method)
         {
@@ -66,15 +64,11 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void KitLabelsAreCheckedAgainstTheListOfTheKitsOwnLineType()
         {
-            Dictionary<string, IDialog> dialogs = new Dictionary<string, IDialog>();
             calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine2].Label = "Alumina";
             List<string> messages = new List<string>();
             foreach (var attempt in new[] { Tuple.Create(LineType.Microstrip, "Alumina"), Tuple.Create(LineType.CPW, "SMA") })
             {
-                UserDefineSOLLDlg soll = new UserDefineSOLLDlg();
-                soll.Channels = system.ChannelCollection;
-                soll.SystemControl = system;
-                soll.DialogCollections = dialogs;
+                UserDefineSOLLDlg soll = host.Dialog<UserDefineSOLLDlg>("UserDefineSOLLDialog");
                 soll.LineType = attempt.Item1;
                 soll.CalMethod = CalMethod.SOLT;
                 soll.ConnectorId = SOLXConnectorId.userDefine1;
@@ -85,7 +79,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                     Ui.Field<Button>(d, "applyButton").PerformClick();
                     Ui.Field<Button>(d, "cancelButton").PerformClick();
                 });
-                Assert.Equal(DialogResult.Cancel, Ui.ShowDialog(soll));
+                Assert.Equal(DialogResult.Cancel, host.Open("UserDefineSOLLDialog"));
                 Assert.Empty(Ui.Errors);
             }
             Assert.Equal(new[] { "Connector label already exsits.", "Connector label already exsits." }, messages);
@@ -93,56 +87,52 @@ namespace SolriFen.Tests.TablesDialogsComponents
         }
 
         [Fact]
-        public void MicrostripInfoShowsTheKitsValues()
+        public void MicrostripInfoOpenedFromTheMicrostripSetupShowsTheKitsValues()
         {
-            MicrostripKit kit = calibrator.CalKitAccess.MicrostripKits[MicrostripKitId.userDefine4];
+            calibrator.LineType = LineType.Microstrip;
+            MicrostripKit kit = calibrator.CalKitAccess.MicrostripKits[MicrostripKitId.userDefine2];
             kit.StripWidth = 0.000254;
             kit.Impedance = 50;
             kit.Label = "10 mil";
-            MicrostripInfoDlg info = new MicrostripInfoDlg { Channels = system.ChannelCollection, MicrostripKitId = MicrostripKitId.userDefine4 };
             string[] shown = null;
-            Ui.WhenShown<MicrostripInfoDlg>(d =>
+            Ui.WhenShown<OnePortMicrostrip>(setup =>
             {
-                shown = new[] { Ui.Field<Control>(d, "stripWidthPE").Text, Ui.Field<Control>(d, "impedancePE").Text, Ui.Field<Control>(d, "kitLabelPE").Text };
-                Ui.Field<Button>(d, "okButton").PerformClick();
+                Ui.WhenShown<MicrostripInfoDlg>(d =>
+                {
+                    shown = new[] { Ui.Field<Control>(d, "stripWidthPE").Text, Ui.Field<Control>(d, "impedancePE").Text, Ui.Field<Control>(d, "kitLabelPE").Text };
+                    Ui.Field<Button>(d, "okButton").PerformClick();
+                });
+                Ui.Field<ComboBox>(setup, "microstripKitSel").SelectedIndex = 2;
+                Ui.Field<Button>(setup, "microstripInfoButton").PerformClick();
+                setup.Close();
             });
 
-            Assert.Equal(DialogResult.OK, Ui.ShowDialog(info));
+            host.Open("OnePortMicrostrip");
+            Assert.Empty(Ui.Errors);
+            Assert.Equal(new[] { "McrstrpInfoDialog" }, host.Opened);
             Assert.Equal(new[] { "0.254", "50", "10 mil" }, shown);
         }
 
-        [Fact]
-        public void AboutShowsTheVersionsModelSerialAndIdentifierOfEachInstrumentType()
+        [Theory]
+        [InlineData(0, GUIEnum.InstrumentType.VectorStar, "About VectorStar\u00AE", "25 K")]
+        [InlineData(1, GUIEnum.InstrumentType.Vesuvius, "About NI-VNA\u00AE", "3201")]
+        public void AboutFromTheHelpMenuShowsTheVersionsModelSerialAndIdentifierOfEachInstrumentType(int simPersonality, GUIEnum.InstrumentType type, string title, string maxPoints)
         {
-            system.Configuration.DSPVersionNumber = "DSP 4.1";
-            system.Configuration.SerialNum = "SN-9";
-            system.Configuration.ModelType = Model.Nevada;
-            int saved = Properties.Settings.Default.InstrumentType;
-            List<string[]> shown = new List<string[]>();
-            try
+            using (var main = new MainHost(simPersonality, null, type))
             {
-                foreach (int instrumentType in new[] { 0, 1 })
+                var config = main.System.Configuration;
+                string[] shown = null;
+                Ui.WhenShown<AboutDlg>(d =>
                 {
-                    Properties.Settings.Default.InstrumentType = instrumentType;
-                    AboutDlg about = new AboutDlg { SystemControl = system, DialogCollections = new Dictionary<string, IDialog>() };
-                    about.SetSoftwareVersion("2.0.1", "DSP 4.1", false, Model.Nevada);
-                    Ui.WhenShown<AboutDlg>(d =>
-                    {
-                        shown.Add(new[] { d.Text, Ui.Field<Label>(d, "softwareVersion").Text, Ui.Field<Label>(d, "dspVersion").Text,
-                            Ui.Field<Label>(d, "modelString").Text, Ui.Field<Label>(d, "serialNumVal").Text, Ui.Field<Label>(d, "identifier").Text,
-                            Ui.Field<Label>(d, "maxNumPointsVal").Text });
-                        Ui.Field<Button>(d, "okBtn").PerformClick();
-                    });
-                    Ui.ShowDialog(about);
-                    Assert.Empty(Ui.Errors);
-                }
+                    shown = new[] { d.Text, Ui.Field<Label>(d, "softwareVersion").Text, Ui.Field<Label>(d, "dspVersion").Text,
+                        Ui.Field<Label>(d, "modelString").Text, Ui.Field<Label>(d, "serialNumVal").Text, Ui.Field<Label>(d, "identifier").Text,
+                        Ui.Field<Label>(d, "maxNumPointsVal").Text };
+                    Ui.Field<Button>(d, "okBtn").PerformClick();
+                });
+                Ui.Modal("AboutDialog", () => main.Click("aboutToolStripMenuItem"));
+                Assert.Empty(Ui.Errors);
+                Assert.Equal(new[] { title, config.VersionNumber, config.DSPVersionNumber, config.ModelType.ToString(), config.SerialNum, main.System.Identifier, maxPoints }, shown);
             }
-            finally
-            {
-                Properties.Settings.Default.InstrumentType = saved;
-            }
-            Assert.Equal(new[] { "About VectorStar\u00AE", "2.0.1", "DSP 4.1", "Nevada", "SN-9", system.Identifier, "25 K" }, shown[0]);
-            Assert.Equal(new[] { "About NI-VNA\u00AE", "2.0.1", "DSP 4.1", "Nevada", "SN-9", system.Identifier, "3201" }, shown[1]);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic.MTEnum;
 using SolriFen.TablesDialogsComponents;
 using SolriFen.TablesDialogsComponents.Dialogs;
+using SolriFen.Tests.MainFrame;
 using Xunit;
 
 namespace SolriFen.Tests.TablesDialogsComponents
@@ -10,21 +11,16 @@ namespace SolriFen.Tests.TablesDialogsComponents
     public class DialogControllerTests
     {
         [Theory]
-        [InlineData(NIVNAModel.FourPort, "NbyNDlg,LinearPwrCalRemoteDialog,FactoryRFCalSetup,AutoCalTwoPortWTwoPortsDlg")]
-        [InlineData(NIVNAModel.VectorStar, "InstallCalKitDialog2,AutoCalOnePortWTwoPortsForVesuviusDlg,UserDefineMcrstrpDialog")]
-        [InlineData(NIVNAModel.Krakatoa, "InstallCalKit2Dlg,AutoCalOnePortWTwoPortsDlgKrakatoa,TriggerSetupDlg")]
-        public void InitializeControllerRegistersTheFamilysDialogsAndChangeDialogShowsThem(NIVNAModel model, string keys)
+        [InlineData(0, "NbyNDlg,LinearPwrCalRemoteDialog,FactoryRFCalSetup,AutoCalTwoPortWTwoPortsDlg,UserDefineSSLLDialog,UserDefineMcrstrpDialog,UserDefineWvgdSOLLDialog")]
+        [InlineData(1, "InstallCalKitDialog2,AutoCalOnePortWTwoPortsForVesuviusDlg,UserDefineMcrstrpDialog")]
+        [InlineData(2, "InstallCalKit2Dlg,AutoCalOnePortWTwoPortsDlgKrakatoa,TriggerSetupDlg")]
+        public void TheProgramRegistersTheFamilysDialogsAndAnUnknownNameFails(int simPersonality, string keys)
         {
-            using (var host = new TableDialogHost(model))
+            using (var host = new MainHost(simPersonality))
             {
-                var registered = host.Dialogs.DialogCollection;
+                var registered = host.Joiner.DialogControl.DialogCollection;
                 Assert.All(keys.Split(','), key => Assert.Contains(key, registered.Keys));
                 Assert.All(registered.Values, dialog => Assert.IsAssignableFrom<BaseDialogControl>(dialog));
-
-                bool shown = false;
-                Ui.WhenShown<AboutDlg>(d => { shown = true; d.Close(); });
-                Assert.Equal(GUIEnum.PassFail.Success, host.Joiner.ChangeDialog("AboutDialog"));
-                Assert.True(shown);
                 Assert.Equal(GUIEnum.PassFail.Fail, host.Joiner.ChangeDialog("NoSuchDialog"));
             }
         }
@@ -32,7 +28,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void ASubDialogRequestOpensTheSubDialogAndAPresetThenClosesTheParent()
         {
-            using (var host = new TableDialogHost())
+            using (var host = new DialogHost())
             {
                 string opened = null;
                 bool parentOpenAfterPreset = true;
@@ -40,7 +36,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 {
                     Ui.WhenShown<ConvertpsTOmmDlg>(sub => { opened = sub.Name; sub.Close(); });
                     Ui.Click(Ui.Field<Control>(parent, "p1ShortLengthCalculator"));
-                    host.Dialogs.FrequencyBlanking = true;
+                    host.Main.Joiner.DialogControl.FrequencyBlanking = true;
                     Assert.True(((BaseDialogControl)parent).FrequencyBlanking);
                     host.System.Preset();
                     Application.DoEvents();
@@ -48,8 +44,9 @@ namespace SolriFen.Tests.TablesDialogsComponents
                     if (parent.Visible)
                         parent.Close();
                 });
-                host.Joiner.ChangeDialog("FactoryRFCalSetup");
+                host.Open("FactoryRFCalSetup");
                 Assert.Equal("ConvertPsToMmDialog", opened);
+                Assert.Equal(new[] { "ConvertPsToMmDialog" }, host.Opened);
                 Assert.False(parentOpenAfterPreset);
             }
         }

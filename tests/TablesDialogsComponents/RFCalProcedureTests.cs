@@ -10,10 +10,12 @@ using Xunit;
 
 namespace SolriFen.Tests.TablesDialogsComponents
 {
-    public class RFCalProcedureTests
+    public class RFCalProcedureTests : System.IDisposable
     {
         private readonly DialogHost host = new DialogHost();
         private IRFCalibrator calibrator => host.Calibrator;
+
+        public void Dispose() => host.Dispose();
 
         private static T Field<T>(Form form, string name) where T : class => Ui.Field<T>(form, name);
         private static void Press(Form form, string button)
@@ -41,7 +43,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         {
             calibrator.IsPortUsedInCal[PortNumberEnum.Port3] = false;
             calibrator.AutoCalConfigColl[CalXConfig.A].SetACBoxBackwards(CalPort.PortTwo, true);
-            AutoCalOnePortDlg dialog = host.Create<AutoCalOnePortDlg>("AutoCalOnePortDlg");
             List<string> messages = new List<string>();
             bool[] shown = null;
             Ui.WhenShown<AutoCalOnePortDlg>(d =>
@@ -57,7 +58,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "okButton");
             });
 
-            Ui.ShowDialog(dialog);
+            host.Open("AutoCalOnePortDlg");
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { false, true }, shown);
             Assert.Equal(new[] { "At least one port must be selected." }, messages);
@@ -70,7 +71,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void FlexibleCalSendsTheChosenTermsAndAppliesThem()
         {
-            FlexibleCalDlg twoPort = host.Create<FlexibleCalDlg>("FlexibleCalDlg");
             Ui.WhenShown<FlexibleCalDlg>(d =>
             {
                 Field<RadioButton>(d, "customizeRadioBtn").Checked = true;
@@ -79,14 +79,13 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "applyFlexibleCalSelBtn");
                 Press(d, "cancelBtn");
             });
-            Ui.ShowDialog(twoPort);
+            host.Open("FlexibleCalDlg");
             Assert.Empty(Ui.Errors);
             FlexibleCal flexible = (FlexibleCal)calibrator.FlexibleCal;
             Assert.Equal(FlexCalMethodEnum.CustomizeTermCalibration, flexible.InputMethod);
             Assert.True(flexible.AppliedTerms[ResponseEnum.S21]);
             Assert.False(flexible.AppliedTerms[ResponseEnum.S11]);
 
-            FlexibleCalDlgMP multiPort = host.Create<FlexibleCalDlgMP>("FlexibleCalDlgMP");
             Ui.WhenShown<FlexibleCalDlgMP>(d =>
             {
                 Field<CheckBox>(d, "s11CheckBox").Checked = true;
@@ -94,7 +93,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "applyFlexibleCalSelBtn");
                 Press(d, "cancelBtn");
             });
-            Ui.ShowDialog(multiPort);
+            host.Open("FlexibleCalDlgMP");
             Assert.Empty(Ui.Errors);
             Assert.Equal(FlexCalMethodEnum.OP, flexible.InputMethod);
             Assert.True(flexible.AppliedTerms[ResponseEnum.S11]);
@@ -108,7 +107,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
             string y = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".chx");
             File.WriteAllText(x, "");
             File.WriteAllText(y, "");
-            ManualAdapterRemovalDlg dialog = host.Create<ManualAdapterRemovalDlg>("ManualAdapterRemovalDlg");
             List<string> messages = new List<string>();
             string status = null;
             Ui.WhenShown<ManualAdapterRemovalDlg>(d =>
@@ -124,7 +122,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "cancelBtn");
             });
 
-            Ui.ShowDialog(dialog);
+            host.Open("ManualAdapterRemovalDlg");
             Assert.Empty(Ui.Errors);
             Assert.Equal(x, calibrator.ManualAdapterRemoval.AdaptorOnPortXPathName);
             Assert.Equal(42e-12, calibrator.ManualAdapterRemoval.ElectricalLength, 15);
@@ -139,7 +137,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         {
             host.System.Trigger.TriggerMode = TriggerMode.EXTERNAL;
             host.System.Trigger.IsTriggerHandshakeOn = true;
-            ExtSrcFastTriggerDlg dialog = host.Create<ExtSrcFastTriggerDlg>("ExtSrcFastTriggerDlg");
             ExternalSrcControl source = host.System.ChannelCollection.ActiveChannel.ExternalSrcControl;
             bool refused = false;
             Ui.WhenShown<ExtSrcFastTriggerDlg>(d =>
@@ -152,7 +149,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "doneBtn");
             });
 
-            Ui.ShowDialog(dialog);
+            host.Open("ExtSrcFastTriggerDlg");
             Assert.Empty(Ui.Errors);
             Assert.True(refused);
             Assert.True(source.IsFastTriggerMode);
@@ -164,7 +161,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
             FactoryThru thru = host.System.FactoryCal.RFCal.Thrus[TransmissionPort.Thru12];
             thru.Length = 0.015;
             host.System.FactoryCal.RFCal.ResponsePorts[PortNumberEnum.Two].OpenOffsetLength = 0.004;
-            FactoryRFCalSetupDlg dialog = host.Create<FactoryRFCalSetupDlg>("FactoryRFCalSetup");
             string[] shown = null;
             Ui.WhenShown<FactoryRFCalSetupDlg>(d =>
             {
@@ -173,7 +169,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "applySelBtn");
             });
 
-            Ui.ShowDialog(dialog);
+            host.Open("FactoryRFCalSetup");
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { "15", "4" }, shown);
             Assert.Equal(0.005, host.System.FactoryCal.RFCal.ResponsePorts[PortNumberEnum.One].ShortOffsetLength, 9);
@@ -182,7 +178,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void FactoryRFCalTicksEachStepTheCalibratorReportsAndEnablesDoneWhenAllAreTaken()
         {
-            FactoryRFCalCalibrateDlg dialog = host.Create<FactoryRFCalCalibrateDlg>("FactoryRFCalCalibrateDlg");
             FactoryRFCal rfCal = (FactoryRFCal)host.System.FactoryCal.RFCal;
             bool[] afterPort2Short = null;
             string status = null;
@@ -198,7 +193,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "doneBtn");
             });
 
-            Ui.ShowDialog(dialog);
+            host.Open("FactoryRFCalCalibrateDlg");
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { true, false }, afterPort2Short);
             Assert.Equal("", status);
@@ -209,7 +204,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void FactoryReceiverCalShowsTheCalibratorsStepAndCompletes()
         {
-            FactoryRcvrCalCalibrateDlg dialog = host.Create<FactoryRcvrCalCalibrateDlg>("FactoryRcvrCalCalibrateDlg");
             string status = null;
             Ui.WhenShown<FactoryRcvrCalCalibrateDlg>(d =>
             {
@@ -218,7 +212,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "doneBtn");
             });
 
-            Ui.ShowDialog(dialog);
+            host.Open("FactoryRcvrCalCalibrateDlg");
             Assert.Empty(Ui.Errors);
             Assert.Equal("Receiver measurement done.", status);
             Assert.True(((FactoryRcvrCalModule)host.System.FactoryCal.RcvrCalModule).IsCalComplete);

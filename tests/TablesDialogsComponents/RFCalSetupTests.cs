@@ -11,34 +11,35 @@ using Xunit;
 
 namespace SolriFen.Tests.TablesDialogsComponents
 {
-    public class RFCalSetupTests
+    public class RFCalSetupTests : System.IDisposable
     {
-        private readonly DialogHost host = new DialogHost();
+        private DialogHost host;
         private IRFCalibrator calibrator => host.Calibrator;
 
-        public RFCalSetupTests()
+        /// <summary>Starts the program of the family; the sub-dialogs close as soon as they are shown.</summary>
+        private void Start(int simPersonality = 0)
         {
-            host.RegisterSubDialogs();
+            host = new DialogHost(simPersonality);
+            foreach (string sub in new[] { "UserDefineSOLLDialog", "UserDefineSSLLDialog", "UserDefineMcrstrpDialog", "McrstrpInfoDialog", "UserDefineWvgdSOLLDialog",
+                "UserDefineWvgdSSLLDialog", "UserDefineWvgdSSSDialog", "WvgdInfoSSLDialog", "WvgdInfoSSSDialog", "UserDefineWvgdParamDialog", "UserDefineMatchDialog" })
+                if (host.Dialogs.ContainsKey(sub))
+                    host.CloseOnShow(sub);
         }
+
+        public void Dispose() => host.Dispose();
 
         private static T Field<T>(Form form, string name) where T : class => Ui.Field<T>(form, name);
 
         [Fact]
         public void CoaxialSetupDialogsShowTheCalibratorsSetupAndSendTheChosenKitsOnOk()
         {
+            Start();
             calibrator.LineType = LineType.Coax;
             calibrator.CalMethod = CalMethod.SSST;
             calibrator.RefImpedance = 75;
             calibrator.SSSTParams.ConnectorId[PortNumberEnum.Port2] = SSSTConnectorId.Q;
             calibrator.SSSTParams.ConnectorSex[PortNumberEnum.Port2] = ConnectorSex.Female;
-            var dialogs = new PortCalSetupDlg[]
-            {
-                host.Create<FourPortCalCoaxialSSST>("FourPortCalCoaxialSSST"),
-                host.Create<ThreePortCalCoaxialSSSTDlg>("ThreePortCalCoaxialSSSTDlg"),
-                host.Create<TwoPortWFourPortCoaxialSSSTDlg>("TwoPortWFourPortCoaxialSSSTDlg"),
-                host.Create<OnePortCoaxialSSSTDlg>("OnePortCoaxialSSSTDlg")
-            };
-            foreach (PortCalSetupDlg dialog in dialogs)
+            foreach (string dialog in new[] { "FourPortCalCoaxialSSST", "ThreePortCalCoaxialSSSTDlg", "TwoPortWFourPortCoaxialSSSTDlg", "OnePortCoaxialSSSTDlg" })
             {
                 string[] shown = null;
                 Ui.WhenShown<PortCalSetupDlg>(d =>
@@ -49,7 +50,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                     Field<NumericUpDown>(d, "refImpedancePE").Value = 50;
                     Field<Button>(d, "applyButton").PerformClick();
                 });
-                Assert.Equal(DialogResult.OK, Ui.ShowDialog(dialog));
+                Assert.Equal(DialogResult.OK, host.Open(dialog));
                 Assert.Empty(Ui.Errors);
                 Assert.Equal(new[] { "Q", "75" }, shown);
                 Assert.Equal(SSSTConnectorId.R, calibrator.SSSTParams.ConnectorId[PortNumberEnum.Port3]);
@@ -63,11 +64,11 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void OnePortMicrostripSendsThePortsInUseAndEachPortsOwnKitAndSex()
         {
+            Start();
             calibrator.LineType = LineType.Microstrip;
             calibrator.CalMethod = CalMethod.TRL;
             calibrator.SolxParams.ConnectorSex[PortNumberEnum.Port1] = ConnectorSex.Female;
             calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine2].Label = "Alumina";
-            OnePortMicrostrip dialog = host.Create<OnePortMicrostrip>("OnePortMicrostrip");
             Ui.WhenShown<OnePortMicrostrip>(d =>
             {
                 Ui.Field<CheckBox[]>(d, "testPortCheckBoxes")[1].Checked = false;
@@ -76,7 +77,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Field<Button>(d, "applyButton").PerformClick();
             });
 
-            Assert.Equal(DialogResult.OK, Ui.ShowDialog(dialog));
+            Assert.Equal(DialogResult.OK, host.Open("OnePortMicrostrip"));
             Assert.Empty(Ui.Errors);
             Assert.False(calibrator.IsPortUsedInCal[PortNumberEnum.Port2]);
             Assert.True(calibrator.IsPortUsedInCal[PortNumberEnum.Port3]);
@@ -88,9 +89,9 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void InfoAndUserDefineButtonsOpenTheirSubDialogsAndARenamedKitComesBackIntoTheSetup()
         {
+            Start();
             calibrator.LineType = LineType.Microstrip;
             calibrator.CalMethod = CalMethod.SOLT;
-            FourPortCalMicrostrip microstrip = host.Create<FourPortCalMicrostrip>("FourPortCalMicrostrip");
             string[] listed = null;
             Ui.WhenShown<FourPortCalMicrostrip>(d =>
             {
@@ -104,7 +105,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 listed = new[] { (string)Field<ComboBox>(d, "standardSel4").Items[2] };
                 d.Close();
             });
-            Ui.ShowDialog(microstrip);
+            host.Open("FourPortCalMicrostrip");
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { "McrstrpInfoDialog", "UserDefineMcrstrpDialog" }, host.Opened);
             Assert.Equal(MicrostripKitId.userDefine5, ((UserDefineMicrostripDlg)host.Dialogs["UserDefineMcrstrpDialog"]).MicrostripKitId);
@@ -113,14 +114,13 @@ namespace SolriFen.Tests.TablesDialogsComponents
             calibrator.LineType = LineType.Waveguide;
             calibrator.CalMethod = CalMethod.SSLT;
             calibrator.SSLTParams.WaveGuideKitId = SSLTWaveGuideKitId.WRD137;
-            FourPortCalWaveguide waveguide = host.Create<FourPortCalWaveguide>("FourPortCalWaveguide");
             Ui.WhenShown<FourPortCalWaveguide>(d =>
             {
                 listed = new[] { Field<ComboBox>(d, "waveguideParamSel").Text, d.Text };
                 Field<Button>(d, "connectorInfoButton").PerformClick();
                 d.Close();
             });
-            Ui.ShowDialog(waveguide);
+            host.Open("FourPortCalWaveguide");
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { "WRD137", "Full Four Port Cal Setup (SSLT, Waveguide)" }, listed);
             Assert.Equal("WvgdInfoSSLDialog", host.Opened[2]);
@@ -130,11 +130,11 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void TransmissionMicrostripSendsItsKitDirectionAndThru()
         {
+            Start();
             calibrator.LineType = LineType.MICROSTRIP;
             calibrator.CalMethod = CalMethod.SSLT_TWO_PORT;
             calibrator.MicrostripKitId = MicrostripKitId.userDefine4;
             calibrator.ThruParams.Length = 0.0125;
-            TwoPortTransmissionMicrostripDlg dialog = host.Create<TwoPortTransmissionMicrostripDlg>("TwoPortTransMcrstrpDialog");
             string[] shown = null;
             Ui.WhenShown<TwoPortTransmissionMicrostripDlg>(d =>
             {
@@ -145,7 +145,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Field<Button>(d, "applyButton").PerformClick();
             });
 
-            Assert.Equal(DialogResult.OK, Ui.ShowDialog(dialog));
+            Assert.Equal(DialogResult.OK, host.Open("TwoPortTransMcrstrpDialog"));
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { "userDefine4", "12.5" }, shown);
             Assert.Equal(MicrostripKitId.userDefine7, calibrator.MicrostripKitId);
@@ -156,10 +156,10 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void LrlSetupSendsItsStandardsBreakPointAndImpedanceAndRefusesEqualLineLengths()
         {
+            Start(2);
             ILRXCal lrx = calibrator.LRXParams;
             lrx.LRXDevice[LRXDevicesNum.LRX_OMNI1].LineModel.Length = 0.010;
             lrx.LRXDevice[LRXDevicesNum.LRX_OMNI2].LineModel.Length = 0.020;
-            TwoPortCalSetupLRLCoaxialDlgKrakatoa dialog = host.Create<TwoPortCalSetupLRLCoaxialDlgKrakatoa>("TwoPortLRLCoaxDialogKrakatoa");
             List<string> messages = new List<string>();
             decimal[] shown = null;
             Ui.WhenShown<TwoPortCalSetupLRLCoaxialDlgKrakatoa>(d =>
@@ -177,7 +177,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Field<Button>(d, "okButton").PerformClick();
             });
 
-            Ui.ShowDialog(dialog);
+            host.Open("TwoPortLRLCoaxDialogKrakatoa");
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { 10m, 20m }, shown);
             Assert.Single(messages);
@@ -189,7 +189,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void LrlRecommendedBreakPointUsesTheLineChosenForBand2()
         {
-            TwoPortCalSetupLRLCoaxialDlgKrakatoa dialog = host.Create<TwoPortCalSetupLRLCoaxialDlgKrakatoa>("TwoPortLRLCoaxDialogKrakatoa");
+            Start(2);
             string recommended = null;
             Ui.WhenShown<TwoPortCalSetupLRLCoaxialDlgKrakatoa>(d =>
             {
@@ -203,7 +203,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Field<Button>(d, "cancelButton").PerformClick();
             });
 
-            Ui.ShowDialog(dialog);
+            host.Open("TwoPortLRLCoaxDialogKrakatoa");
             Assert.Empty(Ui.Errors);
             Assert.Equal("5.270462767", recommended);
         }

@@ -1,49 +1,57 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
-using SolriFen.Properties;
 using SolriFen.TablesDialogsComponents;
+using SolriFen.Tests.MainFrame;
 using SolriFen.TextBoxComponents;
 using Xunit;
 
 namespace SolriFen.Tests.TablesDialogsComponents
 {
     /// <summary>
-    /// A TableController created and joined as MainForm does (its designer, then
-    /// InitializeTableDialogController), in a shown window, for one model and instrument type.
+    /// The program started as Program starts it for the family of one model and an instrument
+    /// type, with its tables reached as a user reaches them.
     /// </summary>
     internal sealed class TableHost : IDisposable
     {
-        public readonly ISystemControl System;
-        public readonly TableController Controller;
-        private readonly Form form = new Form();
-        private readonly ObjectFactory factory = (ObjectFactory)RootFactory.Instance.GetFactory("");
-        private readonly NIVNAModel savedModel;
-        private readonly int savedType;
+        /// <summary>The top-menu item and the soft-menu items that lead to the item showing each table.</summary>
+        private static readonly Dictionary<string, string[]> Paths = new Dictionary<string, string[]>
+        {
+            { "LimitLineTable", new[] { "traceMenuTopMenuItem", "traceLimitSub", "EditLimitLineMenuSub", "LimitLineTableItem" } },
+            { "ProgramHardwareTable", new[] { "systemTopMenuItem", "DiagnosticsMenuSub", "TroubleshootingMenuSub", "ProgramHardwareTableItem" } },
+            { "ProgramHardwareTableKrakatoa", new[] { "systemTopMenuItem", "DiagnosticsMenuSub", "TroubleshootingMenuKrakatoaSub", "ProgramHardwareTableKrakatoaItem" } },
+        };
+
+        public readonly MainHost Main;
 
         public TableHost(NIVNAModel model = NIVNAModel.FourPort, GUIEnum.InstrumentType type = GUIEnum.InstrumentType.VectorStar)
         {
-            savedModel = factory.Model;
-            savedType = Settings.Default.InstrumentType;
-            factory.Model = model;
-            Settings.Default.InstrumentType = (int)type;
-            System = factory.GetSystemControl(Guid.NewGuid().ToString());
-            Controller = new TableController(factory) { Dock = DockStyle.Fill, Size = new System.Drawing.Size(900, 300) };
-            form.Size = new System.Drawing.Size(920, 340);
-            form.Controls.Add(Controller);
-            form.Show();
-            Controller.Channels = System.ChannelCollection;
-            Controller.SystemControl = System;
-            Controller.InitializeController();
+            Main = new MainHost(model == NIVNAModel.Krakatoa ? 2 : model == NIVNAModel.VectorStar ? 1 : 0, null, type);
         }
 
+        public ISystemControl System => Main.System;
+        public TableController Controller => Main.Field<TableController>("tableController");
+
+        /// <summary>
+        /// Shows the table with the menu item that names it; a table no menu of the first commit
+        /// leads to is asked for as that item asks for it.
+        /// </summary>
         public T Show<T>(string name) where T : Control
         {
-            Assert.Equal(GUIEnum.PassFail.Success, Controller.ChangeActiveTable(name));
+            string[] path;
+            if (Paths.TryGetValue(name, out path))
+                Main.Walk(path[0], path.Skip(1).ToArray());
+            else
+            {
+                Assert.Equal(GUIEnum.PassFail.Success, Controller.ChangeActiveTable(name));
+                Main.Joiner.TableVisible = true;
+            }
             Application.DoEvents();
+            Assert.True(((Control)Controller[name]).Visible);
             return (T)Controller[name];
         }
 
@@ -65,10 +73,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
 
         public void Dispose()
         {
-            form.Close();
-            form.Dispose();
-            factory.Model = savedModel;
-            Settings.Default.InstrumentType = savedType;
+            Main.Dispose();
         }
     }
 }

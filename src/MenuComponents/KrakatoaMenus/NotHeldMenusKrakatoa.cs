@@ -17,6 +17,12 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class CalKitMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The items that open the user-defined cal kit editors.</summary>
+        public CalKitMenuKrakatoa()
+        {
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
+                "User-Defined SOLT/SOLR", "UserDefineSOLLDialog", "User-Defined SSLT", "UserDefineSSLLDialog", "User-Defined SSST", "UserDefineSSSDialog");
+        }
     }
 
     public class DiagnosticsMenuKrakatoa : BaseMenuControl
@@ -149,10 +155,20 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class RFCalCalibrateMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that leads on to the cal setup menu.</summary>
+        public RFCalCalibrateMenuKrakatoa()
+        {
+            Menus.LeadOnItems.Add(rMenuStrip, "Modify Cal Setup", "RFCalModifyCalSetupMenu");
+        }
     }
 
     public class RFCalModifyCalSetupMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The item that opens the LRL cal setup dialog.</summary>
+        public RFCalModifyCalSetupMenuKrakatoa()
+        {
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "2-Port LRL/LRM (Coaxial)", "TwoPortLRLCoaxDialogKrakatoa");
+        }
     }
 
     public class RFCalOptionsMenuKrakatoa : BaseMenuControl
@@ -193,6 +209,12 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
 
     public class RFCalTRMenuKrakatoa : BaseMenuControl
     {
+        /// <summary>The items that lead on to the calibrate and cal kit menus, and the adapter removal dialog.</summary>
+        public RFCalTRMenuKrakatoa()
+        {
+            Menus.LeadOnItems.Add(rMenuStrip, "Calibrate", "RFCalCalibrateMenu", "Cal Kit", "CalKitMenu");
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "Adapter Removal", "ManualAdapterRemovalDlg");
+        }
     }
 
     public class RecallHardwareCalForKrakatoaMenu : BaseMenuControl

@@ -5,7 +5,8 @@ namespace SolriFen.MenuComponents.Menus
 {
     /// <summary>
     /// Fills a menu the first commit does not hold with the items that lead on from it: sub-menu
-    /// items given as pairs of item label and menu name, or an item that shows a table.
+    /// items given as pairs of item label and menu name, an item that shows a table, or items
+    /// that open a dialog.
     /// </summary>
     internal static class LeadOnItems
     {
@@ -18,6 +19,18 @@ namespace SolriFen.MenuComponents.Menus
                 HasAssociatedTable = true,
                 TableName = tableName
             });
+        }
+
+        /// <summary>Items given as pairs of item label and dialog name; each opens its dialog.</summary>
+        internal static void AddDialogs(BaseMenuControl menu, System.Windows.Forms.ToolStrip strip, params string[] labelsAndDialogs)
+        {
+            for (int i = 0; i < labelsAndDialogs.Length; i += 2)
+            {
+                string dialogName = labelsAndDialogs[i + 1];
+                SubRMenuItem item = new SubRMenuItem { Name = dialogName + "Item", ParamLabel = labelsAndDialogs[i] };
+                item.Click += (sender, e) => menu.TableDialogController.ChangeDialog(dialogName);
+                strip.Items.Add(item);
+            }
         }
 
         internal static void Add(System.Windows.Forms.ToolStrip strip, params string[] labelsAndMenus)
@@ -69,6 +82,12 @@ namespace SolriFen.MenuComponents.Menus
 
     public class CalKitMenu : BaseMenuControl
     {
+        /// <summary>The items that open the user-defined cal kit editors.</summary>
+        public CalKitMenu()
+        {
+            LeadOnItems.AddDialogs(this, rMenuStrip,
+                "User-Defined SOLT/SOLR", "UserDefineSOLLDialog", "User-Defined SSLT", "UserDefineSSLLDialog", "User-Defined SSST", "UserDefineSSSDialog");
+        }
     }
 
     public class ChanLayoutMenu : BaseMenuControl
@@ -127,6 +146,11 @@ namespace SolriFen.MenuComponents.Menus
 
     public class ExtSrcControlMenu : BaseMenuControl
     {
+        /// <summary>The item that opens the external source fast trigger dialog.</summary>
+        public ExtSrcControlMenu()
+        {
+            LeadOnItems.AddDialogs(this, rMenuStrip, "Fast Trigger", "ExtSrcFastTriggerDlg");
+        }
     }
 
     public class ExtTestSetSetupMenu : BaseMenuControl
@@ -490,6 +514,11 @@ namespace SolriFen.MenuComponents.Menus
 
     public class RFCalTRMenu : BaseMenuControl
     {
+        /// <summary>The item that leads on to the cal kit menu.</summary>
+        public RFCalTRMenu()
+        {
+            LeadOnItems.Add(rMenuStrip, "Cal Kit", "CalKitMenu");
+        }
     }
 
     public class RFCalTwoPortTransmissionPortSelMenu : BaseMenuControl

@@ -9,6 +9,12 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class CalKitMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The items that open the user-defined cal kit editors.</summary>
+        public CalKitMenuVectorStar()
+        {
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
+                "User-Defined SOLT/SOLR", "UserDefineSOLLDialog", "User-Defined SSLT", "UserDefineSSLLDialog", "User-Defined SSST", "UserDefineSSSDialog");
+        }
     }
 
     public class DiagnosticsMenuVectorStar : BaseMenuControl
@@ -39,6 +45,11 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class FactoryCalMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The items that open the factory calibration dialogs.</summary>
+        public FactoryCalMenuVectorStar()
+        {
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "RF Cal Setup", "FactoryRFCalSetup", "RF Cal", "FactoryRFCalCalibrateDlg", "Receiver Cal", "FactoryRcvrCalCalibrateDlg");
+        }
     }
 
     public class HoldConditionsMenuVectorStar : BaseMenuControl
@@ -60,10 +71,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class LinLogFreqPowerMenuVectorStar : BaseMenuControl
     {
-        /// <summary>The item that leads on to the power setup menu.</summary>
+        /// <summary>The items that lead on to the power setup and external source menus.</summary>
         public LinLogFreqPowerMenuVectorStar()
         {
-            Menus.LeadOnItems.Add(rMenuStrip, "Power Setup", "PowerSetupMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Power Setup", "PowerSetupMenu", "External Source", "ExtSrcControlMenu");
         }
     }
 
@@ -130,14 +141,34 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class RFCalAutoCalMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The item that opens the one-port AutoCal dialog.</summary>
+        public RFCalAutoCalMenuVectorStar()
+        {
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "1-Port AutoCal", "AutoCalOnePortDlg");
+        }
     }
 
     public class RFCalCalibrateMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The items that lead on to the AutoCal and cal setup menus, and the flexible cal dialogs.</summary>
+        public RFCalCalibrateMenuVectorStar()
+        {
+            Menus.LeadOnItems.Add(rMenuStrip, "AutoCal", "RFCalAutoCalMenu", "Modify Cal Setup", "RFCalModifyCalSetupMenu");
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "Flexible Cal", "FlexibleCalDlg", "Flexible Cal (Multiport)", "FlexibleCalDlgMP");
+        }
     }
 
     public class RFCalModifyCalSetupMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The items that open the cal setup dialogs.</summary>
+        public RFCalModifyCalSetupMenuVectorStar()
+        {
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
+                "1-Port (Coaxial, SSST)", "OnePortCoaxialSSSTDlg", "1-Port (Microstrip)", "OnePortMicrostrip", "1-Port (Microstrip, SSST)", "OnePortMicrostripSSST",
+                "2-Port of 4 (Coaxial, SSST)", "TwoPortWFourPortCoaxialSSSTDlg", "2-Port Transmission (Microstrip)", "TwoPortTransMcrstrpDialog",
+                "3-Port (Coaxial, SSST)", "ThreePortCalCoaxialSSSTDlg", "4-Port (Coaxial, SSST)", "FourPortCalCoaxialSSST",
+                "4-Port (Microstrip)", "FourPortCalMicrostrip", "4-Port (Microstrip, SSST)", "FourPortCalMicrostripSSST", "4-Port (Waveguide)", "FourPortCalWaveguide");
+        }
     }
 
     public class RFCalOptionsMenuVectorStar : BaseMenuControl
@@ -178,6 +209,12 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class RFCalTRMenuVectorStar : BaseMenuControl
     {
+        /// <summary>The items that lead on to the calibrate and cal kit menus, and the adapter removal dialog.</summary>
+        public RFCalTRMenuVectorStar()
+        {
+            Menus.LeadOnItems.Add(rMenuStrip, "Calibrate", "RFCalCalibrateMenu", "Cal Kit", "CalKitMenu");
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "Adapter Removal", "ManualAdapterRemovalDlg");
+        }
     }
 
     public class ReferencePlaneMenuVectorStar : BaseMenuControl
@@ -206,10 +243,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class SystemMenuVectorStar : BaseMenuControl
     {
-        /// <summary>The items that lead on to the diagnostics and remote interface menus.</summary>
+        /// <summary>The items that lead on to the diagnostics, remote interface and factory cal menus.</summary>
         public SystemMenuVectorStar()
         {
-            Menus.LeadOnItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu", "Remote Interface", "SystemRemoteInterfaceMenu");
+            Menus.LeadOnItems.Add(rMenuStrip, "Diagnostics", "DiagnosticsMenu", "Remote Interface", "SystemRemoteInterfaceMenu", "Factory Cal", "FactoryCalMenu");
         }
     }
 

@@ -210,6 +210,94 @@ namespace SolriFen.Tests.MainFrame
             }
         }
 
+        /// <summary>Answers the program's file dialog of the title with the path, in the file type of the index if one is given.</summary>
+        private static void AnswerFileDialog(FileDialog dialog, string title, string path, System.Action<string> offered = null, int filterIndex = 0)
+        {
+            Ui.WhenShown(f => f.Text == title, f =>
+            {
+                offered?.Invoke(dialog.FileName);
+                if (filterIndex > 0)
+                    Ui.Field<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = filterIndex - 1;
+                Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Ui.Field<Button>(dialog, "openSaveButton").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void FileSaveSetupOffersTheNextNumberedNameAndRecallSetupReadsItBackOrRefusesAForeignFile()
+        {
+            using (var host = new MainHost())
+            {
+                var dialogs = host.Joiner.DialogControl;
+                string folder = host.System.SystemPath.DefaultData;
+                System.IO.Directory.CreateDirectory(folder);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "SetupFile#7.stx"), "");
+                string chosen = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".chx");
+                var sweep = host.App.LinearFrequencySweep;
+                sweep.Start = 2e9;
+                string offered = null;
+                AnswerFileDialog(Ui.Field<SaveFileDialog>(dialogs, "saveDialog"), "Save Setup", chosen, name => offered = name);
+                Ui.Modal("Save Setup", () => host.Click("saveTopMenuItem"));
+                Assert.Empty(Ui.Errors);
+                Assert.Equal("SetupFile#8", offered);
+                Assert.Contains("Start=2000000000", System.IO.File.ReadAllText(chosen));
+
+                sweep.Start = 5e9;
+                OpenFileDialog recall = Ui.Field<OpenFileDialog>(dialogs, "recallDialog");
+                AnswerFileDialog(recall, "Recall Setup", chosen);
+                Ui.Modal("Recall Setup", () => host.Click("recallTopMenuItem"));
+                Assert.Empty(Ui.Errors);
+                Assert.Equal(2e9, sweep.Start);
+
+                System.IO.File.WriteAllText(chosen, "Start=1");
+                string message = null;
+                AnswerFileDialog(recall, "Recall Setup", chosen);
+                Ui.AnswerMessageBox(text => message = text);
+                Ui.Modal("Recall Setup", () => host.Click("recallTopMenuItem"));
+                Assert.Empty(Ui.Errors);
+                Assert.Equal("The file was not made for this instrument.", message);
+                Assert.Equal(2e9, sweep.Start);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is SolriFen.TablesDialogsComponents.MarqueProgress && f.Visible);
+                System.IO.File.Delete(chosen);
+            }
+        }
+
+        [Fact]
+        public void FileSaveDataWritesTheChosenFormatAndRecallDataReadsSParametersAndTraceDataBack()
+        {
+            using (var host = new MainHost())
+            {
+                var dialogs = host.Joiner.DialogControl;
+                SaveFileDialog save = Ui.Field<SaveFileDialog>(dialogs, "saveDialog");
+                string stem = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString());
+                foreach (var format in new[] { System.Tuple.Create(3, ".s2p"), System.Tuple.Create(7, ".png"), System.Tuple.Create(9, ".tdf") })
+                {
+                    AnswerFileDialog(save, "Save Data", stem + format.Item2, null, format.Item1);
+                    Ui.Modal("Save Data", () => host.Click("saveDataTopMenuItem"));
+                    Assert.Empty(Ui.Errors);
+                    Assert.True(System.IO.File.Exists(stem + format.Item2), format.Item2);
+                }
+                using (var image = System.Drawing.Image.FromFile(stem + ".png"))
+                    Assert.Equal(System.Drawing.Imaging.ImageFormat.Png, image.RawFormat);
+
+                var sweep = host.App.LinearFrequencySweep;
+                double start = sweep.Start;
+                sweep.Start = start + 1e9;
+                OpenFileDialog recall = Ui.Field<OpenFileDialog>(dialogs, "recallDialog");
+                AnswerFileDialog(recall, "Recall Data", stem + ".s2p", null, 2);
+                Ui.Modal("Recall Data", () => host.Click("recallDataTopMenuItem"));
+                Assert.Equal(start, sweep.Start);
+
+                AnswerFileDialog(recall, "Recall Data", stem + ".tdf", null, 5);
+                Ui.AnswerMessageBox(DialogResult.OK);
+                Ui.Modal("Recall Data", () => host.Click("recallDataTopMenuItem"));
+                Assert.Empty(Ui.Errors);
+                Assert.True(host.App.TraceCollection.ActiveTrace.MemoryTraceAvailable);
+                foreach (string extension in new[] { ".s2p", ".png", ".tdf" })
+                    System.IO.File.Delete(stem + extension);
+            }
+        }
+
         [Fact]
         public void ExitAsksThenSavesTheToolbarAndCloses()
         {

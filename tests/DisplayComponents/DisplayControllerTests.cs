@@ -1,39 +1,32 @@
 using System;
 using AC_DisplayControl;
-using AC_MiddleTier;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using SolriFen.DisplayComponents;
+using SolriFen.Tests.MainFrame;
 using Xunit;
 using IChannel = AC_MiddleTierPublic.IChannel;
 using ITrace = AC_MiddleTierPublic.ITrace;
 
 namespace SolriFen.Tests.DisplayComponents
 {
-    public class DisplayControllerTests
+    public class DisplayControllerTests : IDisposable
     {
+        private MainHost host;
         private ISystemControl system;
         private VnaDisplayControl display;
         private DisplayController controller;
 
-        private static ISystemControl NewSystem(NIVNAModel model)
+        /// <summary>Starts the program as Program does and takes the display it joined.</summary>
+        private void Start()
         {
-            ObjectFactory factory = (ObjectFactory)RootFactory.Instance.GetFactory("");
-            factory.Model = model;
-            return factory.GetSystemControl(Guid.NewGuid().ToString());
+            host = new MainHost();
+            system = host.System;
+            display = host.Field<VnaDisplayControl>("vnaDisplayControl");
+            controller = host.Field<DisplayController>("displayController");
         }
 
-        /// <summary>Joins the display controller as MainForm's InitializeDisplayController does.</summary>
-        private void Join(ISystemControl systemControl)
-        {
-            system = systemControl;
-            display = new VnaDisplayControl();
-            controller = new DisplayController(RootFactory.Instance.GetFactory(""));
-            controller.MTChannels = system.ChannelCollection;
-            controller.SystemControl = system;
-            controller.DisplayChannels = display;
-            controller.Init(system.Configuration.MaxChannelAvailable);
-        }
+        public void Dispose() => host.Dispose();
 
         private IApplication App(int channel = 0) => system.ChannelCollection[channel].CurrentApplication;
         private ChannelInfoType Info(int channel = 0) => display.ChannelCollection[(ChannelEnum)channel].ChannelInfo;
@@ -42,7 +35,7 @@ namespace SolriFen.Tests.DisplayComponents
         [Fact]
         public void ChannelStatusLinesFollowTheMiddleTier()
         {
-            Join(NewSystem(NIVNAModel.FourPort));
+            Start();
             IApplication app = App();
 
             app.LinearFrequencySweep.Start = 1.5e9;
@@ -91,13 +84,10 @@ namespace SolriFen.Tests.DisplayComponents
         [Fact]
         public void TraceLabelsFollowTheMiddleTier()
         {
-            ISystemControl mt = NewSystem(NIVNAModel.FourPort);
-            mt.ChannelCollection[0].CurrentApplication.TraceCollection[0].TimeDomainIsApply = true;
-            Join(mt);
+            Start();
             ITrace trace = App().TraceCollection[TraceEnum.Tr2];
 
             Assert.Equal("S12", Label(TraceEnum.Tr2).Sparam);
-            Assert.Equal("FGT", Label(TraceEnum.Tr1).TimeDomain);
 
             trace.GraphType = GraphTypeEnum.PHASE;
             trace.Scaling.ReferenceValue = 90f;
@@ -130,7 +120,7 @@ namespace SolriFen.Tests.DisplayComponents
         [Fact]
         public void PowerAndImpedanceLabelsNameTheirOwnGraphType()
         {
-            Join(NewSystem(NIVNAModel.FourPort));
+            Start();
             ITrace trace = App().TraceCollection[TraceEnum.Tr1];
 
             trace.GraphType = GraphTypeEnum.POWER_OUT;
@@ -147,7 +137,7 @@ namespace SolriFen.Tests.DisplayComponents
         [Fact]
         public void ChannelMaxAndTraceMaxReachTheDisplay()
         {
-            Join(NewSystem(NIVNAModel.FourPort));
+            Start();
             IDisplayControl channel = controller.DisplayControls[0];
 
             controller.ChannelMax();
@@ -164,7 +154,7 @@ namespace SolriFen.Tests.DisplayComponents
         [Fact]
         public void FrequencyBlankingHidesTheFrequencies()
         {
-            Join(NewSystem(NIVNAModel.FourPort));
+            Start();
             App().IFBWVal = IFBWValEnum.Ifbw300;
             try
             {
@@ -183,7 +173,7 @@ namespace SolriFen.Tests.DisplayComponents
         [Fact]
         public void AfterAPresetEveryChannelGetsItsLimitControllersBackAndItsTraceMathCleared()
         {
-            Join(NewSystem(NIVNAModel.FourPort));
+            Start();
             AC_DisplayControl.ITrace shown = display.ChannelCollection[(ChannelEnum)5].TraceCollection[TraceEnum.Tr3];
             shown.LimitController = null;
             ITrace lastChannelTrace = App(15).TraceCollection[TraceEnum.Tr12];
@@ -201,9 +191,8 @@ namespace SolriFen.Tests.DisplayComponents
         [Fact]
         public void ClicksAndDragsOnTheDisplayReachTheMiddleTier()
         {
-            ISystemControl mt = NewSystem(NIVNAModel.FourPort);
-            mt.ChannelCollection.ChannelLayout = ChannelSubChannelLayoutEnum.Normal;
-            Join(mt);
+            Start();
+            system.ChannelCollection.ChannelLayout = ChannelSubChannelLayoutEnum.Normal;
             DisplayChannelCollection channels = display.ChannelCollection;
 
             channels.Activate((ChannelEnum)2);

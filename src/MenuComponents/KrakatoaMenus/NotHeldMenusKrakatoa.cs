@@ -21,7 +21,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         public CalKitMenuKrakatoa()
         {
             Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
-                "User-Defined SOLT/SOLR", "UserDefineSOLLDialog", "User-Defined SSLT", "UserDefineSSLLDialog", "User-Defined SSST", "UserDefineSSSDialog");
+                "User SOLT/SOLR", "UserDefineSOLLDialog", "User SSLT", "UserDefineSSLLDialog", "User SSST", "UserDefineSSSDialog");
         }
     }
 
@@ -167,7 +167,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The item that opens the LRL cal setup dialog.</summary>
         public RFCalModifyCalSetupMenuKrakatoa()
         {
-            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "2-Port LRL/LRM (Coaxial)", "TwoPortLRLCoaxDialogKrakatoa");
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "2-Port LRL Coax", "TwoPortLRLCoaxDialogKrakatoa");
         }
     }
 

@@ -86,7 +86,7 @@ namespace SolriFen.MenuComponents.Menus
         public CalKitMenu()
         {
             LeadOnItems.AddDialogs(this, rMenuStrip,
-                "User-Defined SOLT/SOLR", "UserDefineSOLLDialog", "User-Defined SSLT", "UserDefineSSLLDialog", "User-Defined SSST", "UserDefineSSSDialog");
+                "User SOLT/SOLR", "UserDefineSOLLDialog", "User SSLT", "UserDefineSSLLDialog", "User SSST", "UserDefineSSSDialog");
         }
     }
 

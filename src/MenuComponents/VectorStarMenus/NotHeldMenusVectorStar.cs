@@ -13,7 +13,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         public CalKitMenuVectorStar()
         {
             Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
-                "User-Defined SOLT/SOLR", "UserDefineSOLLDialog", "User-Defined SSLT", "UserDefineSSLLDialog", "User-Defined SSST", "UserDefineSSSDialog");
+                "User SOLT/SOLR", "UserDefineSOLLDialog", "User SSLT", "UserDefineSSLLDialog", "User SSST", "UserDefineSSSDialog");
         }
     }
 
@@ -154,7 +154,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         public RFCalCalibrateMenuVectorStar()
         {
             Menus.LeadOnItems.Add(rMenuStrip, "AutoCal", "RFCalAutoCalMenu", "Modify Cal Setup", "RFCalModifyCalSetupMenu");
-            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "Flexible Cal", "FlexibleCalDlg", "Flexible Cal (Multiport)", "FlexibleCalDlgMP");
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, "Flexible Cal", "FlexibleCalDlg", "Flexible Cal MP", "FlexibleCalDlgMP");
         }
     }
 
@@ -164,10 +164,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         public RFCalModifyCalSetupMenuVectorStar()
         {
             Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
-                "1-Port (Coaxial, SSST)", "OnePortCoaxialSSSTDlg", "1-Port (Microstrip)", "OnePortMicrostrip", "1-Port (Microstrip, SSST)", "OnePortMicrostripSSST",
-                "2-Port of 4 (Coaxial, SSST)", "TwoPortWFourPortCoaxialSSSTDlg", "2-Port Transmission (Microstrip)", "TwoPortTransMcrstrpDialog",
-                "3-Port (Coaxial, SSST)", "ThreePortCalCoaxialSSSTDlg", "4-Port (Coaxial, SSST)", "FourPortCalCoaxialSSST",
-                "4-Port (Microstrip)", "FourPortCalMicrostrip", "4-Port (Microstrip, SSST)", "FourPortCalMicrostripSSST", "4-Port (Waveguide)", "FourPortCalWaveguide");
+                "1-Port Coax SSST", "OnePortCoaxialSSSTDlg", "1-Port Microstrip", "OnePortMicrostrip", "1-Port Mstrip SSST", "OnePortMicrostripSSST",
+                "2 of 4 Coax SSST", "TwoPortWFourPortCoaxialSSSTDlg", "Trans. Microstrip", "TwoPortTransMcrstrpDialog",
+                "3-Port Coax SSST", "ThreePortCalCoaxialSSSTDlg", "4-Port Coax SSST", "FourPortCalCoaxialSSST",
+                "4-Port Microstrip", "FourPortCalMicrostrip", "4-Port Mstrip SSST", "FourPortCalMicrostripSSST", "4-Port Waveguide", "FourPortCalWaveguide");
         }
     }
 

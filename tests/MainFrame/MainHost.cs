@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using SolriFen.MainFrame;
@@ -90,6 +91,12 @@ namespace SolriFen.Tests.MainFrame
             foreach (string item in items)
                 SolriFen.Tests.MenuComponents.MenuHost.Click(ActiveMenu, item);
             return ActiveMenu;
+        }
+
+        /// <summary>Walks a path given as the top-menu item followed by the soft-menu items.</summary>
+        public BaseMenuControl WalkPath(params string[] path)
+        {
+            return Walk(path[0], path.Skip(1).ToArray());
         }
 
         public void Dispose()

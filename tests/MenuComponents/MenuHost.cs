@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
@@ -55,7 +54,7 @@ namespace SolriFen.Tests.MenuComponents
             else
             {
                 string[] path = Paths[name];
-                Main.Walk(path[0], path.Skip(1).ToArray());
+                Main.WalkPath(path);
             }
             return (BaseMenuControl)Menus.MenuCollection[name];
         }

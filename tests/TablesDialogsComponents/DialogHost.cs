@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.PostProcessing;
@@ -65,10 +66,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             string[] path;
             if (!Openers.TryGetValue(name, out path))
                 path = CalSetup;
-            string[] items = new string[path.Length];
-            Array.Copy(path, 1, items, 0, path.Length - 1);
-            items[path.Length - 1] = name + "Item";
-            Ui.Modal(name, () => Main.Walk(path[0], items));
+            Ui.Modal(name, () => Main.WalkPath(path.Concat(new[] { name + "Item" }).ToArray()));
             return ((Form)Dialogs[name]).DialogResult;
         }
 

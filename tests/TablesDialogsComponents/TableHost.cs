@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
@@ -44,7 +43,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
         {
             string[] path;
             if (Paths.TryGetValue(name, out path))
-                Main.Walk(path[0], path.Skip(1).ToArray());
+                Main.WalkPath(path);
             else
             {
                 Assert.Equal(GUIEnum.PassFail.Success, Controller.ChangeActiveTable(name));

@@ -20,8 +20,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
         /// <summary>The items that open the user-defined cal kit editors.</summary>
         public CalKitMenuKrakatoa()
         {
-            Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
-                "User SOLT/SOLR", "UserDefineSOLLDialog", "User SSLT", "UserDefineSSLLDialog", "User SSST", "UserDefineSSSDialog");
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, Menus.LeadOnItems.KitEditors);
         }
     }
 

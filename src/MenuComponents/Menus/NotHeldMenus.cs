@@ -10,6 +10,12 @@ namespace SolriFen.MenuComponents.Menus
     /// </summary>
     internal static class LeadOnItems
     {
+        /// <summary>The user-defined cal kit editors, as label and dialog name pairs; every family's cal kit menu opens them.</summary>
+        internal static readonly string[] KitEditors =
+        {
+            "User SOLT/SOLR", "UserDefineSOLLDialog", "User SSLT", "UserDefineSSLLDialog", "User SSST", "UserDefineSSSDialog"
+        };
+
         internal static void AddTable(System.Windows.Forms.ToolStrip strip, string label, string tableName)
         {
             strip.Items.Add(new SubRMenuItem
@@ -85,8 +91,7 @@ namespace SolriFen.MenuComponents.Menus
         /// <summary>The items that open the user-defined cal kit editors.</summary>
         public CalKitMenu()
         {
-            LeadOnItems.AddDialogs(this, rMenuStrip,
-                "User SOLT/SOLR", "UserDefineSOLLDialog", "User SSLT", "UserDefineSSLLDialog", "User SSST", "UserDefineSSSDialog");
+            LeadOnItems.AddDialogs(this, rMenuStrip, LeadOnItems.KitEditors);
         }
     }
 

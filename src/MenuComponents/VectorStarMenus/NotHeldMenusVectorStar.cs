@@ -12,8 +12,7 @@ namespace SolriFen.MenuComponents.VectorStarMenus
         /// <summary>The items that open the user-defined cal kit editors.</summary>
         public CalKitMenuVectorStar()
         {
-            Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
-                "User SOLT/SOLR", "UserDefineSOLLDialog", "User SSLT", "UserDefineSSLLDialog", "User SSST", "UserDefineSSSDialog");
+            Menus.LeadOnItems.AddDialogs(this, rMenuStrip, Menus.LeadOnItems.KitEditors);
         }
     }
 

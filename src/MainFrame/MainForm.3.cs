@@ -587,17 +587,17 @@ public partial class MainForm : System.Windows.Forms.Form
                     if (m_strTopicString == string.Empty)
                         m_strTopicString = "MainMenu";
                     browseHelpMenuItem.Checked = false;
-                    // Each Help press flips HelpState, and the context-sensitive menu check is set
-                    // opposite to the new state.
+                    // Each Help press flips HelpState, and the context-sensitive menu check follows
+                    // the new state.
                     if (HelpState == HELPSTATE.SHOW)
                     {
                         HelpState = HELPSTATE.HIDE;
-                        contextSensitiveHelpMenuItem.Checked = true;
+                        contextSensitiveHelpMenuItem.Checked = false;
                     }
                     else
                     {
                         HelpState = HELPSTATE.SHOW;
-                        contextSensitiveHelpMenuItem.Checked = false;
+                        contextSensitiveHelpMenuItem.Checked = true;
                     }
                     m_HelpSystemController.HandleHelpInvoke(LOOKUPMODE.CONTEXTSENSITIVE, HelpState, m_strTopicString);
                     break;

@@ -328,9 +328,8 @@ namespace SolriFen.MainFrame
 
                 displayMenuSplitContainer.Panel2Collapsed = hide;
 
-                // The help panel state is flipped on every call rather than set from the hide
-                // flag, so help toggles each time the menu hides or shows.
-                HELPSTATE state = (HelpState == HELPSTATE.HIDE ? HELPSTATE.SHOW : HELPSTATE.HIDE);
+                // The help panel keeps its state and is fitted to the new menu width.
+                HELPSTATE state = (HelpState == HELPSTATE.HIDE ? HELPSTATE.HIDE : HELPSTATE.SHOW);
                 HandleHelpSystemPanelControl(state);
             }
             catch (Exception)

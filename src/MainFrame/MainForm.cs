@@ -74,7 +74,7 @@ using milaVel;
         private IHelpSystemController m_HelpSystemController = null;
         private IHelpContentProvider m_HelpContentProvider = null;
         private string m_strTopicString;
-        private HELPSTATE m_eHelpState;
+        private HELPSTATE m_eHelpState = HELPSTATE.HIDE;
 
         private static frmSplash m_splashScreen;
         private bool mIsShutDown = false;

@@ -164,10 +164,10 @@ namespace SolriFen.MenuComponents
             }
         }
 
-        /// <summary>Troubleshooting mode is entered from the diagnostics, which this GUI does not hold.</summary>
+        /// <summary>True while the system's diagnostics are in a troubleshooting mode.</summary>
         public bool InTroubleShooting
         {
-            get { return false; }
+            get { return SystemControl.Diagnostics.TroubleShooting.TroubleshootingMode != MTEnum.TroubleShootingMode.NotInTroubleshootingMode; }
         }
 
         /// <summary>Asks the instrument to apply what the menu has set.</summary>

@@ -31,18 +31,27 @@ namespace SolriFen.MenuComponents
         public bool Rollover { get; set; }
         public bool IsRadio { get; set; }
 
-        /// <summary>The highlighted item of its menu; setting it clears the others and selects a radio item.</summary>
+        /// <summary>
+        /// The highlighted item of its menu; setting it clears the others. A radio item is also
+        /// selected when the highlight moves to it within its menu; the first highlight of a menu
+        /// that has none (the menu controller's pick on showing it) leaves the radio mark as it is.
+        /// </summary>
         public bool ActiveItem
         {
             get { return activeItem; }
             set
             {
+                bool menuHighlighted = activeItem;
                 activeItem = value;
                 if (value)
                 {
                     foreach (BaseRMenuItem other in Siblings())
+                    {
+                        if (other.activeItem)
+                            menuHighlighted = true;
                         other.activeItem = false;
-                    if (IsRadio)
+                    }
+                    if (IsRadio && menuHighlighted)
                         RadioSelected = true;
                 }
                 Invalidate();

@@ -60,8 +60,11 @@ namespace SolriFen.MenuComponents
         {
             get
             {
-                return PreceedingString + numericVal.ToString("F" + Math.Min(DecimalPlaces, 28))
-                    + " " + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TerminatorType] + TrailingString;
+                // A trailing string stands in place of the unit (the slope's " dB/GHz").
+                string unit = TrailingString;
+                if (string.IsNullOrEmpty(unit))
+                    unit = " " + Terminator.TerminatorPrefixString[(int)TerminatorPrefix] + Terminator.TerminatorTypeString[(int)TerminatorType];
+                return PreceedingString + numericVal.ToString("F" + Math.Min(DecimalPlaces, 28)) + unit;
             }
         }
 

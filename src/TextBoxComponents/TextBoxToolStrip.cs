@@ -36,6 +36,8 @@ namespace SolriFen.TextBoxComponents
             downButton.Text = "\u25BC";
             upButton.Text = "\u25B2";
             closeButton.Alignment = ToolStripItemAlignment.Right;
+            // Mono sizes a tool-strip text box to no width unless its box has a minimum size.
+            valueBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             Items.AddRange(new ToolStripItem[] { label, valueBox, unitLabel, downButton, upButton, closeButton });
             valueBox.KeyDown += ValueBox_KeyDown;
             downButton.Click += (sender, e) => Step(-SmallIncrement);
@@ -113,6 +115,38 @@ namespace SolriFen.TextBoxComponents
         {
             get { return closeButton.Visible; }
             set { closeButton.Visible = value; }
+        }
+
+        /// <summary>
+        /// Mono keeps each strip of a tool-strip panel in the row it was first placed in, hidden
+        /// strips included, and lays the container out again only when asked. So whenever a strip
+        /// of the panel (this one or the toolbar) is shown or hidden, the visible strips are
+        /// stacked from the top again and the container is laid out.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null)
+            {
+                foreach (Control strip in Parent.Controls)
+                    strip.VisibleChanged += new EventHandler(PanelStrip_VisibleChanged);
+            }
+        }
+
+        private void PanelStrip_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Parent == null || Parent.Parent == null)
+                return;
+            int top = 0;
+            foreach (Control strip in Parent.Controls)
+            {
+                if (strip.Visible)
+                {
+                    strip.Top = top;
+                    top += strip.Height;
+                }
+            }
+            Parent.Parent.PerformLayout();
         }
 
         private void ShowValue()

@@ -80,8 +80,14 @@ namespace SolriFen.Tests.MainFrame
                 host.Click("clearTopMenuItem");
                 Assert.False(host.Field<SplitContainer>("displayMenuSplitContainer").Panel2Collapsed);
 
+                ToolStrip bar = host.Field<ToolStrip>("mainToolBar");
                 host.Click("toolBarOffTopMenuItem");
-                Assert.False(host.Field<ToolStrip>("mainToolBar").Visible);
+                Assert.False(bar.Visible);
+                host.Click("toolBarOffTopMenuItem");
+                Assert.True(bar.Visible);
+                ToolStripContainer container = host.Field<ToolStripContainer>("displayToolStripContainer");
+                Assert.InRange(bar.Bottom, 1, container.TopToolStripPanel.Height);
+                Assert.InRange(container.TopToolStripPanel.Height, 1, container.ContentPanel.Top);
 
                 string options = null;
                 Ui.WhenShown<SolriFen.Options_Framework.OptionStatusDisplay>(f => { options = (string)((ListBox)f.Controls["optionList"]).Items[0]; f.Close(); });
@@ -96,10 +102,24 @@ namespace SolriFen.Tests.MainFrame
             using (var host = new MainHost())
             {
                 Panel help = host.Field<Panel>("pnlHelp");
+                host.Click("clearTopMenuItem");
+                Assert.False(help.Visible);
+                host.Click("clearTopMenuItem");
                 host.Click("contextSensitiveHelpMenuItem");
                 Assert.True(help.Visible);
                 host.Click("contextSensitiveHelpMenuItem");
                 Assert.False(help.Visible);
+
+                // Closed with its X, help opens again with one click, and hiding the menu leaves it closed.
+                host.Click("contextSensitiveHelpMenuItem");
+                host.Field<Button>("btnCloseHelp").PerformClick();
+                Assert.False(help.Visible);
+                host.Click("contextSensitiveHelpMenuItem");
+                Assert.True(help.Visible);
+                host.Field<Button>("btnCloseHelp").PerformClick();
+                host.Click("clearTopMenuItem");
+                Assert.False(help.Visible);
+                host.Click("clearTopMenuItem");
                 host.Click("browseHelpMenuItem");
                 Assert.True(help.Visible);
                 host.Click("browseHelpMenuItem");
@@ -113,17 +133,34 @@ namespace SolriFen.Tests.MainFrame
             using (var host = new MainHost())
             {
                 ToolStrip bar = host.Field<ToolStrip>("mainToolBar");
+                bool removeFits = false;
                 Ui.WhenShown<SolriFen.TablesDialogsComponents.Dialogs.ToolBarCust>(f =>
                 {
                     ListBox available = (ListBox)f.Controls[0];
-                    foreach (string text in new[] { "Marker->Peak", "Marker->Max", "Marker->Off", "Hold", "Continue" })
+                    foreach (string text in new[] { "Marker->Peak", "Marker->Max", "Marker->Off", "Hold", "Continue", "Tr->Prev" })
                     {
                         available.SelectedItem = text;
                         ((Button)f.Controls["addButton"]).PerformClick();
                     }
+                    ((ListBox)f.Controls[1]).SelectedItem = "Freq";
+                    Button remove = (Button)f.Controls["removeButton"];
+                    remove.PerformClick();
+                    removeFits = TextRenderer.MeasureText(remove.Text, remove.Font).Width < remove.ClientSize.Width - 4;
                     ((Button)f.AcceptButton).PerformClick();
                 });
                 host.Click("customizeToolBarTopMenuItem");
+                // A removed button is offered again.
+                bool offered = false;
+                Ui.WhenShown<SolriFen.TablesDialogsComponents.Dialogs.ToolBarCust>(f =>
+                {
+                    offered = ((ListBox)f.Controls[0]).Items.Contains("Freq");
+                    f.Close();
+                });
+                host.Click("customizeToolBarTopMenuItem");
+                Assert.True(removeFits);
+                Assert.True(offered);
+                Press(bar, "Tr->Prev", host);
+                Assert.Equal(TraceEnum.Tr4, host.App.TraceCollection.ActiveTraceNum);
                 var markers = host.App.TraceCollection.ActiveTrace.MarkerCollection;
                 foreach (string text in new[] { "Marker->Peak", "Marker->Max", "Hold", "Trace" })
                     Press(bar, text, host);

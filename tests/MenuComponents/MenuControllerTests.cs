@@ -89,6 +89,20 @@ namespace SolriFen.Tests.MenuComponents
                 TableHost.Enter(host.Strip, "3");
                 Assert.Equal(3, host.App.TraceCollection.NumberOfDisplayTrace);
                 Assert.Equal(3m, MenuHost.Item<NumericRMenuItem>(trace, "numTracesPE").NumericVal);
+
+                // Closed and shown again, with the toolbar off: the strip lies whole at the top of
+                // its panel and its value box has a usable width.
+                Ui.Field<ToolStripButton>(host.Strip, "closeButton").PerformClick();
+                host.Main.Click("toolBarOffTopMenuItem");
+                MenuHost.Click(trace, "numTracesPE");
+                ToolStripContainer container = host.Main.Field<ToolStripContainer>("displayToolStripContainer");
+                Assert.True(host.Strip.Visible);
+                Assert.Equal(0, host.Strip.Top);
+                Assert.InRange(host.Strip.Bottom, 1, container.TopToolStripPanel.Height);
+                Assert.InRange(container.TopToolStripPanel.Height, 1, container.ContentPanel.Top);
+                Assert.True(Ui.Field<ToolStripTextBox>(host.Strip, "valueBox").Width >= 50);
+                TableHost.Enter(host.Strip, "2");
+                Assert.Equal(2, host.App.TraceCollection.NumberOfDisplayTrace);
             }
         }
 

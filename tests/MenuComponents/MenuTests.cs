@@ -40,7 +40,9 @@ namespace SolriFen.Tests.MenuComponents
             using (var host = new MenuHost(NIVNAModel.Krakatoa))
             {
                 host.App.AppConfigType = AppConfigType.Mixer;
+                host.System.Diagnostics.TroubleShooting.TroubleshootingMode = TroubleShootingMode.Default;
                 BaseMenuControl menu = host.Show("ApplicationMenu");
+                Assert.False(MenuHost.Item<ToolStripItem>(menu, "multipleSrcSetupSub").Enabled);
                 Assert.False(MenuHost.Item<ToolStripItem>(menu, "appTypeMSSelection").Available);
                 Assert.False(MenuHost.Item<ToolStripItem>(menu, "appTypeModularBB").Available);
 
@@ -62,8 +64,10 @@ namespace SolriFen.Tests.MenuComponents
 
                 MenuHost.Click(menu, "portSelectionTO");
                 MenuHost.Click(menu, "slopePE");
-                TableHost.Enter(host.Strip, "2.5");
-                Assert.Equal(2.5f, ports[PortNumberEnum.Port2].Slope);
+                TableHost.Enter(host.Strip, "-1.25");
+                Assert.Equal(-1.25f, ports[PortNumberEnum.Port2].Slope);
+                Assert.Equal("-1.25 dB/GHz", typeof(BaseRMenuItem).GetProperty("ValueText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .GetValue(MenuHost.Item<NumericRMenuItem>(menu, "slopePE")));
                 Assert.Equal(0f, ports[PortNumberEnum.Port1].Slope);
 
                 MenuHost.Click(menu, "applySlopeTO");
@@ -146,7 +150,14 @@ namespace SolriFen.Tests.MenuComponents
         {
             using (var host = new MenuHost(model))
             {
+                // A LogMag trace: the menu's first item is highlighted, not picked, and Real/Imag
+                // (the menu's own default) is written, not taken as already in force.
                 BaseMenuControl menu = host.Show("SmithImpedMenu");
+                Assert.False(MenuHost.Item<BaseRMenuItem>(menu, "smithLinPhaseSel").RadioSelected);
+                MenuHost.Click(menu, "smithRealImagSel");
+                Assert.Equal(GraphTypeEnum.Smith, host.App.TraceCollection.ActiveTrace.GraphType);
+
+                host.Show("SmithImpedMenu");
                 MenuHost.Click(menu, "smithLogPhaseSel");
                 Assert.Equal(GraphTypeEnum.SmithLogMag, host.App.TraceCollection.ActiveTrace.GraphType);
 

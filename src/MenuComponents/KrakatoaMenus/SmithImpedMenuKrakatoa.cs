@@ -196,7 +196,7 @@ namespace SolriFen.MenuComponents.KrakatoaMenus
                     }
 
                     // If this isn't a new graph type, just return.
-                    if (graphType == ConvertSmithToGraph(this.smithType))
+                    if (graphType == this.graphType)
                         return;
 
                     // smithType is not updated here. It changes only when the trace raises

@@ -142,7 +142,7 @@ namespace SolriFen.MenuComponents.Menus {
                             curGraphType = MTEnum.GraphTypeEnum.SmithZ;
                             break;
                     }
-                    if (curGraphType != ConvertSmithToGraph(this.smithType)) {
+                    if (curGraphType != this.graphType) {
                         ActiveTrace.GraphType = curGraphType;
                     }
                 }

@@ -157,10 +157,10 @@ namespace SolriFen.MenuComponents.VectorStarMenus
                             break;
                     }
                     
-                        // Writes to the trace only when the picked type differs from the one held
-                        // now. Clicking the item already in force, or one whose name matches no
-                        // case, only commits and returns.
-                        if (graphType != ConvertSmithToGraph(smithType))
+                        // Writes to the trace only when the picked type differs from the trace's
+                        // present type. Clicking the item already in force, or one whose name
+                        // matches no case, only commits and returns.
+                        if (graphType != this.graphType)
                         {
                             // smithType is not set here. It changes only through GraphType, fed by
                             // updateLocalVariables and GraphTypeEvent.

@@ -302,7 +302,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     break;
 
                 case GUIEnum.ImageIndeces.TracePrev:
-                    itemList.Add(new ToolStripButton("Tr->Previous"));
+                    itemList.Add(new ToolStripButton("Tr->Prev"));
                     itemList.Item(itemList.Count - 1).ToolTipText = "Trace Previous Function";
                     itemList.Item(itemList.Count - 1).ImageIndex = 23;
                     break;

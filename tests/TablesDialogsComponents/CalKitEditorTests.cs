@@ -28,8 +28,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         private UserDefineSOLLDlg Soll(SOLXConnectorId id)
         {
             UserDefineSOLLDlg dialog = Create<UserDefineSOLLDlg>("UserDefineSOLLDialog");
-            dialog.LineType = LineType.Coax;
-            dialog.CalMethod = CalMethod.SOLT;
             dialog.ConnectorId = id;
             dialog.Sex = ConnectorSex.Male;
             return dialog;
@@ -100,36 +98,46 @@ namespace SolriFen.Tests.TablesDialogsComponents
             Assert.Empty(Ui.Errors);
         }
 
-        [Fact]
-        public void SoltSaveToDiskWritesTheKitFileThroughTheCalibratorAndCopiesItToTheChosenFile()
+        /// <summary>Saves the open editor to disk, answering the save dialog with the path; returns the name offered.</summary>
+        private static string SaveToDisk(Form editor, string path)
         {
-            CalKit kit = calibrator.CalKitAccess.SOLXCoaxKits[SOLXConnectorId.type3_5];
-            kit.SerialNumber = "SN77";
-            UserDefineSOLLDlg soll = Soll(SOLXConnectorId.type3_5);
-            string chosen = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ccf");
             string offered = null;
+            SaveFileDialog save = Ui.Field<SaveFileDialog>(editor, "saveFileDialog1");
+            Ui.WhenShown(f => f.Text == "Save As", f =>
+            {
+                offered = save.FileName;
+                Ui.Field<ComboBox>(save, "fileNameComboBox").Text = path;
+                Ui.Field<Button>(save, "openSaveButton").PerformClick();
+            });
+            Press(editor, "saveToDiskbutton");
+            return offered;
+        }
 
+        [Fact]
+        public void SoltEditorFromTheCalKitMenuSavesTheKitItShowsAndNothingAfterARefusedLabel()
+        {
+            string chosen = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ccf");
+            string refused = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ccf");
+            string offered = null;
             Ui.WhenShown<UserDefineSOLLDlg>(d =>
             {
+                Type(d, "connectorLabelPE", "");
+                Ui.AnswerMessageBox(DialogResult.OK);
+                SaveToDisk(d, refused);
+                Type(d, "connectorLabelPE", "DiskKit");
+                Type(d, "serialNumberPE", "2468");
                 Type(d, "shortInductance0PE", "40");
-                Type(d, "connectorLabelPE", "Kit77");
-                SaveFileDialog save = Ui.Field<SaveFileDialog>(d, "saveFileDialog1");
-                Ui.WhenShown(f => f.Text == "Save As", f =>
-                {
-                    offered = save.FileName;
-                    Ui.Field<ComboBox>(save, "fileNameComboBox").Text = chosen;
-                    Ui.Field<Button>(save, "openSaveButton").PerformClick();
-                });
-                Press(d, "saveToDiskbutton");
+                offered = SaveToDisk(d, chosen);
             });
 
-            Assert.Equal(DialogResult.OK, host.Open(soll.Name));
+            Assert.Equal(DialogResult.OK, host.Open("UserDefineSOLLDialog"));
             Assert.Empty(Ui.Errors);
-            Assert.Equal("Kit77_SN77.ccf", offered);
+            Assert.False(File.Exists(refused));
+            Assert.Equal("DiskKit_2468.ccf", offered);
             string written = File.ReadAllText(chosen);
-            Assert.Contains("Label=\"Kit77\"", written);
-            Assert.Contains("SerialNumber=\"SN77\"", written);
-            Assert.Contains("Inductance0=\"4E-11\"", written);
+            foreach (string value in new[] { "Label=\"DiskKit\"", "SerialNumber=\"2468\"", "Inductance0=\"4E-11\"", "LineType=\"" + LineType.Coax + "\"" })
+                Assert.Contains(value, written);
+            Assert.Equal("2468", calibrator.CalKitAccess.SOLXCoaxKits[SOLXConnectorId.User_Defined1].SerialNumber);
             File.Delete(chosen);
         }
 
@@ -141,6 +149,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             UserDefineSOLLDlg soll = Soll(SOLXConnectorId.X);
             soll.Sex = ConnectorSex.Female;
             string seeded = null;
+            string converted = null;
 
             Ui.WhenShown<UserDefineSOLLDlg>(d =>
             {
@@ -153,7 +162,13 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Press(d, "editPolyTermsLoad1");
                 Ui.WhenShown<ConvertpsTOmmDlg>(c =>
                 {
-                    Type(c, "delayPE", "33.35640952");
+                    // Typed into the box, then the box is left.
+                    TextBox delay = Ui.Field<TextBox>(c, "delayPE");
+                    delay.Focus();
+                    delay.SelectAll();
+                    delay.SelectedText = "33.35640952";
+                    Ui.Field<Button>(c, "okButton").Focus();
+                    converted = Text(c, "lengthValue");
                     Press(c, "okButton");
                 });
                 Ui.Click(Ui.Field<PictureBox>(d, "psToMMPictureBox4"));
@@ -166,6 +181,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             Assert.Equal(7.0, kit.FemaleModel.LoadModel1.Capacitance1 * 1e27, 9);
             Assert.Equal(6.0, kit.FemaleModel.LoadModel1.Capacitance2 * 1e36, 9);
             Assert.Equal(0.01, kit.FemaleModel.OpenModel.Length, 6);
+            Assert.Equal("10 mm", converted);
         }
 
         [Fact]
@@ -175,8 +191,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             ISSLTRefModel model = kit.MaleModel;
             model.ShortsModel[1].Inductance2 = 5e-33;
             UserDefineSSLLDlg ssll = Create<UserDefineSSLLDlg>("UserDefineSSLLDialog");
-            ssll.LineType = LineType.Coax50;
-            ssll.CalMethod = CalMethod.SSLT;
+            calibrator.CalMethod = CalMethod.SSLT;
             ssll.ConnectorId = SSLTConnectorId.Q;
             ssll.Sex = ConnectorSex.Male;
             string shown = null;
@@ -209,8 +224,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             CalKit kit = calibrator.CalKitAccess.SSSTCoaxKits[SSSTConnectorId.N];
             kit.FemaleModel.ShortsModel[2].Length = 0.0045;
             UserDefineSSSDlg sss = Create<UserDefineSSSDlg>("UserDefineSSSDialog");
-            sss.LineType = LineType.COAXIAL;
-            sss.CalMethod = CalMethod.SSST;
+            calibrator.CalMethod = CalMethod.SSST;
             sss.ConnectorId = SSSTConnectorId.N;
             sss.Sex = ConnectorSex.Female;
             string shown = null;

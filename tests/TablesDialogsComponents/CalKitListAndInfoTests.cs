@@ -68,10 +68,8 @@ namespace SolriFen.Tests.TablesDialogsComponents
             List<string> messages = new List<string>();
             foreach (var attempt in new[] { Tuple.Create(LineType.Microstrip, "Alumina"), Tuple.Create(LineType.CPW, "SMA") })
             {
-                UserDefineSOLLDlg soll = host.Dialog<UserDefineSOLLDlg>("UserDefineSOLLDialog");
-                soll.LineType = attempt.Item1;
-                soll.CalMethod = CalMethod.SOLT;
-                soll.ConnectorId = SOLXConnectorId.userDefine1;
+                calibrator.LineType = attempt.Item1;
+                host.Dialog<UserDefineSOLLDlg>("UserDefineSOLLDialog").ConnectorId = SOLXConnectorId.userDefine1;
                 Ui.WhenShown<UserDefineSOLLDlg>(d =>
                 {
                     Ui.Field<Control>(d, "connectorLabelPE").Text = attempt.Item2;

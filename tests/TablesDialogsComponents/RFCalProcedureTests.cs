@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
@@ -45,6 +46,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             calibrator.AutoCalConfigColl[CalXConfig.A].SetACBoxBackwards(CalPort.PortTwo, true);
             List<string> messages = new List<string>();
             bool[] shown = null;
+            DialogResult refusal = DialogResult.OK;
             Ui.WhenShown<AutoCalOnePortDlg>(d =>
             {
                 shown = new[] { Field<CheckBox>(d, "port3Check").Checked, Field<RadioButton>(d, "port2RightSel").Checked };
@@ -52,6 +54,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                     Field<CheckBox>(d, port).Checked = false;
                 Ui.AnswerMessageBox(messages.Add);
                 Press(d, "okButton");
+                refusal = d.DialogResult;
                 Field<CheckBox>(d, "port2Check").Checked = true;
                 Field<CheckBox>(d, "port4Check").Checked = true;
                 Field<RadioButton>(d, "port4RightSel").Checked = true;
@@ -62,10 +65,20 @@ namespace SolriFen.Tests.TablesDialogsComponents
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { false, true }, shown);
             Assert.Equal(new[] { "At least one port must be selected." }, messages);
+            Assert.Equal(DialogResult.None, refusal);
             Assert.Equal(CalPort.PortTwoFour, calibrator.AutoCalConfigColl[CalXConfig.A].CalPortSelection);
             Assert.Equal(CalPort.PortTwoFour, calibrator.PortSelection);
             Assert.True(calibrator.AutoCalConfigColl[CalXConfig.A].GetACBoxBackwards(CalPort.PortFour));
             Assert.False(calibrator.AutoCalConfigColl[CalXConfig.B].CalUsed);
+
+            // Opened again, the dialog shows the ports it sent.
+            Ui.WhenShown<AutoCalOnePortDlg>(d =>
+            {
+                shown = new[] { "port1Check", "port2Check", "port3Check", "port4Check" }.Select(port => Field<CheckBox>(d, port).Checked).ToArray();
+                Press(d, "cancelButton");
+            });
+            host.Open("AutoCalOnePortDlg");
+            Assert.Equal(new[] { false, true, false, true }, shown);
         }
 
         [Fact]

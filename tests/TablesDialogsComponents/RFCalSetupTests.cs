@@ -34,17 +34,18 @@ namespace SolriFen.Tests.TablesDialogsComponents
         public void CoaxialSetupDialogsShowTheCalibratorsSetupAndSendTheChosenKitsOnOk()
         {
             Start();
-            calibrator.LineType = LineType.Coax;
-            calibrator.CalMethod = CalMethod.SSST;
+            calibrator.LineType = LineType.Waveguide;
             calibrator.RefImpedance = 75;
             calibrator.SSSTParams.ConnectorId[PortNumberEnum.Port2] = SSSTConnectorId.Q;
             calibrator.SSSTParams.ConnectorSex[PortNumberEnum.Port2] = ConnectorSex.Female;
             foreach (string dialog in new[] { "FourPortCalCoaxialSSST", "ThreePortCalCoaxialSSSTDlg", "TwoPortWFourPortCoaxialSSSTDlg", "OnePortCoaxialSSSTDlg" })
             {
                 string[] shown = null;
+                bool laidOut = false;
                 Ui.WhenShown<PortCalSetupDlg>(d =>
                 {
-                    shown = new[] { Field<ComboBox>(d, "standardSel2").Text, Field<NumericUpDown>(d, "refImpedancePE").Value.ToString("0") };
+                    shown = new[] { Field<ComboBox>(d, "standardSel2").Text, Field<NumericUpDown>(d, "refImpedancePE").Value.ToString("0"), d.Text.Substring(d.Text.IndexOf('(')) };
+                    laidOut = PortsLieApart(d);
                     Field<ComboBox>(d, "standardSel3").SelectedIndex = 11;
                     Ui.Field<ComboBox[]>(d, "loadSelectionSel")[0].SelectedIndex = 1;
                     Field<NumericUpDown>(d, "refImpedancePE").Value = 50;
@@ -52,7 +53,8 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 });
                 Assert.Equal(DialogResult.OK, host.Open(dialog));
                 Assert.Empty(Ui.Errors);
-                Assert.Equal(new[] { "Q", "75" }, shown);
+                Assert.Equal(new[] { "Q", "75", "(SSST, Coaxial)" }, shown);
+                Assert.True(laidOut, dialog);
                 Assert.Equal(SSSTConnectorId.R, calibrator.SSSTParams.ConnectorId[PortNumberEnum.Port3]);
                 Assert.Equal(ConnectorSex.Female, calibrator.SSSTParams.ConnectorSex[PortNumberEnum.Port3]);
                 Assert.Equal(LoadSelection.Slide, calibrator.SSSTParams.LoadSelection[PortNumberEnum.Port1]);
@@ -61,11 +63,42 @@ namespace SolriFen.Tests.TablesDialogsComponents
             }
         }
 
+        /// <summary>
+        /// Each port's group lies inside the group that holds it, apart from the other ports, and
+        /// so does the check box that names a port.
+        /// </summary>
+        private static bool PortsLieApart(Control dialog)
+        {
+            List<Control> ports = new List<Control>();
+            Collect(dialog, ports);
+            foreach (Control port in ports)
+            {
+                if (!port.Parent.ClientRectangle.Contains(port.Bounds))
+                    return false;
+                foreach (Control other in ports)
+                    if (other != port && other.Parent == port.Parent && other.Bounds.IntersectsWith(port.Bounds))
+                        return false;
+                foreach (Control box in port.Controls)
+                    if (box is CheckBox && !port.ClientRectangle.Contains(box.Bounds))
+                        return false;
+            }
+            return ports.Count > 0;
+        }
+
+        private static void Collect(Control parent, List<Control> ports)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is GroupBox && child.Visible && child.Name.StartsWith("port"))
+                    ports.Add(child);
+                Collect(child, ports);
+            }
+        }
+
         [Fact]
         public void OnePortMicrostripSendsThePortsInUseAndEachPortsOwnKitAndSex()
         {
             Start();
-            calibrator.LineType = LineType.Microstrip;
             calibrator.CalMethod = CalMethod.TRL;
             calibrator.SolxParams.ConnectorSex[PortNumberEnum.Port1] = ConnectorSex.Female;
             calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine2].Label = "Alumina";
@@ -90,8 +123,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         public void InfoAndUserDefineButtonsOpenTheirSubDialogsAndARenamedKitComesBackIntoTheSetup()
         {
             Start();
-            calibrator.LineType = LineType.Microstrip;
-            calibrator.CalMethod = CalMethod.SOLT;
             string[] listed = null;
             Ui.WhenShown<FourPortCalMicrostrip>(d =>
             {
@@ -102,36 +133,46 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine3].Label = "Duroid";
                 typeof(BaseDialogControl).GetMethod("OnValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(host.Dialogs["UserDefineSOLLDialog"], new object[] { new SolriFen.Events.ValueChangedEventArg("Duroid") });
-                listed = new[] { (string)Field<ComboBox>(d, "standardSel4").Items[2] };
-                d.Close();
+                listed = new[] { (string)Field<ComboBox>(d, "standardSel4").Items[2], d.Text };
+                Field<Button>(d, "applyButton").PerformClick();
             });
             host.Open("FourPortCalMicrostrip");
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { "McrstrpInfoDialog", "UserDefineMcrstrpDialog" }, host.Opened);
             Assert.Equal(MicrostripKitId.userDefine5, ((UserDefineMicrostripDlg)host.Dialogs["UserDefineMcrstrpDialog"]).MicrostripKitId);
-            Assert.Equal(new[] { "Duroid" }, listed);
+            Assert.Equal(new[] { "Duroid", "Four Port Cal Setup (SOLT/R, Microstrip)" }, listed);
+            Assert.Equal(MicrostripKitId.userDefine5, calibrator.MicrostripKitId);
 
-            calibrator.LineType = LineType.Waveguide;
+            // The waveguide setup keeps the calibrator's method and shows its kit, the load type
+            // and, opened again, the kit chosen before.
             calibrator.CalMethod = CalMethod.SSLT;
             calibrator.SSLTParams.WaveGuideKitId = SSLTWaveGuideKitId.WRD137;
             Ui.WhenShown<FourPortCalWaveguide>(d =>
             {
-                listed = new[] { Field<ComboBox>(d, "waveguideParamSel").Text, d.Text };
+                listed = new[] { Field<ComboBox>(d, "waveguideParamSel").Text, d.Text, Field<ComboBox>(d, "loadTypeSel").Text };
                 Field<Button>(d, "connectorInfoButton").PerformClick();
-                d.Close();
+                Field<ComboBox>(d, "waveguideParamSel").SelectedIndex = 0;
+                Field<Button>(d, "applyButton").PerformClick();
             });
             host.Open("FourPortCalWaveguide");
             Assert.Empty(Ui.Errors);
-            Assert.Equal(new[] { "WRD137", "Full Four Port Cal Setup (SSLT, Waveguide)" }, listed);
+            Assert.Equal(new[] { "WRD137", "Full Four Port Cal Setup (SSLT, Waveguide)", calibrator.LoadType.ToString() }, listed);
             Assert.Equal("WvgdInfoSSLDialog", host.Opened[2]);
             Assert.Equal(SSLTWaveGuideKitId.WRD137, ((WaveguideInfoSSLDlg)host.Dialogs["WvgdInfoSSLDialog"]).SSLTWaveguideId);
+            Ui.WhenShown<FourPortCalWaveguide>(d =>
+            {
+                listed = new[] { Field<ComboBox>(d, "waveguideParamSel").Text };
+                d.Close();
+            });
+            host.Open("FourPortCalWaveguide");
+            Assert.Equal(new[] { calibrator.CalKitAccess.SSLTWaveGuideKits[calibrator.SSLTParams.WaveGuideKitId].Label }, listed);
+            Assert.NotEqual(SSLTWaveGuideKitId.WRD137, calibrator.SSLTParams.WaveGuideKitId);
         }
 
         [Fact]
         public void TransmissionMicrostripSendsItsKitDirectionAndThru()
         {
             Start();
-            calibrator.LineType = LineType.MICROSTRIP;
             calibrator.CalMethod = CalMethod.SSLT_TWO_PORT;
             calibrator.MicrostripKitId = MicrostripKitId.userDefine4;
             calibrator.ThruParams.Length = 0.0125;

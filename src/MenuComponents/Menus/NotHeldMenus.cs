@@ -54,6 +54,40 @@ namespace SolriFen.MenuComponents.Menus
         }
     }
 
+    /// <summary>
+    /// An item that opens a cal setup dialog. The line type the setup is made for, and the cal
+    /// method of a setup made for one method (CalNotSet keeps the calibrator's), are first set on
+    /// the active channel's calibrator, as the calibration menus the first commit does not hold
+    /// set them before Modify Cal Setup; the dialog reads them from there.
+    /// </summary>
+    internal class CalSetupItem : SubRMenuItem
+    {
+        private BaseMenuControl menu;
+        private string dialogName;
+        private AC_MiddleTierPublic.MTEnum.CalMethod calMethod;
+        private AC_MiddleTierPublic.MTEnum.LineType lineType;
+
+        internal CalSetupItem(BaseMenuControl menu, string label, string dialogName, AC_MiddleTierPublic.MTEnum.CalMethod calMethod, AC_MiddleTierPublic.MTEnum.LineType lineType)
+        {
+            this.menu = menu;
+            this.dialogName = dialogName;
+            this.calMethod = calMethod;
+            this.lineType = lineType;
+            this.Name = dialogName + "Item";
+            this.ParamLabel = label;
+        }
+
+        protected override void OnClick(System.EventArgs e)
+        {
+            base.OnClick(e);
+            AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator = menu.Channels.ActiveChannel.TransmisionReflection.RFCalibrator;
+            if (calMethod != AC_MiddleTierPublic.MTEnum.CalMethod.CalNotSet)
+                calibrator.CalMethod = calMethod;
+            calibrator.LineType = lineType;
+            menu.TableDialogController.ChangeDialog(dialogName);
+        }
+    }
+
     public class AlcCalCalFreqMBBMenu : BaseMenuControl
     {
     }

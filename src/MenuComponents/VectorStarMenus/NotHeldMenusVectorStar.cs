@@ -1,6 +1,8 @@
 // Menus the menu controller creates whose files are not part of the first commit: each is an
 // empty menu on the common base, with the members the program calls on it.
 
+using AC_MiddleTierPublic.MTEnum;
+
 namespace SolriFen.MenuComponents.VectorStarMenus
 {
     public class AveragingMenuVectorStar : BaseMenuControl
@@ -159,14 +161,24 @@ namespace SolriFen.MenuComponents.VectorStarMenus
 
     public class RFCalModifyCalSetupMenuVectorStar : BaseMenuControl
     {
-        /// <summary>The items that open the cal setup dialogs.</summary>
+        /// <summary>The items that open the cal setup dialogs, each for its line type and, the SSST ones, for SSST.</summary>
         public RFCalModifyCalSetupMenuVectorStar()
         {
-            Menus.LeadOnItems.AddDialogs(this, rMenuStrip,
-                "1-Port Coax SSST", "OnePortCoaxialSSSTDlg", "1-Port Microstrip", "OnePortMicrostrip", "1-Port Mstrip SSST", "OnePortMicrostripSSST",
-                "2 of 4 Coax SSST", "TwoPortWFourPortCoaxialSSSTDlg", "Trans. Microstrip", "TwoPortTransMcrstrpDialog",
-                "3-Port Coax SSST", "ThreePortCalCoaxialSSSTDlg", "4-Port Coax SSST", "FourPortCalCoaxialSSST",
-                "4-Port Microstrip", "FourPortCalMicrostrip", "4-Port Mstrip SSST", "FourPortCalMicrostripSSST", "4-Port Waveguide", "FourPortCalWaveguide");
+            AddCalSetup("1-Port Coax SSST", "OnePortCoaxialSSSTDlg", CalMethod.SSST, LineType.Coax);
+            AddCalSetup("1-Port Microstrip", "OnePortMicrostrip", CalMethod.CalNotSet, LineType.Microstrip);
+            AddCalSetup("1-Port Mstrip SSST", "OnePortMicrostripSSST", CalMethod.SSST, LineType.Microstrip);
+            AddCalSetup("2 of 4 Coax SSST", "TwoPortWFourPortCoaxialSSSTDlg", CalMethod.SSST, LineType.Coax);
+            AddCalSetup("Trans. Microstrip", "TwoPortTransMcrstrpDialog", CalMethod.CalNotSet, LineType.Microstrip);
+            AddCalSetup("3-Port Coax SSST", "ThreePortCalCoaxialSSSTDlg", CalMethod.SSST, LineType.Coax);
+            AddCalSetup("4-Port Coax SSST", "FourPortCalCoaxialSSST", CalMethod.SSST, LineType.Coax);
+            AddCalSetup("4-Port Microstrip", "FourPortCalMicrostrip", CalMethod.CalNotSet, LineType.Microstrip);
+            AddCalSetup("4-Port Mstrip SSST", "FourPortCalMicrostripSSST", CalMethod.SSST, LineType.Microstrip);
+            AddCalSetup("4-Port Waveguide", "FourPortCalWaveguide", CalMethod.CalNotSet, LineType.Waveguide);
+        }
+
+        private void AddCalSetup(string label, string dialogName, CalMethod calMethod, LineType lineType)
+        {
+            rMenuStrip.Items.Add(new Menus.CalSetupItem(this, label, dialogName, calMethod, lineType));
         }
     }
 

@@ -358,6 +358,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (!ValidatePortSelection())
             {
                 MessageBox.Show(this, "At least one port must be selected.", "Not Allowed.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // The OK button closes the dialog by its DialogResult; a refusal keeps it open.
+                DialogResult = DialogResult.None;
             }
             else
             {

@@ -15,7 +15,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
     {
         /// <summary>
         /// These three fields are static, so every dialog derived from this class shares one
-        /// method, line type and calibrator. SOLT and CPW hold until the first event arrives.
+        /// method, line type and calibrator. Showing a dialog reads them from the calibrator.
         /// </summary>
         private static AC_MiddleTierPublic.MTEnum.CalMethod calMethod = AC_MiddleTierPublic.MTEnum.CalMethod.SOLT;
         private static AC_MiddleTierPublic.MTEnum.LineType lineType = AC_MiddleTierPublic.MTEnum.LineType.CPW;
@@ -81,6 +81,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 // The calibrator is re-read from the active channel on every show, so the dialog
                 // follows a channel change made while it was hidden.
                 MTCalibrator = Channels.ActiveChannel.TransmisionReflection.RFCalibrator;
+                // The dialog starts from the calibrator's present method and line type, then
+                // follows their change events.
+                this.CalMethod = MTCalibrator.CalMethod;
+                this.LineType = MTCalibrator.LineType;
                 MTCalibrator.LineTypeEvent += new EventHandler(calibrator_LineTypeEvent);
                 MTCalibrator.CalMethodEvent += new EventHandler(calibrator_CalMethodEvent);
             }

@@ -36,6 +36,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
         }
 
+        /// <summary>
+        /// Shows the length for the values the boxes hold: a typed value is taken when its box is
+        /// left.
+        /// </summary>
         private void entry_TextChanged(object sender, EventArgs e)
         {
             lengthValue.Text = LengthInMM.ToString("0.######", CultureInfo.InvariantCulture) + " mm";
@@ -62,6 +66,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.delayPE.Text = "0";
             this.delayPE.TextChanged += new EventHandler(this.entry_TextChanged);
             this.delayPE.Leave += new EventHandler(this.numericEntries_Leave_Generic);
+            this.delayPE.Leave += new EventHandler(this.entry_TextChanged);
             permittivityLabel.Text = "Permittivity (\u03B5r)";
             permittivityLabel.Location = new Point(15, 48);
             permittivityLabel.Size = new Size(120, 20);
@@ -71,6 +76,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.permittivityPE.Text = "1";
             this.permittivityPE.TextChanged += new EventHandler(this.entry_TextChanged);
             this.permittivityPE.Leave += new EventHandler(this.numericEntries_Leave_Generic);
+            this.permittivityPE.Leave += new EventHandler(this.entry_TextChanged);
             lengthLabel.Text = "Length";
             lengthLabel.Location = new Point(15, 78);
             lengthLabel.Size = new Size(120, 20);

@@ -208,6 +208,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             MicrostripKitId = Connector.DecodeMicrostripKit(microstripKitSel.SelectedIndex);
         }
+        /// <summary>
+        /// The chosen kit goes to the calibrator with the rest of the setup.
+        /// </summary>
+        protected override void updateMTVariables()
+        {
+            MTCalibrator.MicrostripKitId = MicrostripKitId;
+            base.updateMTVariables();
+        }
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null)) components.Dispose();

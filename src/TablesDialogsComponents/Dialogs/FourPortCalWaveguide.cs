@@ -124,6 +124,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     break;
             }
         }
+        /// <summary>
+        /// The chosen kit of each method goes to the calibrator with the rest of the setup, so the
+        /// dialog shows it again when it is opened again.
+        /// </summary>
+        protected override void updateMTVariables()
+        {
+            MTCalibrator.SolxParams.WaveGuideKitId = SOLXWaveguideId;
+            MTCalibrator.SSLTParams.WaveGuideKitId = SSLTWaveguideId;
+            MTCalibrator.SSSTParams.WaveGuideKitId = SSSTWaveguideId;
+            base.updateMTVariables();
+        }
         private void connectorInfoButton_Click(object sender, EventArgs e)
         {
             BaseCalKitDialogControl d = new BaseCalKitDialogControl();

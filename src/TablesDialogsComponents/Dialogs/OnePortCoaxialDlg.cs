@@ -64,24 +64,27 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             string[] loadTypeNames = { "p1SelectLoadTypePanel", "p2SelectLoadTypePanel", "p3LoadTypePanel", "p4LoadTypePanel" };
             Panel[] bbLoads = { this.p1SelectBBLoadPanel, this.p2SelectBBLoadPanel, this.p2BBLoadPanel, this.p4BBLoadPanel };
             string[] bbLoadNames = { "p1SelectBBLoadPanel", "p2SelectBBLoadPanel", "p2BBLoadPanel", "p4BBLoadPanel" };
+            // Each port: the check box and the kit on the first row, which is all a port shows
+            // in the setups with shorter groups; the sliding-load choice and, for port 1, the
+            // load type on the second row.
             for (int i = 0; i < ports.Length; i++)
             {
-                this.testPortCheckBoxes[i].Location = new Point(10, 15);
+                this.testPortCheckBoxes[i].Location = new Point(6, 12);
                 this.testPortCheckBoxes[i].Name = "testPort" + (i + 1) + "CheckBox";
-                this.testPortCheckBoxes[i].Size = new Size(340, 20);
+                this.testPortCheckBoxes[i].Size = new Size(125, 30);
                 this.testPortCheckBoxes[i].Text = "Test Port " + (i + 1);
-                selections[i].Location = new Point(25, 40);
-                loadTypes[i].Location = new Point(200, 36);
+                selections[i].Location = new Point(133, 15);
+                loadTypes[i].Location = new Point(133, 56);
                 loadTypes[i].Name = loadTypeNames[i];
                 loadTypes[i].Size = new Size(175, 30);
-                bbLoads[i].Location = new Point(25, 66);
+                bbLoads[i].Location = new Point(25, 56);
                 bbLoads[i].Name = bbLoadNames[i];
                 bbLoads[i].Size = new Size(100, 30);
                 ports[i].Controls.Add(this.testPortCheckBoxes[i]);
                 ports[i].Controls.Add(selections[i]);
                 ports[i].Controls.Add(loadTypes[i]);
                 ports[i].Controls.Add(bbLoads[i]);
-                ports[i].Location = new Point(34, 89 + i * 102);
+                ports[i].Location = new Point(34, 58 + i * 102);
                 ports[i].Name = portNames[i];
                 ports[i].Size = new Size(373, 96);
             }

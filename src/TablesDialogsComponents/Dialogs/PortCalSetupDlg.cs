@@ -98,17 +98,24 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         #endregion
 
+        /// <summary>
+        /// Showing the dialog loads the calibrator's load type and direction, which every setup
+        /// shows, then the rest of its setup.
+        /// </summary>
         protected override void SubscribeEvents(bool subscribe)
         {
             base.SubscribeEvents(subscribe);
             if (subscribe)
+            {
+                loadTypeSel.SelectedIndex = (int)MTCalibrator.LoadType;
+                directionSel.Text = direction.EncodeByCalType(MTCalibrator.CalType);
                 updateThisForm();
+            }
         }
 
         /// <summary>
-        /// Loads the calibrator's setup: reference impedance, load type, direction and, for the
-        /// current cal method, each port's kit, sex and load selection, and whether the port takes
-        /// part.
+        /// Loads the calibrator's setup: reference impedance and, for the current cal method, each
+        /// port's kit, sex and load selection, and whether the port takes part.
         /// </summary>
         protected virtual void updateThisForm()
         {
@@ -116,8 +123,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             Connector.LineType = LineType;
             Connector.CalMethod = CalMethod;
             refImpedancePE.Value = Convert.ToDecimal(MTCalibrator.RefImpedance);
-            loadTypeSel.SelectedIndex = (int)MTCalibrator.LoadType;
-            directionSel.Text = direction.EncodeByCalType(MTCalibrator.CalType);
             foreach (IOnePortCalObj p in CollObj)
             {
                 MTEnum.PortNumberEnum port = p.PortSelection;

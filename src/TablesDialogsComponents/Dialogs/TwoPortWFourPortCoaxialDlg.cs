@@ -58,6 +58,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.p4SelectBBLoadPanel = new Panel();
             this.scrollablePanel.SuspendLayout();
             this.SuspendLayout();
+            // Cal A and Cal B side by side, each with its load type and thru direction; below
+            // them the test ports, ports 1 and 2 on the left and 3 and 4 on the right.
             GroupBox[] ports = { this.port1GroupBox, this.port2GroupBox, this.port3GroupBox, this.port4GroupBox };
             ComboBox[] selections = { this.standardSel, this.standardSel2, this.standardSel3, this.standardSel4 };
             Panel[] bbLoads = { this.p1SelectBBLoadPanel, this.p2SelectBBLoadPanel, this.p3SelectBBLoadPanel, this.p4SelectBBLoadPanel };
@@ -68,10 +70,11 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 bbLoads[i].Size = new Size(100, 32);
                 ports[i].Controls.Add(selections[i]);
                 ports[i].Controls.Add(bbLoads[i]);
-                ports[i].Location = new Point(14, 20 + (i % 2) * 70);
+                ports[i].Location = new Point(i < 2 ? 14 : 445, i % 2 == 0 ? 20 : 85);
                 ports[i].Name = "port" + (i + 1) + "GroupBox";
-                ports[i].Size = new Size(387, 62);
+                ports[i].Size = new Size(407, 60);
                 ports[i].Text = "Test Port " + (i + 1);
+                this.testPortGroupBox.Controls.Add(ports[i]);
             }
             GroupBox[] cals = { this.calAGrpBox, this.calBGrpBox };
             GroupBox[] loadTypes = { this.calALoadTypeGrpBox, this.calBLoadTypeGrpBox };
@@ -79,35 +82,33 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             string[] names = { "A", "B" };
             for (int i = 0; i < cals.Length; i++)
             {
-                loadTypes[i].Location = new Point(14, 160);
+                loadTypes[i].Location = new Point(15, 20);
                 loadTypes[i].Name = "cal" + names[i] + "LoadTypeGrpBox";
-                loadTypes[i].Size = new Size(387, 55);
+                loadTypes[i].Size = new Size(387, 120);
                 loadTypes[i].Text = "Load Type";
-                thrus[i].Location = new Point(14, 220);
+                thrus[i].Location = new Point(15, 152);
                 thrus[i].Name = "cal" + names[i] + "ThruRecipInfoGrpBox";
-                thrus[i].Size = new Size(387, 55);
+                thrus[i].Size = new Size(387, 120);
                 thrus[i].Text = "Thru Direction";
-                cals[i].Controls.Add(ports[2 * i]);
-                cals[i].Controls.Add(ports[2 * i + 1]);
                 cals[i].Controls.Add(loadTypes[i]);
                 cals[i].Controls.Add(thrus[i]);
-                cals[i].Location = new Point(14 + i * 410, 20);
+                cals[i].Location = new Point(34 + i * 442, 60);
                 cals[i].Name = "cal" + names[i] + "GrpBox";
-                cals[i].Size = new Size(405, 285);
+                cals[i].Size = new Size(421, 291);
                 cals[i].Text = "Cal " + names[i];
-                this.testPortGroupBox.Controls.Add(cals[i]);
+                this.scrollablePanel.Controls.Add(cals[i]);
             }
             this.calALoadTypeGrpBox.Controls.Add(this.loadTypeSel);
             this.calAThruRecipInfoGrpBox.Controls.Add(this.directionSel);
-            this.testPortGroupBox.Location = new Point(28, 60);
+            this.testPortGroupBox.Location = new Point(34, 367);
             this.testPortGroupBox.Name = "testPortGroupBox";
-            this.testPortGroupBox.Size = new Size(845, 320);
+            this.testPortGroupBox.Size = new Size(863, 160);
             this.testPortGroupBox.Text = "Test Ports";
             this.scrollablePanel.Controls.Add(this.testPortGroupBox);
-            this.scrollablePanel.Size = new Size(900, 450);
-            this.applyButton.Location = new Point(379, 400);
-            this.cancelButton.Location = new Point(460, 400);
-            this.ClientSize = new Size(900, 450);
+            this.scrollablePanel.Size = new Size(920, 590);
+            this.applyButton.Location = new Point(377, 545);
+            this.cancelButton.Location = new Point(482, 545);
+            this.ClientSize = new Size(920, 590);
             this.Name = "TwoPortWFourPortCoaxialDlg";
             this.Text = "Two Port Cal Setup";
             this.scrollablePanel.ResumeLayout(false);

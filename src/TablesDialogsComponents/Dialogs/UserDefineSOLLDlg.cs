@@ -924,13 +924,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     {
                         // Apply stores the form values into the model and closes the form. The kit
                         // is then written again so the copied file holds the applied values, not
-                        // the ones written before the save dialog.
+                        // the ones written before the save dialog. A refused label leaves the form
+                        // open and nothing is written.
                         applyButton_Click(sender, e);
-                        CalKitManager.WriteKitToXMLFile(LineType, CalMethod,
-                            ConnetorId, localFilePath);
-                        // The third argument, true, overwrites an existing file, which the user
-                        // has already confirmed through OverwritePrompt.
-                        File.Copy(localFilePath, saveFileDialog1.FileName, true);
+                        if (DialogResult == DialogResult.OK)
+                        {
+                            CalKitManager.WriteKitToXMLFile(LineType, CalMethod,
+                                ConnetorId, localFilePath);
+                            // The third argument, true, overwrites an existing file, which the user
+                            // has already confirmed through OverwritePrompt.
+                            File.Copy(localFilePath, saveFileDialog1.FileName, true);
+                        }
                     }
 
                 }

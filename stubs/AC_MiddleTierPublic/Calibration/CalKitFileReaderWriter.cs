@@ -40,14 +40,14 @@ namespace AC_MiddleTierPublic.Calibrator
                     break;
                 case ConnetorId.SOLX_TYPE_USER_DEFINED_1_Male:
                 case ConnetorId.SOLX_TYPE_USER_DEFINED_1_Female:
-                    kit = kits.SOLXCoaxKits[SOLXCoaxialConnectorId.userDefine1];
+                    kit = kits.SOLXCoaxKits[SOLXConnectorId.User_Defined1];
                     break;
                 case ConnetorId.SOLX_TYPE_USER_DEFINED_2_Male:
                 case ConnetorId.SOLX_TYPE_USER_DEFINED_2_Female:
                     kit = kits.SOLXCoaxKits[SOLXCoaxialConnectorId.userDefine2];
                     break;
                 case ConnetorId.SOLX_TYPE_MICROSTRIP_User_Defined1:
-                    kit = kits.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine1];
+                    kit = kits.SOLXMicrostripKits[SOLXConnectorId.User_Defined1];
                     break;
                 case ConnetorId.SOLX_TYPE_MICROSTRIP_User_Defined2:
                     kit = kits.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine2];

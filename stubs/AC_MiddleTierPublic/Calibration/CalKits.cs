@@ -292,7 +292,13 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
 
         /// <summary>The name shown for a user-defined kit that has no label of its own yet.</summary>
         public string TempUserDefinedName { get; set; } = "";
-        public int TempUserDefinedIndex { get; set; }
+
+        /// <summary>
+        /// The user-defined kit being defined, which a kit file written now holds, as the GUI
+        /// numbers the kit file's connectors (two indices for each connector id, in the id's
+        /// order): the first user-defined kit, male, until another is chosen.
+        /// </summary>
+        public int TempUserDefinedIndex { get; set; } = 2 * (int)ConnetorId.SOLX_TYPE_USER_DEFINED_1_Male;
         public int UserDefinedNextAvailableIndex { get; set; }
     }
 }

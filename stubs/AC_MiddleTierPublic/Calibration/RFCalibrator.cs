@@ -65,12 +65,27 @@ namespace AC_MiddleTierPublic.PostProcessing
         public MethodParams<SSSTConnectorId, SSSTWaveGuideKitId> SSSTParams { get; } = new MethodParams<SSSTConnectorId, SSSTWaveGuideKitId>(SSSTConnectorId.type3_5);
         public ThruLine ThruParams { get; } = new ThruLine();
         public PortValues<PortNumberEnum, bool> IsPortUsedInCal { get; } = new PortValues<PortNumberEnum, bool>(true);
-        public CalPort PortSelection { get; set; } = CalPort.PortOne;
         public IAutoCalConfigColl AutoCalConfigColl { get; } = new AutoCalConfigColl();
         public AutoCalParameters ACParams { get; } = new AutoCalParameters();
         public IFlexCal FlexibleCal { get; } = new FlexibleCal();
         public IManualAdapterRemoval ManualAdapterRemoval { get; } = new ManualAdapterRemoval();
         public ILRXCal LRXParams { get; } = new LRXCal();
+
+        /// <summary>The ports each CalPort value names, one bit a port, in the order of CalPort.</summary>
+        private static readonly int[] SelectedPorts = { 1, 2, 4, 8, 3, 5, 9, 6, 10, 12, 7, 11, 13, 14, 15 };
+        private CalPort portSelection = CalPort.PortOne;
+
+        /// <summary>The ports a selection names are the ports used in the cal.</summary>
+        public CalPort PortSelection
+        {
+            get { return portSelection; }
+            set
+            {
+                portSelection = value;
+                for (int port = 0; port < 4; port++)
+                    IsPortUsedInCal[(PortNumberEnum)port] = (SelectedPorts[(int)value] & (1 << port)) != 0;
+            }
+        }
 
         public LineType LineType
         {

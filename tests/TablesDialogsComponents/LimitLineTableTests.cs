@@ -40,12 +40,16 @@ namespace SolriFen.Tests.TablesDialogsComponents
 
             public string Cell(int row, int column) => (string)Grid.Rows[row].Cells[column].Value;
 
-            /// <summary>Right-clicks the row header and picks the item of the menu it opens.</summary>
+            /// <summary>Right-clicks the row header, as the mouse does, and picks the item of the menu it opens.</summary>
             public void RowMenu(int row, string item)
             {
-                typeof(DataGridView).GetMethod("OnRowHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(Grid, new object[] { new DataGridViewCellMouseEventArgs(-1, row, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)) });
+                System.Drawing.Rectangle header = Grid.GetCellDisplayRectangle(-1, row, false);
+                System.IntPtr point = (System.IntPtr)(((header.Y + 5) << 16) | (header.X + 5));
+                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (int message in new[] { 0x0204, 0x0205 })
+                    wndProc.Invoke(Grid, new object[] { Message.Create(Grid.Handle, message, (System.IntPtr)(message == 0x0204 ? 2 : 0), point) });
                 ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(Table, "rightClickMenuStrip");
+                Assert.True(menu.Visible);
                 ToolStripItem clicked = menu.Items[item];
                 menu.Close();
                 Assert.True(clicked.Enabled, item);
@@ -61,6 +65,10 @@ namespace SolriFen.Tests.TablesDialogsComponents
         {
             using (var shown = new Shown(GraphTypeEnum.LogMag))
             {
+                // The table pane opens below the display at the tables' height.
+                SplitContainer pane = shown.Host.Main.Field<SplitContainer>("displayDialogSplitContainer");
+                Assert.False(pane.Panel2Collapsed);
+                Assert.Equal(150, pane.Panel2.Height);
                 shown.Limits.AddLimitSegmentAt(1);
                 shown.Limits.LimitCollection[1].Y1 = -3;
                 Assert.Equal(2, shown.Grid.RowCount);
@@ -103,6 +111,11 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Assert.Equal(new[] { -7f, -17f }, new[] { segment.Y1, segment.Y2 });
                 Assert.Equal("", shown.Cell(0, XOffset));
                 Assert.Equal("-7 dB", shown.Cell(0, Y1));
+
+                // On the next trace, an offset shows the shifted bounds in their unit.
+                shown.Host.Main.Click("traceNextTopMenuItem");
+                shown.Enter(0, XOffset, "100M");
+                Assert.Equal(new[] { "100.07 MHz", "20.1 GHz" }, new[] { shown.Cell(0, X1), shown.Cell(0, X2) });
             }
         }
 

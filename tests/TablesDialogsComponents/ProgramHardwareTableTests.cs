@@ -136,6 +136,16 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 uint value = 0;
                 shown.Troubleshooting.LatchControl.ReadLatch((ReadLatchAddressEnum)3, ref value);
                 Assert.Equal(31u, value);
+
+                // A value above 32767 is kept through both switches.
+                shown.Get<RadioButton>("decimalRadioButton").Checked = true;
+                shown.Get<Control>("writetoLatchDataSel").Text = "40000";
+                shown.Get<Button>("writetoLatchButton").PerformClick();
+                shown.Get<Button>("readFromLatchButton").PerformClick();
+                shown.Get<RadioButton>("hexRadioButton").Checked = true;
+                Assert.Equal(new[] { "9C40", "9C40" }, new[] { shown.Get<TextBox>("writetoLatchDataPE").Text, shown.Get<TextBox>("readFromLatchDataPE").Text });
+                shown.Get<RadioButton>("decimalRadioButton").Checked = true;
+                Assert.Equal("40000", shown.Get<TextBox>("readFromLatchDataPE").Text);
             }
         }
     }

@@ -958,9 +958,7 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaTables
                         writetoLatchDataPE.Visible = true;
                         if (writetoLatchDataSel.Value.ToString() != "")
                         {
-                            // Convert.ToInt16 throws for values above 32767, which the catch logs,
-                            // and the hex box then keeps its old text.
-                            writetoLatchDataPE.Text = Convert.ToInt16(writetoLatchDataSel.Value).ToString("X");
+                            writetoLatchDataPE.Text = Convert.ToUInt16(writetoLatchDataSel.Value).ToString("X");
                         }
                         if (readFromLatchDataPE.Text != "")
                         {

@@ -1,14 +1,18 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace SolriFen.TablesDialogsComponents.Tables
 {
     /// <summary>
     /// Grid of the tables. A choice made in a combo-box cell is reported at once through
-    /// SelectedIndexChanged, with the editing combo box as sender.
+    /// SelectedIndexChanged, with the editing combo box as sender. A click on a row header raises
+    /// RowHeaderMouseClick, which Mono's grid does not raise by itself.
     /// </summary>
     public class BaseDGV : DataGridView
     {
+        private bool rowHeaderClickRaised;
+
         public event EventHandler SelectedIndexChanged;
 
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
@@ -17,14 +21,37 @@ namespace SolriFen.TablesDialogsComponents.Tables
             ComboBox comboBox = e.Control as ComboBox;
             if (comboBox != null)
             {
-                comboBox.SelectedIndexChanged -= ComboBox_SelectedIndexChanged;
-                comboBox.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
+                comboBox.SelectedIndexChanged -= new EventHandler(ComboBox_SelectedIndexChanged);
+                comboBox.SelectedIndexChanged += new EventHandler(ComboBox_SelectedIndexChanged);
+            }
+        }
+
+        protected override void OnRowHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            rowHeaderClickRaised = true;
+            base.OnRowHeaderMouseClick(e);
+        }
+
+        /// <summary>
+        /// A click on a row header that the grid did not report itself is reported here, at the
+        /// point within the header cell.
+        /// </summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            rowHeaderClickRaised = false;
+            base.OnMouseClick(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (!rowHeaderClickRaised && hit.Type == DataGridViewHitTestType.RowHeader)
+            {
+                Rectangle header = GetCellDisplayRectangle(-1, hit.RowIndex, false);
+                OnRowHeaderMouseClick(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X - header.X, e.Y - header.Y, e));
             }
         }
 
         private void ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SelectedIndexChanged?.Invoke(sender, e);
+            if (SelectedIndexChanged != null)
+                SelectedIndexChanged(sender, e);
         }
     }
 }

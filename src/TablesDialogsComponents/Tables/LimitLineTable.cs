@@ -278,9 +278,13 @@ namespace SolriFen.TablesDialogsComponents.Tables
             }
             else
             {
-                // The new active trace has its own limit controller, so the reference, the layout
-                // and all rows are reloaded.
+                // The new active trace has its own limit controller, so the reference, its
+                // segment handlers, the layout and all rows are reloaded.
+                LimitController.LimitSegmentUpdated -= new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdated);
+                LimitController.LimitSegmentUpdateAllEvent -= new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdateAllEvent);
                 LimitController = CurrentApp.TraceCollection.ActiveTrace.LimitController;
+                LimitController.LimitSegmentUpdated += new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdated);
+                LimitController.LimitSegmentUpdateAllEvent += new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdateAllEvent);
                 updateTableFormat();
                 doNotUpdateMT = true;
                 updateLocalVariables(true);

@@ -45,7 +45,12 @@ namespace SolriFen.HelpSystem
             {
                 Utilities.ELWrapper.WriteErrorToEventLog("The help page could not be shown.", ex);
             }
-            HelpSystemEvent?.Invoke(this, new HelpSystemEventArgs { HelpState = HelpState });
+            if (HelpSystemEvent != null)
+            {
+                HelpSystemEventArgs args = new HelpSystemEventArgs();
+                args.HelpState = HelpState;
+                HelpSystemEvent(this, args);
+            }
         }
     }
 }

@@ -23,11 +23,20 @@ namespace milaVel
 
         private class DeviceInfo : IDeviceInfo
         {
-            public uint Index { get; set; }
-            public uint UniqueId { get; set; }
-            public uint SerialNumber { get; set; }
-            public uint GeographicalAddress { get; set; }
-            public uint DeviceId { get; set; }
+            public DeviceInfo(uint index, uint uniqueId, uint serialNumber, uint geographicalAddress, uint deviceId)
+            {
+                Index = index;
+                UniqueId = uniqueId;
+                SerialNumber = serialNumber;
+                GeographicalAddress = geographicalAddress;
+                DeviceId = deviceId;
+            }
+
+            public uint Index { get; private set; }
+            public uint UniqueId { get; private set; }
+            public uint SerialNumber { get; private set; }
+            public uint GeographicalAddress { get; private set; }
+            public uint DeviceId { get; private set; }
 
             public override string ToString()
             {
@@ -35,30 +44,48 @@ namespace milaVel
             }
         }
 
-        private readonly List<IDeviceInfo> devices = new List<IDeviceInfo>();
-        private readonly ListBox list = new ListBox { Dock = DockStyle.Fill };
+        private List<IDeviceInfo> devices = new List<IDeviceInfo>();
+        private ListBox list;
+        private Button okButton;
 
         public DeviceEnumeration(int numDevices)
         {
-            Text = "Select Instrument";
+            InitializeComponent();
             for (uint i = 0; i < numDevices; i++)
             {
                 VesuviusDriverWrapper.WD_Vesuvius_Device_Info vesuvius;
                 WD_Driver_Device_Info krakatoa;
                 if (VesuviusDriverWrapper.WD_Vesuvius_GetDeviceInfo(i, out vesuvius) == WD_Vesuvius_RetType.VESUVIUS_SUCCESS)
-                    devices.Add(new DeviceInfo { Index = i, UniqueId = vesuvius.dwUniqueId, SerialNumber = vesuvius.dwSerialNumber, GeographicalAddress = vesuvius.dwGeographicalAddr, DeviceId = VesuviusDeviceId });
+                    devices.Add(new DeviceInfo(i, vesuvius.dwUniqueId, vesuvius.dwSerialNumber, vesuvius.dwGeographicalAddr, VesuviusDeviceId));
                 else if (KrakatoaDriverWrapper.WD_Driver_GetDeviceInfo(i, out krakatoa) == WD_Driver_RetType.WD_STATUS_SUCCESS)
-                    devices.Add(new DeviceInfo { Index = i, UniqueId = krakatoa.dwUniqueId, SerialNumber = krakatoa.dwSerialNumber, GeographicalAddress = krakatoa.dwGeographicalAddr, DeviceId = KrakatoaDeviceId });
+                    devices.Add(new DeviceInfo(i, krakatoa.dwUniqueId, krakatoa.dwSerialNumber, krakatoa.dwGeographicalAddr, KrakatoaDeviceId));
             }
             foreach (IDeviceInfo device in devices)
                 list.Items.Add(device);
             if (list.Items.Count > 0)
                 list.SelectedIndex = 0;
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            Controls.Add(list);
-            Controls.Add(ok);
-            AcceptButton = ok;
         }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.list = new ListBox();
+            this.okButton = new Button();
+            this.SuspendLayout();
+            this.list.Dock = DockStyle.Fill;
+            this.list.Name = "list";
+            this.okButton.DialogResult = DialogResult.OK;
+            this.okButton.Dock = DockStyle.Bottom;
+            this.okButton.Name = "okButton";
+            this.okButton.Text = "OK";
+            this.AcceptButton = this.okButton;
+            this.Controls.Add(this.list);
+            this.Controls.Add(this.okButton);
+            this.Name = "DeviceEnumeration";
+            this.Text = "Select Instrument";
+            this.ResumeLayout(false);
+        }
+        #endregion
 
         public int NumAvailableDevice
         {

@@ -666,7 +666,8 @@ namespace SolriFen.MainFrame
             if (SystemControl.NIVNAModel != AC.MTEnum.NIVNAModel.lorbeRo_VESUVIUS &&
                 SystemControl.NIVNAModel != AC.MTEnum.NIVNAModel.lorbeRo_KRAKATOA)
             {
-                SolriFen.Program.m?.Close();
+                if (SolriFen.Program.m != null)
+                    SolriFen.Program.m.Close();
             }
             Application.Exit();
         }

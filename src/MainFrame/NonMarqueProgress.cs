@@ -30,23 +30,27 @@ namespace SolriFen.MainFrame
         public void Display()
         {
             isDisplay = true;
-            form = new Form
-            {
-                Text = caption,
-                FormBorderStyle = FormBorderStyle.FixedDialog,
-                ControlBox = false,
-                StartPosition = FormStartPosition.CenterScreen,
-                ClientSize = new System.Drawing.Size(320, 80)
-            };
-            form.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
-            form.Shown += (sender, e) =>
-            {
-                if (closeRequested)
-                    form.Close();
-            };
+            form = new Form();
+            form.Text = caption;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.ControlBox = false;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.ClientSize = new System.Drawing.Size(320, 80);
+            Label message = new Label();
+            message.Dock = DockStyle.Fill;
+            message.Text = text;
+            message.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            form.Controls.Add(message);
+            form.Shown += new System.EventHandler(form_Shown);
             if (!closeRequested)
                 form.ShowDialog();
             isDisplay = false;
+        }
+
+        private void form_Shown(object sender, System.EventArgs e)
+        {
+            if (closeRequested)
+                form.Close();
         }
 
         public void CloseDlg()

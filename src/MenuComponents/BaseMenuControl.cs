@@ -55,24 +55,57 @@ namespace SolriFen.MenuComponents
 
         public BaseMenuControl()
         {
-            menuTitleStrip = new MenuTitleStrip { Dock = DockStyle.Top };
-            menuReturnStrip1 = new MenuReturnStrip { Dock = DockStyle.Bottom };
-            rMenuStrip = new ToolStrip
-            {
-                Dock = DockStyle.Top,
-                LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow,
-                GripStyle = ToolStripGripStyle.Hidden,
-                AutoSize = true
-            };
-            scrollablePanel1 = new TablesDialogsComponents.Dialog_Items.ScrollablePanel { Dock = DockStyle.Fill };
-            scrollablePanel1.Controls.Add(rMenuStrip);
-            Controls.Add(scrollablePanel1);
-            Controls.Add(menuReturnStrip1);
-            Controls.Add(menuTitleStrip);
-            menuTitleStrip.CloseButton.Click += (sender, e) => CloseBtnClicked?.Invoke();
-            menuReturnStrip1.ReturnButton.Click += (sender, e) => ReturnBtnClicked?.Invoke();
-            menuReturnStrip1.NextButton.Click += (sender, e) => NextBtnClicked?.Invoke();
-            menuReturnStrip1.HomeButton.Click += (sender, e) => HomeBtnClicked?.Invoke();
+            InitializeComponent();
+        }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.menuTitleStrip = new MenuTitleStrip();
+            this.menuReturnStrip1 = new MenuReturnStrip();
+            this.rMenuStrip = new ToolStrip();
+            this.scrollablePanel1 = new TablesDialogsComponents.Dialog_Items.ScrollablePanel();
+            this.SuspendLayout();
+            this.menuTitleStrip.Dock = DockStyle.Top;
+            this.menuTitleStrip.CloseButton.Click += new EventHandler(this.closeButton_Click);
+            this.menuReturnStrip1.Dock = DockStyle.Bottom;
+            this.menuReturnStrip1.ReturnButton.Click += new EventHandler(this.returnButton_Click);
+            this.menuReturnStrip1.NextButton.Click += new EventHandler(this.nextButton_Click);
+            this.menuReturnStrip1.HomeButton.Click += new EventHandler(this.homeButton_Click);
+            this.rMenuStrip.AutoSize = true;
+            this.rMenuStrip.Dock = DockStyle.Top;
+            this.rMenuStrip.GripStyle = ToolStripGripStyle.Hidden;
+            this.rMenuStrip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+            this.scrollablePanel1.Controls.Add(this.rMenuStrip);
+            this.scrollablePanel1.Dock = DockStyle.Fill;
+            this.Controls.Add(this.scrollablePanel1);
+            this.Controls.Add(this.menuReturnStrip1);
+            this.Controls.Add(this.menuTitleStrip);
+            this.ResumeLayout(false);
+        }
+        #endregion
+
+        private void closeButton_Click(object sender, EventArgs e)
+        {
+            if (CloseBtnClicked != null)
+                CloseBtnClicked();
+        }
+
+        private void returnButton_Click(object sender, EventArgs e)
+        {
+            ReturnToPrevMenu();
+        }
+
+        private void nextButton_Click(object sender, EventArgs e)
+        {
+            if (NextBtnClicked != null)
+                NextBtnClicked();
+        }
+
+        private void homeButton_Click(object sender, EventArgs e)
+        {
+            if (HomeBtnClicked != null)
+                HomeBtnClicked();
         }
 
         #region Context shared by all menus
@@ -208,13 +241,13 @@ namespace SolriFen.MenuComponents
                 ActiveChanNum = Channels.ActiveChannelNumber;
                 CurrentApp = Channels.ActiveChannel.CurrentApplication;
                 subscribedTrace = ActiveTrace;
-                Channels.ActiveChannelChangeEvent += ActiveChannelOrTraceChanged;
-                CurrentApp.TraceCollection.ActiveTraceChangeEvent += ActiveChannelOrTraceChanged;
+                Channels.ActiveChannelChangeEvent += new EventHandler(ActiveChannelOrTraceChanged);
+                CurrentApp.TraceCollection.ActiveTraceChangeEvent += new EventHandler(ActiveChannelOrTraceChanged);
             }
             else
             {
-                Channels.ActiveChannelChangeEvent -= ActiveChannelOrTraceChanged;
-                CurrentApp.TraceCollection.ActiveTraceChangeEvent -= ActiveChannelOrTraceChanged;
+                Channels.ActiveChannelChangeEvent -= new EventHandler(ActiveChannelOrTraceChanged);
+                CurrentApp.TraceCollection.ActiveTraceChangeEvent -= new EventHandler(ActiveChannelOrTraceChanged);
             }
         }
 
@@ -242,7 +275,8 @@ namespace SolriFen.MenuComponents
         {
             CurrentItem = item;
             item.ActiveItem = true;
-            RMenuItemEventArg args = new RMenuItemEventArg { Label = item.ParamLabel };
+            RMenuItemEventArg args = new RMenuItemEventArg();
+            args.Label = item.ParamLabel;
             if (item is INumericRMenuItem)
                 args.ShowTextBox = true;
             else if (!string.IsNullOrEmpty(item.SubMenuName))
@@ -250,7 +284,8 @@ namespace SolriFen.MenuComponents
                 args.SwitchMenu = true;
                 args.SubMenuName = item.SubMenuName;
             }
-            MenuItemClicked?.Invoke(item, args);
+            if (MenuItemClicked != null)
+                MenuItemClicked(item, args);
             if (item.HasAssociatedTable && TableDialogController != null)
             {
                 TableDialogController.TableControl.ChangeActiveTable(item.TableName);
@@ -266,18 +301,25 @@ namespace SolriFen.MenuComponents
 
         public void ReturnToPrevMenu()
         {
-            ReturnBtnClicked?.Invoke();
+            if (ReturnBtnClicked != null)
+                ReturnBtnClicked();
         }
 
         protected void changeMenu(string menuName)
         {
-            MenuItemClicked?.Invoke(this, new RMenuItemEventArg { SwitchMenu = true, SubMenuName = menuName });
+            RMenuItemEventArg args = new RMenuItemEventArg();
+            args.SwitchMenu = true;
+            args.SubMenuName = menuName;
+            if (MenuItemClicked != null)
+                MenuItemClicked(this, args);
         }
 
         /// <summary>Shows again the settings of the item the entry strip edits, if it is one of this menu's.</summary>
         protected void UpdateTextBox()
         {
-            TextBoxComponents.TextBoxToolStrip strip = sMenuCntrller?.NumericTextBoxStrip;
+            if (sMenuCntrller == null)
+                return;
+            TextBoxComponents.TextBoxToolStrip strip = sMenuCntrller.NumericTextBoxStrip;
             if (strip != null && strip.Controller is ToolStripItem && rMenuStrip.Items.Contains((ToolStripItem)strip.Controller))
                 strip.Controller = strip.Controller;
         }
@@ -296,7 +338,7 @@ namespace SolriFen.MenuComponents
 
         public static void SetTextBoxVisible(bool visible)
         {
-            if (sMenuCntrller?.NumericTextBoxStrip != null)
+            if (sMenuCntrller != null && sMenuCntrller.NumericTextBoxStrip != null)
                 sMenuCntrller.NumericTextBoxStrip.Visible = visible;
         }
 
@@ -334,17 +376,25 @@ namespace SolriFen.MenuComponents
     /// <summary>The menu's title with the close button.</summary>
     public class MenuTitleStrip : Panel
     {
-        private readonly Label title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold) };
+        private Label title;
 
         public MenuTitleStrip()
         {
-            Height = 28;
-            CloseButton = new Button { Text = "X", Dock = DockStyle.Right, Width = 28, FlatStyle = FlatStyle.Flat };
+            title = new Label();
+            title.Dock = DockStyle.Fill;
+            title.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
+            title.TextAlign = ContentAlignment.MiddleLeft;
+            CloseButton = new Button();
+            CloseButton.Dock = DockStyle.Right;
+            CloseButton.FlatStyle = FlatStyle.Flat;
+            CloseButton.Text = "X";
+            CloseButton.Width = 28;
             Controls.Add(title);
             Controls.Add(CloseButton);
+            Height = 28;
         }
 
-        public Button CloseButton { get; }
+        public Button CloseButton { get; private set; }
 
         public string MenuTitle
         {
@@ -358,15 +408,23 @@ namespace SolriFen.MenuComponents
     {
         public MenuReturnStrip()
         {
+            ReturnButton = NewButton("Return");
+            NextButton = NewButton("Next");
+            HomeButton = NewButton("Home");
             Height = 32;
-            ReturnButton = new Button { Text = "Return", Width = 62 };
-            NextButton = new Button { Text = "Next", Width = 62 };
-            HomeButton = new Button { Text = "Home", Width = 62 };
-            Controls.AddRange(new Control[] { ReturnButton, NextButton, HomeButton });
         }
 
-        public Button ReturnButton { get; }
-        public Button NextButton { get; }
-        public Button HomeButton { get; }
+        public Button ReturnButton { get; private set; }
+        public Button NextButton { get; private set; }
+        public Button HomeButton { get; private set; }
+
+        private Button NewButton(string text)
+        {
+            Button button = new Button();
+            button.Text = text;
+            button.Width = 62;
+            Controls.Add(button);
+            return button;
+        }
     }
 }

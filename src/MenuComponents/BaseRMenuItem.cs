@@ -32,9 +32,8 @@ namespace SolriFen.MenuComponents
         public bool IsRadio { get; set; }
 
         /// <summary>
-        /// The highlighted item of its menu; setting it clears the others. A radio item is also
-        /// selected when the highlight moves to it within its menu; the first highlight of a menu
-        /// that has none (the menu controller's pick on showing it) leaves the radio mark as it is.
+        /// The highlighted item of its menu; setting it clears the others. A radio item is selected
+        /// too, unless it is the first highlight of a menu that has none (the controller's pick).
         /// </summary>
         public bool ActiveItem
         {

@@ -533,7 +533,8 @@ namespace SolriFen.MenuComponents
           activeMenu.FrequencyBlanking = this.FrequencyBlanking;
           m_strHelpTopicString = this.activeMenu.TopicString;
           
-          this.MenuChanged?.Invoke(this, null);
+          if (this.MenuChanged != null)
+            this.MenuChanged(this, null);
         }
       }
       catch (Exception ex)
@@ -591,7 +592,8 @@ namespace SolriFen.MenuComponents
           
           BaseMenuControl.SetToolStripEnable(false);
           
-          this.MenuChanged?.Invoke(this, null);
+          if (this.MenuChanged != null)
+            this.MenuChanged(this, null);
           
           return GUIEnum.PassFail.Success;
         }
@@ -635,7 +637,8 @@ namespace SolriFen.MenuComponents
           m_strHelpTopicString = this.activeMenu.TopicString;
           
           BaseMenuControl.SetToolStripEnable(false);
-          this.MenuChanged?.Invoke(this, null);
+          if (this.MenuChanged != null)
+            this.MenuChanged(this, null);
           NumericTextBoxStrip.Visible = false;
         }
       }

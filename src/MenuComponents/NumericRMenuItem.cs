@@ -12,6 +12,12 @@ namespace SolriFen.MenuComponents
     {
         private decimal numericVal;
 
+        public NumericRMenuItem()
+        {
+            SmallIncrement = 1;
+            LargeIncrement = 5;
+        }
+
         /// <summary>The value in the unit of TerminatorPrefix and TerminatorType.</summary>
         public decimal NumericVal
         {
@@ -34,8 +40,8 @@ namespace SolriFen.MenuComponents
         public int DecimalPlaces { get; set; }
         public decimal MinimumVal { get; set; }
         public decimal MaximumVal { get; set; }
-        public decimal SmallIncrement { get; set; } = 1;
-        public decimal LargeIncrement { get; set; } = 5;
+        public decimal SmallIncrement { get; set; }
+        public decimal LargeIncrement { get; set; }
         public string ParamLabelVal { get; set; }
         public Terminator.TerminatorType TerminatorType { get; set; }
         public Terminator.TerminatorPrefix TerminatorPrefix { get; set; }
@@ -47,12 +53,11 @@ namespace SolriFen.MenuComponents
         {
             get
             {
-                return new NumericTextBoxArgs(NumericVal, TerminatorType, MaximumVal, MinimumVal, DecimalPlaces, TerminatorPrefix)
-                {
-                    SmallIncrement = SmallIncrement,
-                    LargeIncrement = LargeIncrement,
-                    ParamLabel = ParamLabel
-                };
+                NumericTextBoxArgs settings = new NumericTextBoxArgs(NumericVal, TerminatorType, MaximumVal, MinimumVal, DecimalPlaces, TerminatorPrefix);
+                settings.SmallIncrement = SmallIncrement;
+                settings.LargeIncrement = LargeIncrement;
+                settings.ParamLabel = ParamLabel;
+                return settings;
             }
         }
 
@@ -73,7 +78,8 @@ namespace SolriFen.MenuComponents
             Terminator.TerminatorPrefix prefix;
             NumericVal = UnitConversion.ConvertToCurrentUnit(args.NumericVal, TerminatorType, out prefix);
             TerminatorPrefix = prefix;
-            NumericValueChanged?.Invoke(this, args);
+            if (NumericValueChanged != null)
+                NumericValueChanged(this, args);
         }
     }
 }

@@ -71,7 +71,12 @@ namespace SolriFen.MenuComponents
     /// <summary>A line between groups of items.</summary>
     public class GroupSeparator : ToolStripSeparator
     {
-        public Color LineColor { get; set; } = Color.DarkBlue;
+        public GroupSeparator()
+        {
+            LineColor = Color.DarkBlue;
+        }
+
+        public Color LineColor { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -9,25 +9,45 @@ namespace SolriFen.Startup
     /// </summary>
     public class frmSplash : Form
     {
-        private readonly Label status = new Label { Dock = DockStyle.Bottom, Height = 24 };
-        private readonly Label swVersion = new Label { Dock = DockStyle.Bottom, Height = 20 };
-        private readonly Label dspVersion = new Label { Dock = DockStyle.Bottom, Height = 20 };
+        private Label status;
+        private Label swVersion;
+        private Label dspVersion;
+
+        private delegate void DisplayStatusInvoke(LabelType type, string text);
 
         public frmSplash()
         {
-            FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
-            ShowInTaskbar = false;
-            BackgroundImage = Properties.Resources.No_Version_NI_Splash;
-            ClientSize = BackgroundImage.Size;
-            Controls.AddRange(new Control[] { status, dspVersion, swVersion });
+            InitializeComponent();
         }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.status = new Label();
+            this.swVersion = new Label();
+            this.dspVersion = new Label();
+            this.SuspendLayout();
+            this.status.Dock = DockStyle.Bottom;
+            this.status.Height = 24;
+            this.swVersion.Dock = DockStyle.Bottom;
+            this.swVersion.Height = 20;
+            this.dspVersion.Dock = DockStyle.Bottom;
+            this.dspVersion.Height = 20;
+            this.BackgroundImage = Properties.Resources.No_Version_NI_Splash;
+            this.Controls.AddRange(new Control[] { this.status, this.dspVersion, this.swVersion });
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.ClientSize = this.BackgroundImage.Size;
+            this.ResumeLayout(false);
+        }
+        #endregion
 
         public void DisplayStatus(LabelType type, string text)
         {
             if (IsHandleCreated && InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(() => DisplayStatus(type, text)));
+                BeginInvoke(new DisplayStatusInvoke(DisplayStatus), new object[] { type, text });
                 return;
             }
             Label label = type == LabelType.SWVersion ? swVersion : type == LabelType.DSPVersion ? dspVersion : status;

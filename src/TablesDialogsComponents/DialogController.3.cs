@@ -763,37 +763,35 @@ namespace SolriFen.TablesDialogsComponents
 
             // The SSLT, SSST, waveguide and microstrip kit editors serve every model: the
             // microstrip and waveguide cal setup dialogs of the other models open them too.
-            {
-                this.userDefineSSLLDialog = new UserDefineSSLLDlg();
-                this.dialogCollections.Add("UserDefineSSLLDialog", this.userDefineSSLLDialog);
-                this.userDefineSSLLDialog.Name = "UserDefineSSLLDialog";
-                this.userDefineSSLLDialog.DisplayController = this.displayController;
+            this.userDefineSSLLDialog = new UserDefineSSLLDlg();
+            this.dialogCollections.Add("UserDefineSSLLDialog", this.userDefineSSLLDialog);
+            this.userDefineSSLLDialog.Name = "UserDefineSSLLDialog";
+            this.userDefineSSLLDialog.DisplayController = this.displayController;
 
-                this.userDefineSSSDialog = new UserDefineSSSDlg();
-                this.dialogCollections.Add("UserDefineSSSDialog", this.userDefineSSSDialog);
-                this.userDefineSSSDialog.Name = "UserDefineSSSDialog";
-                this.userDefineSSSDialog.DisplayController = this.displayController;
+            this.userDefineSSSDialog = new UserDefineSSSDlg();
+            this.dialogCollections.Add("UserDefineSSSDialog", this.userDefineSSSDialog);
+            this.userDefineSSSDialog.Name = "UserDefineSSSDialog";
+            this.userDefineSSSDialog.DisplayController = this.displayController;
 
-                this.userDefineWvgdSOLLDialog = new UserDefineWaveguideSOLLDlg();
-                this.dialogCollections.Add("UserDefineWvgdSOLLDialog", this.userDefineWvgdSOLLDialog);
-                this.userDefineWvgdSOLLDialog.Name = "UserDefineWvgdSOLLDialog";
-                this.userDefineWvgdSOLLDialog.DisplayController = this.displayController;
+            this.userDefineWvgdSOLLDialog = new UserDefineWaveguideSOLLDlg();
+            this.dialogCollections.Add("UserDefineWvgdSOLLDialog", this.userDefineWvgdSOLLDialog);
+            this.userDefineWvgdSOLLDialog.Name = "UserDefineWvgdSOLLDialog";
+            this.userDefineWvgdSOLLDialog.DisplayController = this.displayController;
 
-                this.userDefineWvgdSSLLDialog = new UserDefineWaveguideSSLLDlg();
-                this.dialogCollections.Add("UserDefineWvgdSSLLDialog", this.userDefineWvgdSSLLDialog);
-                this.userDefineWvgdSSLLDialog.Name = "UserDefineWvgdSSLLDialog";
-                this.userDefineWvgdSSLLDialog.DisplayController = this.displayController;
+            this.userDefineWvgdSSLLDialog = new UserDefineWaveguideSSLLDlg();
+            this.dialogCollections.Add("UserDefineWvgdSSLLDialog", this.userDefineWvgdSSLLDialog);
+            this.userDefineWvgdSSLLDialog.Name = "UserDefineWvgdSSLLDialog";
+            this.userDefineWvgdSSLLDialog.DisplayController = this.displayController;
 
-                this.userDefineWvgdSSSDialog = new UserDefineWaveguideSSSDlg();
-                this.dialogCollections.Add("UserDefineWvgdSSSDialog", this.userDefineWvgdSSSDialog);
-                this.userDefineWvgdSSSDialog.Name = "UserDefineWvgdSSSDialog";
-                this.userDefineWvgdSSSDialog.DisplayController = this.displayController;
+            this.userDefineWvgdSSSDialog = new UserDefineWaveguideSSSDlg();
+            this.dialogCollections.Add("UserDefineWvgdSSSDialog", this.userDefineWvgdSSSDialog);
+            this.userDefineWvgdSSSDialog.Name = "UserDefineWvgdSSSDialog";
+            this.userDefineWvgdSSSDialog.DisplayController = this.displayController;
 
-                this.userDefineMcrstrpDialog = new UserDefineMicrostripDlg();
-                this.dialogCollections.Add("UserDefineMcrstrpDialog", this.userDefineMcrstrpDialog);
-                this.userDefineMcrstrpDialog.Name = "UserDefineMcrstrpDialog";
-                this.userDefineMcrstrpDialog.DisplayController = this.displayController;
-            }
+            this.userDefineMcrstrpDialog = new UserDefineMicrostripDlg();
+            this.dialogCollections.Add("UserDefineMcrstrpDialog", this.userDefineMcrstrpDialog);
+            this.userDefineMcrstrpDialog.Name = "UserDefineMcrstrpDialog";
+            this.userDefineMcrstrpDialog.DisplayController = this.displayController;
 
             // VectorStar gets only TimeBaseCalDialog here. UserDefineMatchDialog, ViewRcvrCalDlg
             // and ViewGCResultDialog are registered for Krakatoa in this branch and for the

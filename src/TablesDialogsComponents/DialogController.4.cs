@@ -899,13 +899,13 @@ namespace SolriFen.TablesDialogsComponents
             return objImageFormat;
         }
 
+        private int iKeyboardCount;
+
         /// <summary>
         /// Returns true only when more than one keyboard reports status "OK" and the instrument is
         /// not in simulation mode. The count is a field and is reset only after the loop, so it
         /// must start at zero on each call.
         /// </summary>
-        private int iKeyboardCount;
-
         private bool IsKeyBoardHookedUp()
         {
             string strCaption = string.Empty;

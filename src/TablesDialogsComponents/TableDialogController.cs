@@ -60,7 +60,8 @@ namespace SolriFen.TablesDialogsComponents
         public void InitializeController()
         {
             DialogControl.InitializeController();
-            tableControl?.InitializeController();
+            if (tableControl != null)
+                tableControl.InitializeController();
         }
 
         /// <summary>Opens the dialog registered under the name, as the File menu opens it.</summary>

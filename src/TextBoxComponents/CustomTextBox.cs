@@ -13,12 +13,20 @@ namespace SolriFen.TextBoxComponents
     {
         private decimal value;
 
+        public CustomTextBox()
+        {
+            Maximum = 100;
+            SmallIncrement = 1;
+            LargeIncrement = 10;
+            DisplayLable = "";
+        }
+
         public decimal Minimum { get; set; }
-        public decimal Maximum { get; set; } = 100;
-        public decimal SmallIncrement { get; set; } = 1;
-        public decimal LargeIncrement { get; set; } = 10;
+        public decimal Maximum { get; set; }
+        public decimal SmallIncrement { get; set; }
+        public decimal LargeIncrement { get; set; }
         public int DecimalPlaces { get; set; }
-        public string DisplayLable { get; set; } = "";
+        public string DisplayLable { get; set; }
 
         /// <summary>The last number the text held; text that is no number leaves it as it was.</summary>
         public decimal Value

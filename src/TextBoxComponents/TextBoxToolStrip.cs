@@ -19,12 +19,12 @@ namespace SolriFen.TextBoxComponents
         // Typed accelerators, in the order of the prefixes Tera to Femto.
         private const string AcceleratorKeys = "TGMkmunpf";
 
-        private readonly ToolStripLabel label = new ToolStripLabel();
-        private readonly ToolStripTextBox valueBox = new ToolStripTextBox();
-        private readonly ToolStripLabel unitLabel = new ToolStripLabel();
-        private readonly RepeatButton downButton = new RepeatButton();
-        private readonly RepeatButton upButton = new RepeatButton();
-        private readonly ToolStripButton closeButton = new ToolStripButton("X");
+        private ToolStripLabel label;
+        private ToolStripTextBox valueBox;
+        private ToolStripLabel unitLabel;
+        private RepeatButton downButton;
+        private RepeatButton upButton;
+        private ToolStripButton closeButton;
         private INumericRMenuItem controller;
         private decimal numericVal;
         private int decimalPlaces;
@@ -33,17 +33,34 @@ namespace SolriFen.TextBoxComponents
 
         public TextBoxToolStrip()
         {
-            downButton.Text = "\u25BC";
-            upButton.Text = "\u25B2";
-            closeButton.Alignment = ToolStripItemAlignment.Right;
-            // Mono sizes a tool-strip text box to no width unless its box has a minimum size.
-            valueBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
-            Items.AddRange(new ToolStripItem[] { label, valueBox, unitLabel, downButton, upButton, closeButton });
-            valueBox.KeyDown += ValueBox_KeyDown;
-            downButton.Click += (sender, e) => Step(-SmallIncrement);
-            upButton.Click += (sender, e) => Step(SmallIncrement);
-            closeButton.Click += (sender, e) => Visible = false;
+            InitializeComponent();
         }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.label = new ToolStripLabel();
+            this.valueBox = new ToolStripTextBox();
+            this.unitLabel = new ToolStripLabel();
+            this.downButton = new RepeatButton();
+            this.upButton = new RepeatButton();
+            this.closeButton = new ToolStripButton();
+            this.SuspendLayout();
+            // valueBox
+            // Mono sizes a tool-strip text box to no width unless its box has a minimum size.
+            this.valueBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
+            this.valueBox.KeyDown += new KeyEventHandler(this.ValueBox_KeyDown);
+            this.downButton.Text = "\u25BC";
+            this.downButton.Click += new EventHandler(this.downButton_Click);
+            this.upButton.Text = "\u25B2";
+            this.upButton.Click += new EventHandler(this.upButton_Click);
+            this.closeButton.Alignment = ToolStripItemAlignment.Right;
+            this.closeButton.Text = "X";
+            this.closeButton.Click += new EventHandler(this.closeButton_Click);
+            this.Items.AddRange(new ToolStripItem[] { this.label, this.valueBox, this.unitLabel, this.downButton, this.upButton, this.closeButton });
+            this.ResumeLayout(false);
+        }
+        #endregion
 
         public TextBoxToolStrip(int decimalPlaces) : this()
         {
@@ -118,10 +135,9 @@ namespace SolriFen.TextBoxComponents
         }
 
         /// <summary>
-        /// Mono keeps each strip of a tool-strip panel in the row it was first placed in, hidden
-        /// strips included, and lays the container out again only when asked. So whenever a strip
-        /// of the panel (this one or the toolbar) is shown or hidden, the visible strips are
-        /// stacked from the top again and the container is laid out.
+        /// Mono keeps each strip of a panel in the row it was first placed in, hidden or not, and
+        /// lays the container out only when asked: when a strip of the panel (this one or the
+        /// toolbar) is shown or hidden, the visible ones are stacked again and the container laid out.
         /// </summary>
         protected override void OnParentChanged(EventArgs e)
         {
@@ -158,6 +174,21 @@ namespace SolriFen.TextBoxComponents
         private decimal BaseValue
         {
             get { return UnitConversion.ConvertToMKSUnitRtnDec(terminatorPrefix, numericVal, terminatorType); }
+        }
+
+        private void downButton_Click(object sender, EventArgs e)
+        {
+            Step(-SmallIncrement);
+        }
+
+        private void upButton_Click(object sender, EventArgs e)
+        {
+            Step(SmallIncrement);
+        }
+
+        private void closeButton_Click(object sender, EventArgs e)
+        {
+            Visible = false;
         }
 
         private void ValueBox_KeyDown(object sender, KeyEventArgs e)
@@ -226,7 +257,11 @@ namespace SolriFen.TextBoxComponents
             terminatorPrefix = prefix;
             NumericVal = shown;
             if (controller != null)
-                controller.TextBoxValueChanged(new NumericItemEvent { NumericVal = baseValue });
+            {
+                NumericItemEvent args = new NumericItemEvent();
+                args.NumericVal = baseValue;
+                controller.TextBoxValueChanged(args);
+            }
         }
     }
 }

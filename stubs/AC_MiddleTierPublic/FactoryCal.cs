@@ -65,27 +65,19 @@ namespace AC_MiddleTierPublic
 
         public PortValues<TransmissionPort, FactoryThru> Thrus { get; } = new PortValues<TransmissionPort, FactoryThru>(null);
         public PortValues<PortNumberEnum, FactoryResponsePort> ResponsePorts { get; } = new PortValues<PortNumberEnum, FactoryResponsePort>(null);
-        public bool IsCalStarted { get; private set; }
-        public bool IsCalComplete { get; private set; }
-
         public void StartCal()
         {
             taken.Clear();
-            IsCalStarted = true;
-            IsCalComplete = false;
             CalMeasureTableEvent?.Invoke(this, new OneParamEventArg<CalMeasurementEventArgs>(new CalMeasurementEventArgs { IsSingleChanged = false }));
         }
 
         public void AbortCal()
         {
             taken.Clear();
-            IsCalStarted = false;
         }
 
         public void SetCalComplete()
         {
-            IsCalComplete = IsCalStarted && taken.Count == 7;
-            IsCalStarted = false;
         }
 
         public void MeasureShort(PortNumberEnum port) { Take(CalMeasurementType.Short, (CalPort)(int)port); }
@@ -119,12 +111,10 @@ namespace AC_MiddleTierPublic
     public class FactoryRcvrCalModule : IFactoryRcvrCalModule
     {
         public bool CalStarted { get; private set; }
-        public bool IsCalComplete { get; private set; }
 
         public void PerformCal()
         {
             CalStarted = true;
-            IsCalComplete = false;
             StepChangeEvent?.Invoke(this, new TwoParamEventArgs<string, bool>("Measuring receivers...", false));
             StepChangeEvent?.Invoke(this, new TwoParamEventArgs<string, bool>("Receiver measurement done.", true));
         }
@@ -136,7 +126,6 @@ namespace AC_MiddleTierPublic
 
         public void SetCalComplete()
         {
-            IsCalComplete = CalStarted;
             CalStarted = false;
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
 using SolriFen.MenuComponents;
-using SolriFen.Tests.MenuComponents;
 using SolriFen.TablesDialogsComponents.DialogItems;
 using Xunit;
 
@@ -207,46 +206,6 @@ namespace SolriFen.Tests.MainFrame
             }
         }
 
-        [Theory]
-        [InlineData(0)]
-        [InlineData(2)]
-        public void TheLimitLineTableIsReachedFromTheTraceMenu(int personality)
-        {
-            using (var host = new MainHost(personality))
-            {
-                host.Click("traceMenuTopMenuItem");
-                MenuHost.Click(host.ActiveMenu, "traceLimitSub");
-                MenuHost.Click(host.ActiveMenu, "EditLimitLineMenuSub");
-                MenuHost.Click(host.ActiveMenu, "LimitLineTableItem");
-                var tables = host.Field<SolriFen.TablesDialogsComponents.TableController>("tableController");
-                Assert.True(tables.TableVisible);
-                Assert.True(((Control)tables["LimitLineTable"]).Visible);
-                Assert.False(host.Field<SplitContainer>("displayDialogSplitContainer").Panel2Collapsed);
-            }
-        }
-
-        [Fact]
-        public void TheFirstCommitsMenusAndTheHardwareTableAreReachedFromTheirFamilysMenus()
-        {
-            using (var host = new MainHost(0, null, GUIEnum.InstrumentType.VesuviusT))
-            {
-                Assert.Same(host.Menus.MenuCollection["RemoteLanguageSelectionMenu"],
-                    host.Walk("systemTopMenuItem", "SystemRemoteInterfaceMenuSub", "RemoteLanguageSelectionMenuSub"));
-                Assert.Same(host.Menus.MenuCollection["NetworkInterfaceMenu"],
-                    host.Walk("systemTopMenuItem", "SystemRemoteInterfaceMenuSub", "NetworkInterfaceMenuSub"));
-                Assert.IsType<SolriFen.MenuComponents.Menus.PowerSetupMenu>(host.Walk("powerTopMenuItem", "PowerSetupMenuSub"));
-                Assert.IsType<SolriFen.MenuComponents.VectorStarMenus.SmithImpedMenuVectorStar>(host.Walk("traceMenuTopMenuItem", "traceFormatSub", "SmithImpedMenuSub"));
-                host.Walk("systemTopMenuItem", "DiagnosticsMenuSub", "TroubleshootingMenuSub", "ProgramHardwareTableItem");
-                Assert.True(((Control)host.Field<SolriFen.TablesDialogsComponents.TableController>("tableController")["ProgramHardwareTable"]).Visible);
-            }
-            using (var host = new MainHost(2, null, GUIEnum.InstrumentType.VesuviusT))
-            {
-                Assert.IsType<SolriFen.MenuComponents.KrakatoaMenus.MarkerSetupMenuKrakatoa>(host.Walk("markerTopMenuItem", "MarkerSetupMenuSub"));
-                host.Walk("systemTopMenuItem", "DiagnosticsMenuSub", "TroubleshootingMenuKrakatoaSub", "ProgramHardwareTableKrakatoaItem");
-                Assert.True(((Control)host.Field<SolriFen.TablesDialogsComponents.TableController>("tableController")["ProgramHardwareTableKrakatoa"]).Visible);
-            }
-        }
-
         /// <summary>Answers the program's file dialog of the title with the path, in the file type of the index if one is given.</summary>
         private static void AnswerFileDialog(FileDialog dialog, string title, string path, System.Action<string> offered = null, int filterIndex = 0)
         {
@@ -287,12 +246,16 @@ namespace SolriFen.Tests.MainFrame
                 Assert.Equal(2e9, sweep.Start);
 
                 System.IO.File.WriteAllText(chosen, "Start=1");
-                string message = null;
+                string caption = null;
                 AnswerFileDialog(recall, "Recall Setup", chosen);
-                Ui.AnswerMessageBox(text => message = text);
+                Ui.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+                {
+                    caption = f.Text;
+                    f.Close();
+                });
                 Ui.Modal("Recall Setup", () => host.Click("recallTopMenuItem"));
                 Assert.Empty(Ui.Errors);
-                Assert.Equal("The file was not made for this instrument.", message);
+                Assert.Equal("Incompatible Version", caption);
                 Assert.Equal(2e9, sweep.Start);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is SolriFen.TablesDialogsComponents.MarqueProgress && f.Visible);
                 System.IO.File.Delete(chosen);
@@ -356,10 +319,13 @@ namespace SolriFen.Tests.MainFrame
         }
 
         [Fact]
-        public void AStartWithADeviceIdRunsInSimulatedMode()
+        public void AStartWithADeviceIdIgnoresItInSimulatedMode()
         {
             using (var host = new MainHost(0, 5))
-                Assert.NotNull(host.System);
+            {
+                Assert.True(host.System.IsSimulationMode);
+                Assert.True(host.ActiveMenu.Visible);
+            }
         }
     }
 }

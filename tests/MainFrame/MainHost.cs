@@ -65,25 +65,11 @@ namespace SolriFen.Tests.MainFrame
             Application.DoEvents();
         }
 
-        public void ClickToolBar(string text)
-        {
-            ToolStrip bar = Field<ToolStrip>("mainToolBar");
-            foreach (ToolStripItem button in bar.Items)
-                if (button.Text == text)
-                    button.PerformClick();
-            Application.DoEvents();
-        }
-
         public string Status(string label)
         {
             return Field<ToolStripStatusLabel>(label).Text;
         }
 
-        /// <summary>
-        /// Closes the window. The stand-in hands the same system control to a window started with
-        /// the same key (the minute of the start), so the window's exit and message handlers are
-        /// taken off it first, as the program's shutdown does.
-        /// </summary>
         /// <summary>Opens a top-menu item, then clicks the soft-menu items in turn; returns the menu shown last.</summary>
         public BaseMenuControl Walk(string topItem, params string[] items)
         {
@@ -99,6 +85,11 @@ namespace SolriFen.Tests.MainFrame
             return Walk(path[0], path.Skip(1).ToArray());
         }
 
+        /// <summary>
+        /// Closes the window. The stand-in hands the same system control to a window started with
+        /// the same key (the minute of the start), so the window's exit and message handlers are
+        /// taken off it first, as the program's shutdown does.
+        /// </summary>
         public void Dispose()
         {
             Settings.Default.InstrumentType = 0;

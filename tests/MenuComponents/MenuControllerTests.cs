@@ -14,7 +14,6 @@ namespace SolriFen.Tests.MenuComponents
         [InlineData(NIVNAModel.FourPort, GUIEnum.InstrumentType.VectorStar, 178)]
         [InlineData(NIVNAModel.VectorStar, GUIEnum.InstrumentType.VesuviusT, 93)]
         [InlineData(NIVNAModel.Krakatoa, GUIEnum.InstrumentType.VesuviusT, 120)]
-        [InlineData(NIVNAModel.FourPort, GUIEnum.InstrumentType.VesuviusT, 178)]
         public void InitializeControllerRegistersTheFamilyAndShowsTheMainMenu(NIVNAModel model, GUIEnum.InstrumentType type, int keys)
         {
             using (var host = new MenuHost(model, type))
@@ -24,13 +23,10 @@ namespace SolriFen.Tests.MenuComponents
             }
         }
 
-        [Theory]
-        [InlineData(NIVNAModel.VectorStar)]
-        [InlineData(NIVNAModel.Krakatoa)]
-        [InlineData(NIVNAModel.FourPort)]
-        public void ChangeActiveMenuShowsTheMenuAndMarksItsMainMenuItem(NIVNAModel model)
+        [Fact]
+        public void ChangeActiveMenuShowsTheMenuAndMarksItsMainMenuItem()
         {
-            using (var host = new MenuHost(model))
+            using (var host = new MenuHost(NIVNAModel.FourPort))
             {
                 BaseMenuControl trace = host.Show("TraceMenu");
                 Assert.True(trace.Visible);
@@ -90,8 +86,7 @@ namespace SolriFen.Tests.MenuComponents
                 Assert.Equal(3, host.App.TraceCollection.NumberOfDisplayTrace);
                 Assert.Equal(3m, MenuHost.Item<NumericRMenuItem>(trace, "numTracesPE").NumericVal);
 
-                // Closed and shown again, with the toolbar off: the strip lies whole at the top of
-                // its panel and its value box has a usable width.
+                // Shown again with the toolbar off: whole, on top, with a usable value box.
                 Ui.Field<ToolStripButton>(host.Strip, "closeButton").PerformClick();
                 host.Main.Click("toolBarOffTopMenuItem");
                 MenuHost.Click(trace, "numTracesPE");

@@ -150,8 +150,7 @@ namespace SolriFen.Tests.MenuComponents
         {
             using (var host = new MenuHost(model))
             {
-                // A LogMag trace: the menu's first item is highlighted, not picked, and Real/Imag
-                // (the menu's own default) is written, not taken as already in force.
+                // On a LogMag trace the first item is not picked and Real/Imag is written.
                 BaseMenuControl menu = host.Show("SmithImpedMenu");
                 Assert.False(MenuHost.Item<BaseRMenuItem>(menu, "smithLinPhaseSel").RadioSelected);
                 MenuHost.Click(menu, "smithRealImagSel");

@@ -69,7 +69,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
             foreach (var attempt in new[] { Tuple.Create(LineType.Microstrip, "Alumina"), Tuple.Create(LineType.CPW, "SMA") })
             {
                 calibrator.LineType = attempt.Item1;
-                host.Dialog<UserDefineSOLLDlg>("UserDefineSOLLDialog").ConnectorId = SOLXConnectorId.userDefine1;
                 Ui.WhenShown<UserDefineSOLLDlg>(d =>
                 {
                     Ui.Field<Control>(d, "connectorLabelPE").Text = attempt.Item2;
@@ -81,7 +80,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Assert.Empty(Ui.Errors);
             }
             Assert.Equal(new[] { "Connector label already exsits.", "Connector label already exsits." }, messages);
-            Assert.Equal("User-Defined1", calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine1].Label);
+            Assert.Equal("User_Defined1", calibrator.CalKitAccess.SOLXMicrostripKits[SOLXConnectorId.User_Defined1].Label);
         }
 
         [Fact]

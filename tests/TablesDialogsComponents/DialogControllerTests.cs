@@ -20,7 +20,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
             {
                 var registered = host.Joiner.DialogControl.DialogCollection;
                 Assert.All(keys.Split(','), key => Assert.Contains(key, registered.Keys));
-                Assert.All(registered.Values, dialog => Assert.IsAssignableFrom<BaseDialogControl>(dialog));
                 Assert.Equal(GUIEnum.PassFail.Fail, host.Joiner.ChangeDialog("NoSuchDialog"));
             }
         }

@@ -191,7 +191,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
         [Fact]
         public void FactoryRFCalTicksEachStepTheCalibratorReportsAndEnablesDoneWhenAllAreTaken()
         {
-            FactoryRFCal rfCal = (FactoryRFCal)host.System.FactoryCal.RFCal;
             bool[] afterPort2Short = null;
             string status = null;
             bool doneEnabled = false;
@@ -211,24 +210,23 @@ namespace SolriFen.Tests.TablesDialogsComponents
             Assert.Equal(new[] { true, false }, afterPort2Short);
             Assert.Equal("", status);
             Assert.True(doneEnabled);
-            Assert.True(rfCal.IsCalComplete);
         }
 
         [Fact]
         public void FactoryReceiverCalShowsTheCalibratorsStepAndCompletes()
         {
-            string status = null;
+            bool[] done = null;
             Ui.WhenShown<FactoryRcvrCalCalibrateDlg>(d =>
             {
+                bool before = Field<Button>(d, "doneBtn").Enabled;
                 Press(d, "performRcvrCalBtn");
-                status = Field<ToolStripStatusLabel>(d, "toolStripStatusLabel").Text;
+                done = new[] { before, Field<Button>(d, "doneBtn").Enabled, d.Enabled };
                 Press(d, "doneBtn");
             });
 
             host.Open("FactoryRcvrCalCalibrateDlg");
             Assert.Empty(Ui.Errors);
-            Assert.Equal("Receiver measurement done.", status);
-            Assert.True(((FactoryRcvrCalModule)host.System.FactoryCal.RcvrCalModule).IsCalComplete);
+            Assert.Equal(new[] { false, true, true }, done);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic.MTEnum;
 using AC_MiddleTierPublic.PostProcessing;
@@ -63,26 +64,14 @@ namespace SolriFen.Tests.TablesDialogsComponents
             }
         }
 
-        /// <summary>
-        /// Each port's group lies inside the group that holds it, apart from the other ports, and
-        /// so does the check box that names a port.
-        /// </summary>
+        /// <summary>Each port's group, and the check box naming it, lie inside their holder, apart from the other ports.</summary>
         private static bool PortsLieApart(Control dialog)
         {
             List<Control> ports = new List<Control>();
             Collect(dialog, ports);
-            foreach (Control port in ports)
-            {
-                if (!port.Parent.ClientRectangle.Contains(port.Bounds))
-                    return false;
-                foreach (Control other in ports)
-                    if (other != port && other.Parent == port.Parent && other.Bounds.IntersectsWith(port.Bounds))
-                        return false;
-                foreach (Control box in port.Controls)
-                    if (box is CheckBox && !port.ClientRectangle.Contains(box.Bounds))
-                        return false;
-            }
-            return ports.Count > 0;
+            return ports.Count > 0 && ports.All(p => p.Parent.ClientRectangle.Contains(p.Bounds)
+                && !ports.Any(o => o != p && o.Parent == p.Parent && o.Bounds.IntersectsWith(p.Bounds))
+                && p.Controls.OfType<CheckBox>().All(c => p.ClientRectangle.Contains(c.Bounds)));
         }
 
         private static void Collect(Control parent, List<Control> ports)
@@ -130,9 +119,9 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Field<Button>(d, "microstripInfoButton").PerformClick();
                 Field<ComboBox>(d, "microstripKitSel").SelectedIndex = 5;
                 Field<Button>(d, "microstripInfoButton").PerformClick();
-                calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine3].Label = "Duroid";
+                calibrator.CalKitAccess.SOLXMicrostripKits[SOLXMicrostripConnectorId.userDefine3].Label = "Board 3";
                 typeof(BaseDialogControl).GetMethod("OnValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(host.Dialogs["UserDefineSOLLDialog"], new object[] { new SolriFen.Events.ValueChangedEventArg("Duroid") });
+                    .Invoke(host.Dialogs["UserDefineSOLLDialog"], new object[] { new SolriFen.Events.ValueChangedEventArg("Board 3") });
                 listed = new[] { (string)Field<ComboBox>(d, "standardSel4").Items[2], d.Text };
                 Field<Button>(d, "applyButton").PerformClick();
             });
@@ -140,11 +129,10 @@ namespace SolriFen.Tests.TablesDialogsComponents
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { "McrstrpInfoDialog", "UserDefineMcrstrpDialog" }, host.Opened);
             Assert.Equal(MicrostripKitId.userDefine5, ((UserDefineMicrostripDlg)host.Dialogs["UserDefineMcrstrpDialog"]).MicrostripKitId);
-            Assert.Equal(new[] { "Duroid", "Four Port Cal Setup (SOLT/R, Microstrip)" }, listed);
+            Assert.Equal(new[] { "Board 3", "Four Port Cal Setup (SOLT/R, Microstrip)" }, listed);
             Assert.Equal(MicrostripKitId.userDefine5, calibrator.MicrostripKitId);
 
-            // The waveguide setup keeps the calibrator's method and shows its kit, the load type
-            // and, opened again, the kit chosen before.
+            // Waveguide: the calibrator's method, kit and load type, and on reopening the kit chosen.
             calibrator.CalMethod = CalMethod.SSLT;
             calibrator.SSLTParams.WaveGuideKitId = SSLTWaveGuideKitId.WRD137;
             Ui.WhenShown<FourPortCalWaveguide>(d =>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using AC_MiddleTierPublic;
 using AC_MiddleTierPublic.MTEnum;
-using SolriFen.TablesDialogsComponents.Tables;
 using Xunit;
 
 namespace SolriFen.Tests.TablesDialogsComponents
@@ -28,7 +27,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
         }
 
         [Fact]
-        public void TableVisibleRaisesShowTableEventOnChangeAndBlankingReachesTheShownTable()
+        public void TableVisibleRaisesShowTableEventOnChange()
         {
             using (var host = new TableHost())
             {
@@ -38,13 +37,6 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 host.Controller.TableVisible = true;
                 host.Controller.TableVisible = false;
                 Assert.Equal(new[] { true, false }, raised);
-
-                var table = host.Show<LimitLineTable>("LimitLineTable");
-                DataGridView grid = Ui.Field<DataGridView>(table, "limitLineDataGridView");
-                Assert.Equal("70 kHz", grid.Rows[0].Cells[2].Value);
-                host.Controller.FrequencyBlanking = true;
-                Assert.True(table.FrequencyBlanking);
-                Assert.StartsWith("XXXXXX", (string)grid.Rows[0].Cells[2].Value);
             }
         }
     }

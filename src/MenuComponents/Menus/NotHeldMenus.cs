@@ -18,61 +18,45 @@ namespace SolriFen.MenuComponents.Menus
 
         internal static void AddTable(System.Windows.Forms.ToolStrip strip, string label, string tableName)
         {
-            strip.Items.Add(new SubRMenuItem
-            {
-                Name = tableName + "Item",
-                ParamLabel = label,
-                HasAssociatedTable = true,
-                TableName = tableName
-            });
+            SubRMenuItem item = new SubRMenuItem();
+            item.Name = tableName + "Item";
+            item.ParamLabel = label;
+            item.HasAssociatedTable = true;
+            item.TableName = tableName;
+            strip.Items.Add(item);
         }
 
         /// <summary>Items given as pairs of item label and dialog name; each opens its dialog.</summary>
         internal static void AddDialogs(BaseMenuControl menu, System.Windows.Forms.ToolStrip strip, params string[] labelsAndDialogs)
         {
             for (int i = 0; i < labelsAndDialogs.Length; i += 2)
-            {
-                string dialogName = labelsAndDialogs[i + 1];
-                SubRMenuItem item = new SubRMenuItem { Name = dialogName + "Item", ParamLabel = labelsAndDialogs[i] };
-                item.Click += (sender, e) => menu.TableDialogController.ChangeDialog(dialogName);
-                strip.Items.Add(item);
-            }
+                strip.Items.Add(new DialogItem(menu, labelsAndDialogs[i], labelsAndDialogs[i + 1]));
         }
 
         internal static void Add(System.Windows.Forms.ToolStrip strip, params string[] labelsAndMenus)
         {
             for (int i = 0; i < labelsAndMenus.Length; i += 2)
             {
-                strip.Items.Add(new SubRMenuItem
-                {
-                    Name = labelsAndMenus[i + 1] + "Sub",
-                    ParamLabel = labelsAndMenus[i],
-                    SubMenuName = labelsAndMenus[i + 1],
-                    ShowHasSubMenu = true
-                });
+                SubRMenuItem item = new SubRMenuItem();
+                item.Name = labelsAndMenus[i + 1] + "Sub";
+                item.ParamLabel = labelsAndMenus[i];
+                item.SubMenuName = labelsAndMenus[i + 1];
+                item.ShowHasSubMenu = true;
+                strip.Items.Add(item);
             }
         }
     }
 
-    /// <summary>
-    /// An item that opens a cal setup dialog. The line type the setup is made for, and the cal
-    /// method of a setup made for one method (CalNotSet keeps the calibrator's), are first set on
-    /// the active channel's calibrator, as the calibration menus the first commit does not hold
-    /// set them before Modify Cal Setup; the dialog reads them from there.
-    /// </summary>
-    internal class CalSetupItem : SubRMenuItem
+    /// <summary>An item that opens a dialog, as the Application menu's N-by-N item does.</summary>
+    internal class DialogItem : SubRMenuItem
     {
         private BaseMenuControl menu;
         private string dialogName;
-        private AC_MiddleTierPublic.MTEnum.CalMethod calMethod;
-        private AC_MiddleTierPublic.MTEnum.LineType lineType;
 
-        internal CalSetupItem(BaseMenuControl menu, string label, string dialogName, AC_MiddleTierPublic.MTEnum.CalMethod calMethod, AC_MiddleTierPublic.MTEnum.LineType lineType)
+        internal DialogItem(BaseMenuControl menu, string label, string dialogName)
         {
             this.menu = menu;
             this.dialogName = dialogName;
-            this.calMethod = calMethod;
-            this.lineType = lineType;
             this.Name = dialogName + "Item";
             this.ParamLabel = label;
         }
@@ -80,11 +64,35 @@ namespace SolriFen.MenuComponents.Menus
         protected override void OnClick(System.EventArgs e)
         {
             base.OnClick(e);
+            menu.TableDialogController.ChangeDialog(dialogName);
+        }
+    }
+
+    /// <summary>
+    /// An item that opens a cal setup dialog after setting its line type and cal method (CalNotSet
+    /// keeps the calibrator's) on the calibrator, as the calibration menus would; the dialog reads them.
+    /// </summary>
+    internal class CalSetupItem : DialogItem
+    {
+        private BaseMenuControl menu;
+        private AC_MiddleTierPublic.MTEnum.CalMethod calMethod;
+        private AC_MiddleTierPublic.MTEnum.LineType lineType;
+
+        internal CalSetupItem(BaseMenuControl menu, string label, string dialogName, AC_MiddleTierPublic.MTEnum.CalMethod calMethod, AC_MiddleTierPublic.MTEnum.LineType lineType)
+            : base(menu, label, dialogName)
+        {
+            this.menu = menu;
+            this.calMethod = calMethod;
+            this.lineType = lineType;
+        }
+
+        protected override void OnClick(System.EventArgs e)
+        {
             AC_MiddleTierPublic.PostProcessing.IRFCalibrator calibrator = menu.Channels.ActiveChannel.TransmisionReflection.RFCalibrator;
             if (calMethod != AC_MiddleTierPublic.MTEnum.CalMethod.CalNotSet)
                 calibrator.CalMethod = calMethod;
             calibrator.LineType = lineType;
-            menu.TableDialogController.ChangeDialog(dialogName);
+            base.OnClick(e);
         }
     }
 

@@ -8,7 +8,8 @@ namespace SolriFen.TablesDialogsComponents.DialogItems
     {
         public HexTextBox(IContainer container)
         {
-            container?.Add(this);
+            if (container != null)
+                container.Add(this);
         }
 
         public bool AllowSpace { get; set; }

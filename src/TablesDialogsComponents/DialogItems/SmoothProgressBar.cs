@@ -17,11 +17,14 @@ namespace SolriFen.TablesDialogsComponents.DialogItems
         public SmoothProgressBar()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+            FontColor = Color.Black;
+            GradientTop = Color.AliceBlue;
+            GradientBottom = Color.DarkBlue;
         }
 
-        public Color FontColor { get; set; } = Color.Black;
-        public Color GradientTop { get; set; } = Color.AliceBlue;
-        public Color GradientBottom { get; set; } = Color.DarkBlue;
+        public Color FontColor { get; set; }
+        public Color GradientTop { get; set; }
+        public Color GradientBottom { get; set; }
         public GradientColor GradColor { get; set; }
         public ProgressBarStyles ProgressStyle { get; set; }
         public TextLocation TxtLocation { get; set; }

@@ -33,6 +33,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         public BaseDialogControl()
         {
+            DialogName = "";
             InitializeComponent();
         }
 
@@ -56,7 +57,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         public MTEnum.ChannelEnum ActiveChanNum { protected get; set; }
 
-        public string DialogName { get; set; } = "";
+        public string DialogName { get; set; }
 
         public DisplayController DisplayController { protected get; set; }
 
@@ -96,12 +97,12 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         public void RedrawOnIdle()
         {
-            Application.Idle += RedrawNow;
+            Application.Idle += new EventHandler(RedrawNow);
         }
 
         private void RedrawNow(object sender, EventArgs e)
         {
-            Application.Idle -= RedrawNow;
+            Application.Idle -= new EventHandler(RedrawNow);
             if (!IsDisposed)
                 Refresh();
         }
@@ -123,7 +124,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         /// </summary>
         protected virtual void changeDialog_Click(object sender, EventArgs e)
         {
-            ChangeDialogEvent?.Invoke(this, new DialogEventArg(subDialogName));
+            if (ChangeDialogEvent != null)
+                ChangeDialogEvent(this, new DialogEventArg(subDialogName));
         }
 
         /// <summary>
@@ -138,7 +140,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 
         protected virtual void OnValueChanged(ValueChangedEventArg e)
         {
-            ValueChangedEvent?.Invoke(this, e);
+            if (ValueChangedEvent != null)
+                ValueChangedEvent(this, e);
         }
 
         protected void WriteErrorToEventLog(string message)

@@ -36,10 +36,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
         }
 
-        /// <summary>
-        /// Shows the length for the values the boxes hold: a typed value is taken when its box is
-        /// left.
-        /// </summary>
+        /// <summary>Shows the length for the boxes' values; a typed value counts once its box is left.</summary>
         private void entry_TextChanged(object sender, EventArgs e)
         {
             lengthValue.Text = LengthInMM.ToString("0.######", CultureInfo.InvariantCulture) + " mm";

@@ -208,9 +208,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             MicrostripKitId = Connector.DecodeMicrostripKit(microstripKitSel.SelectedIndex);
         }
-        /// <summary>
-        /// The chosen kit goes to the calibrator with the rest of the setup.
-        /// </summary>
+        /// <summary>The chosen kit goes to the calibrator with the rest of the setup.</summary>
         protected override void updateMTVariables()
         {
             MTCalibrator.MicrostripKitId = MicrostripKitId;

@@ -124,10 +124,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                     break;
             }
         }
-        /// <summary>
-        /// The chosen kit of each method goes to the calibrator with the rest of the setup, so the
-        /// dialog shows it again when it is opened again.
-        /// </summary>
+        /// <summary>The chosen kit of each method goes to the calibrator with the rest of the setup.</summary>
         protected override void updateMTVariables()
         {
             MTCalibrator.SolxParams.WaveGuideKitId = SOLXWaveguideId;

@@ -10,34 +10,52 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
     /// </summary>
     public class FourPortsSelectionDlg : Form
     {
-        private readonly PortNumberEnum startPort;
-        private readonly RadioButton[] portButtons = new RadioButton[4];
+        private PortNumberEnum startPort;
+        private RadioButton[] portButtons;
+        private Button okButton;
+        private Button cancelButton;
 
         public FourPortsSelectionDlg(PortNumberEnum currentPort)
         {
+            InitializeComponent();
             startPort = currentPort;
-            Text = "Port Selection";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = false;
-            ClientSize = new Size(200, 170);
-            for (int i = 0; i < portButtons.Length; i++)
-            {
-                portButtons[i] = new RadioButton
-                {
-                    Text = "Port " + (i + 1),
-                    Location = new Point(20, 12 + 26 * i),
-                    Checked = i == (int)currentPort
-                };
-                Controls.Add(portButtons[i]);
-            }
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(20, 130) };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(105, 130) };
-            Controls.Add(ok);
-            Controls.Add(cancel);
-            AcceptButton = ok;
-            CancelButton = cancel;
+            portButtons[(int)currentPort].Checked = true;
         }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.portButtons = new RadioButton[4];
+            this.okButton = new Button();
+            this.cancelButton = new Button();
+            this.SuspendLayout();
+            // portButtons
+            for (int i = 0; i < this.portButtons.Length; i++)
+            {
+                this.portButtons[i] = new RadioButton();
+                this.portButtons[i].Location = new Point(20, 12 + 26 * i);
+                this.portButtons[i].Text = "Port " + (i + 1);
+                this.Controls.Add(this.portButtons[i]);
+            }
+            this.okButton.DialogResult = DialogResult.OK;
+            this.okButton.Location = new Point(20, 130);
+            this.okButton.Text = "OK";
+            this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.Location = new Point(105, 130);
+            this.cancelButton.Text = "Cancel";
+            this.AcceptButton = this.okButton;
+            this.CancelButton = this.cancelButton;
+            this.Controls.Add(this.okButton);
+            this.Controls.Add(this.cancelButton);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Port Selection";
+            this.ClientSize = new Size(200, 170);
+            this.ResumeLayout(false);
+        }
+        #endregion
 
         public PortNumberEnum PortSelected
         {

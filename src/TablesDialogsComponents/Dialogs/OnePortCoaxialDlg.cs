@@ -64,9 +64,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             string[] loadTypeNames = { "p1SelectLoadTypePanel", "p2SelectLoadTypePanel", "p3LoadTypePanel", "p4LoadTypePanel" };
             Panel[] bbLoads = { this.p1SelectBBLoadPanel, this.p2SelectBBLoadPanel, this.p2BBLoadPanel, this.p4BBLoadPanel };
             string[] bbLoadNames = { "p1SelectBBLoadPanel", "p2SelectBBLoadPanel", "p2BBLoadPanel", "p4BBLoadPanel" };
-            // Each port: the check box and the kit on the first row, which is all a port shows
-            // in the setups with shorter groups; the sliding-load choice and, for port 1, the
-            // load type on the second row.
+            // Row 1, all the shorter SSST groups show: check box and kit; row 2: sliding load and load type.
             for (int i = 0; i < ports.Length; i++)
             {
                 this.testPortCheckBoxes[i].Location = new Point(6, 12);

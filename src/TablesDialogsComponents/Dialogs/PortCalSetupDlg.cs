@@ -80,6 +80,19 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
         }
 
+        /// <summary>Lays out a port's group: its kit list, with its sliding-load panel beside it.</summary>
+        protected static void LayOutPort(GroupBox port, int number, ComboBox selection, Panel bbLoad, string bbLoadName, Point location, Size size)
+        {
+            bbLoad.Location = new Point(190, 12);
+            bbLoad.Name = bbLoadName;
+            bbLoad.Size = new Size(100, 32);
+            port.Controls.Add(selection);
+            port.Controls.Add(bbLoad);
+            port.Location = location;
+            port.Size = size;
+            port.Text = "Test Port " + number;
+        }
+
         protected void updateTestPort1ConnectorLabel() { updateTestPortConnectorLabel(Port(0)); }
         protected void updateTestPort2ConnectorLabel() { updateTestPortConnectorLabel(Port(1)); }
         protected void updateTestPort3ConnectorLabel() { updateTestPortConnectorLabel(Port(2)); }
@@ -98,10 +111,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
         #endregion
 
-        /// <summary>
-        /// Showing the dialog loads the calibrator's load type and direction, which every setup
-        /// shows, then the rest of its setup.
-        /// </summary>
+        /// <summary>Showing loads the calibrator's load type and direction, which every setup shows, then the rest.</summary>
         protected override void SubscribeEvents(bool subscribe)
         {
             base.SubscribeEvents(subscribe);

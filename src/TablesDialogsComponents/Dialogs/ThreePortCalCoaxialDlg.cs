@@ -61,15 +61,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             string[] names = { "X", "Y", "Z" };
             for (int i = 0; i < ports.Length; i++)
             {
-                bbLoads[i].Location = new Point(190, 12);
-                bbLoads[i].Name = "p" + names[i] + "SelectBBLoadPanel";
-                bbLoads[i].Size = new Size(100, 32);
-                ports[i].Controls.Add(selections[i]);
-                ports[i].Controls.Add(bbLoads[i]);
-                ports[i].Location = new Point(i == 2 ? 420 : 14, i == 1 ? 83 : 20);
+                LayOutPort(ports[i], i + 1, selections[i], bbLoads[i], "p" + names[i] + "SelectBBLoadPanel", new Point(i == 2 ? 420 : 14, i == 1 ? 83 : 20), new Size(387, 58));
                 ports[i].Name = "port" + names[i] + "GroupBox";
-                ports[i].Size = new Size(387, 58);
-                ports[i].Text = "Test Port " + (i + 1);
                 this.testPortGroupBox.Controls.Add(ports[i]);
             }
             this.testPortGroupBox.Location = new Point(31, 412);

@@ -109,57 +109,35 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // availableListBox
-            // 
             this.availableListBox.Location = new System.Drawing.Point(12, 12);
             this.availableListBox.Name = "availableListBox";
             this.availableListBox.Size = new System.Drawing.Size(160, 260);
-            // 
-            // shownListBox
-            // 
             this.shownListBox.Location = new System.Drawing.Point(260, 12);
             this.shownListBox.Name = "shownListBox";
             this.shownListBox.Size = new System.Drawing.Size(160, 260);
-            // 
-            // addButton
-            // 
             this.addButton.Location = new System.Drawing.Point(178, 100);
             this.addButton.Name = "addButton";
             this.addButton.Size = new System.Drawing.Size(76, 23);
             this.addButton.Text = "Add >";
             this.addButton.Click += new System.EventHandler(this.addButton_Click);
-            // 
-            // removeButton
-            // 
             this.removeButton.Location = new System.Drawing.Point(178, 140);
             this.removeButton.Name = "removeButton";
             this.removeButton.Size = new System.Drawing.Size(76, 23);
             this.removeButton.Text = "< Remove";
             this.removeButton.Click += new System.EventHandler(this.removeButton_Click);
-            // 
-            // okButton
-            // 
             this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okButton.Location = new System.Drawing.Point(260, 285);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.Text = "OK";
             this.okButton.Click += new System.EventHandler(this.okButton_Click);
-            // 
-            // cancelButton
-            // 
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelButton.Location = new System.Drawing.Point(345, 285);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
             this.cancelButton.Text = "Cancel";
-            // 
-            // ToolBarCust
-            // 
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
-            this.ClientSize = new System.Drawing.Size(432, 320);
             this.Controls.Add(this.availableListBox);
             this.Controls.Add(this.shownListBox);
             this.Controls.Add(this.addButton);
@@ -170,6 +148,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             this.Name = "ToolBarCust";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Customize Toolbar";
+            this.ClientSize = new System.Drawing.Size(432, 320);
             this.ResumeLayout(false);
         }
         #endregion

@@ -65,15 +65,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             Panel[] bbLoads = { this.p1SelectBBLoadPanel, this.p2SelectBBLoadPanel, this.p3SelectBBLoadPanel, this.p4SelectBBLoadPanel };
             for (int i = 0; i < ports.Length; i++)
             {
-                bbLoads[i].Location = new Point(190, 12);
-                bbLoads[i].Name = "p" + (i + 1) + "SelectBBLoadPanel";
-                bbLoads[i].Size = new Size(100, 32);
-                ports[i].Controls.Add(selections[i]);
-                ports[i].Controls.Add(bbLoads[i]);
-                ports[i].Location = new Point(i < 2 ? 14 : 445, i % 2 == 0 ? 20 : 85);
+                LayOutPort(ports[i], i + 1, selections[i], bbLoads[i], "p" + (i + 1) + "SelectBBLoadPanel", new Point(i < 2 ? 14 : 445, i % 2 == 0 ? 20 : 85), new Size(407, 60));
                 ports[i].Name = "port" + (i + 1) + "GroupBox";
-                ports[i].Size = new Size(407, 60);
-                ports[i].Text = "Test Port " + (i + 1);
                 this.testPortGroupBox.Controls.Add(ports[i]);
             }
             GroupBox[] cals = { this.calAGrpBox, this.calBGrpBox };

@@ -32,10 +32,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
             base.OnRowHeaderMouseClick(e);
         }
 
-        /// <summary>
-        /// A click on a row header that the grid did not report itself is reported here, at the
-        /// point within the header cell.
-        /// </summary>
+        /// <summary>Reports a click on a row header the grid did not report itself.</summary>
         protected override void OnMouseClick(MouseEventArgs e)
         {
             rowHeaderClickRaised = false;

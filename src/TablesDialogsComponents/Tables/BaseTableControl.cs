@@ -27,13 +27,18 @@ namespace SolriFen.TablesDialogsComponents.Tables
         /// <summary>True until the table has been laid out after a preset.</summary>
         protected bool mIsPresetDone = true;
 
+        public BaseTableControl()
+        {
+            TableName = "";
+        }
+
         public IChannelCollection Channels { get; set; }
 
         public MTEnum.ChannelEnum ActiveChanNum { protected get; set; }
 
         public IChannel ActiveChannel { get; set; }
 
-        public string TableName { get; set; } = "";
+        public string TableName { get; set; }
 
         public DisplayController DisplayController { get; set; }
 
@@ -72,12 +77,12 @@ namespace SolriFen.TablesDialogsComponents.Tables
 
         public void RedrawOnIdle()
         {
-            Application.Idle += RedrawNow;
+            Application.Idle += new EventHandler(RedrawNow);
         }
 
         private void RedrawNow(object sender, EventArgs e)
         {
-            Application.Idle -= RedrawNow;
+            Application.Idle -= new EventHandler(RedrawNow);
             Invalidate(true);
         }
 

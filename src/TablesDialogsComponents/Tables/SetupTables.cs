@@ -19,7 +19,12 @@ namespace SolriFen.TablesDialogsComponents.Tables
 
     public class ProgramHardwareTable : BaseTableControl
     {
-        public int[] HBSAAtten { get; set; } = new int[4];
+        public ProgramHardwareTable()
+        {
+            HBSAAtten = new int[4];
+        }
+
+        public int[] HBSAAtten { get; set; }
         public MTEnum.WriteLatchAddressEnum WriteLatchAddress { get; set; }
         public MTEnum.ReadLatchAddressEnum ReadLatchAddress { get; set; }
     }

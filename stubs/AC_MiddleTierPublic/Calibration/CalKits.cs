@@ -276,6 +276,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         public CalKitAccess()
         {
             CalKitFileReaderWriter = new Calibrator.CalKitFileReaderWriter(this);
+            TempUserDefinedIndex = 2 * (int)ConnetorId.SOLX_TYPE_USER_DEFINED_1_Male;
         }
 
         public SOLXCoaxKitCollection SOLXCoaxKits { get; } = new SOLXCoaxKitCollection();
@@ -298,7 +299,7 @@ namespace AC_MiddleTierPublic.PostProcessing.Calibration
         /// numbers the kit file's connectors (two indices for each connector id, in the id's
         /// order): the first user-defined kit, male, until another is chosen.
         /// </summary>
-        public int TempUserDefinedIndex { get; set; } = 2 * (int)ConnetorId.SOLX_TYPE_USER_DEFINED_1_Male;
+        public int TempUserDefinedIndex { get; set; }
         public int UserDefinedNextAvailableIndex { get; set; }
     }
 }

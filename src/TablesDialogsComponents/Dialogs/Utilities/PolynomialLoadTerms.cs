@@ -30,18 +30,65 @@ namespace SolriFen.TablesDialogsComponents.Dialogs.Utilities
                     terms[row, term].Text = values[row, term].ToString(CultureInfo.InvariantCulture);
         }
 
-        public double Capacitance0 => terms[0, 0].Value;
-        public double Capacitance1 => terms[0, 1].Value;
-        public double Capacitance2 => terms[0, 2].Value;
-        public double Capacitance3 => terms[0, 3].Value;
-        public double Inductance0 => terms[1, 0].Value;
-        public double Inductance1 => terms[1, 1].Value;
-        public double Inductance2 => terms[1, 2].Value;
-        public double Inductance3 => terms[1, 3].Value;
-        public double Length0 => terms[2, 0].Value;
-        public double Length1 => terms[2, 1].Value;
-        public double Length2 => terms[2, 2].Value;
-        public double Length3 => terms[2, 3].Value;
+        public double Capacitance0
+        {
+            get { return terms[0, 0].Value; }
+        }
+
+        public double Capacitance1
+        {
+            get { return terms[0, 1].Value; }
+        }
+
+        public double Capacitance2
+        {
+            get { return terms[0, 2].Value; }
+        }
+
+        public double Capacitance3
+        {
+            get { return terms[0, 3].Value; }
+        }
+
+        public double Inductance0
+        {
+            get { return terms[1, 0].Value; }
+        }
+
+        public double Inductance1
+        {
+            get { return terms[1, 1].Value; }
+        }
+
+        public double Inductance2
+        {
+            get { return terms[1, 2].Value; }
+        }
+
+        public double Inductance3
+        {
+            get { return terms[1, 3].Value; }
+        }
+
+        public double Length0
+        {
+            get { return terms[2, 0].Value; }
+        }
+
+        public double Length1
+        {
+            get { return terms[2, 1].Value; }
+        }
+
+        public double Length2
+        {
+            get { return terms[2, 2].Value; }
+        }
+
+        public double Length3
+        {
+            get { return terms[2, 3].Value; }
+        }
 
         private void InitializeComponent()
         {

@@ -50,7 +50,7 @@ namespace SolriFen.MenuComponents.Menus
     /// <summary>An item that opens a dialog, as the Application menu's N-by-N item does.</summary>
     internal class DialogItem : SubRMenuItem
     {
-        private BaseMenuControl menu;
+        protected BaseMenuControl menu;
         private string dialogName;
 
         internal DialogItem(BaseMenuControl menu, string label, string dialogName)
@@ -74,14 +74,12 @@ namespace SolriFen.MenuComponents.Menus
     /// </summary>
     internal class CalSetupItem : DialogItem
     {
-        private BaseMenuControl menu;
         private AC_MiddleTierPublic.MTEnum.CalMethod calMethod;
         private AC_MiddleTierPublic.MTEnum.LineType lineType;
 
         internal CalSetupItem(BaseMenuControl menu, string label, string dialogName, AC_MiddleTierPublic.MTEnum.CalMethod calMethod, AC_MiddleTierPublic.MTEnum.LineType lineType)
             : base(menu, label, dialogName)
         {
-            this.menu = menu;
             this.calMethod = calMethod;
             this.lineType = lineType;
         }

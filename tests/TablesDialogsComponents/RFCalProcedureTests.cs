@@ -46,7 +46,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             calibrator.AutoCalConfigColl[CalXConfig.A].SetACBoxBackwards(CalPort.PortTwo, true);
             List<string> messages = new List<string>();
             bool[] shown = null;
-            DialogResult refusal = DialogResult.OK;
+            bool shownAfterRefusal = false;
             Ui.WhenShown<AutoCalOnePortDlg>(d =>
             {
                 shown = new[] { Field<CheckBox>(d, "port3Check").Checked, Field<RadioButton>(d, "port2RightSel").Checked };
@@ -54,18 +54,23 @@ namespace SolriFen.Tests.TablesDialogsComponents
                     Field<CheckBox>(d, port).Checked = false;
                 Ui.AnswerMessageBox(messages.Add);
                 Press(d, "okButton");
-                refusal = d.DialogResult;
-                Field<CheckBox>(d, "port2Check").Checked = true;
-                Field<CheckBox>(d, "port4Check").Checked = true;
-                Field<RadioButton>(d, "port4RightSel").Checked = true;
-                Press(d, "okButton");
+                // Once the refusal is answered and the message loop has run, the dialog is still shown.
+                Ui.WhenShown<AutoCalOnePortDlg>(again =>
+                {
+                    shownAfterRefusal = true;
+                    Field<CheckBox>(again, "port2Check").Checked = true;
+                    Field<CheckBox>(again, "port4Check").Checked = true;
+                    Field<RadioButton>(again, "port4RightSel").Checked = true;
+                    Press(again, "okButton");
+                });
             });
 
-            host.Open("AutoCalOnePortDlg");
+            Assert.Equal(DialogResult.OK, host.Open("AutoCalOnePortDlg"));
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { false, true }, shown);
             Assert.Equal(new[] { "At least one port must be selected." }, messages);
-            Assert.Equal(DialogResult.None, refusal);
+            Assert.True(shownAfterRefusal);
+            Assert.False(host.Dialog<AutoCalOnePortDlg>("AutoCalOnePortDlg").Visible);
             Assert.Equal(CalPort.PortTwoFour, calibrator.AutoCalConfigColl[CalXConfig.A].CalPortSelection);
             Assert.Equal(CalPort.PortTwoFour, calibrator.PortSelection);
             Assert.True(calibrator.AutoCalConfigColl[CalXConfig.A].GetACBoxBackwards(CalPort.PortFour));

@@ -368,6 +368,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             }
         }
 
+        /// <summary>
+        /// Mono closes a modal form as soon as the OK button hands it its DialogResult, before
+        /// okButton_Click runs; a choice with no port keeps the dialog open for that refusal.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK && !ValidatePortSelection())
+                e.Cancel = true;
+            base.OnFormClosing(e);
+        }
+
         private void updateAutocalConfig()
         {
             m_ConfigColl[MTEnum.CalXConfig.A].CalPortSelection = GetCalPort();

@@ -160,6 +160,8 @@ namespace SolriFen.MainFrame
             try
             {
                 string filename = systemControl.SystemPath.DefaultData + "\\Temp\\image.bmp";
+                // libgdiplus opens the path as it is given, so the separators are made the platform's.
+                filename = filename.Replace('\\', System.IO.Path.DirectorySeparatorChar);
                 // The bitmap is opened from the same Temp path that CaptureAndPrint writes, so a
                 // capture has to be on disk before printing. Disposing it releases the file lock
                 // so the next capture can overwrite it.

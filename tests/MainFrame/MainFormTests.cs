@@ -299,6 +299,31 @@ namespace SolriFen.Tests.MainFrame
         }
 
         [Fact]
+        public void PrintDrawsTheSnapshotTheFileMenuTookFittedToThePage()
+        {
+            using (var host = new MainHost())
+            {
+                System.IO.File.Delete(System.IO.Path.Combine(host.System.SystemPath.TempPath, "image.bmp"));
+                ToolStripMenuItem file = host.Field<ToolStripMenuItem>("fileTopMenu");
+                file.ShowDropDown();
+                Application.DoEvents();
+                file.HideDropDown();
+                // The page a printer hands the document, here a 1000 x 1000 bitmap: the 640 x 480
+                // snapshot is fitted to the 900-wide area at (40, 40), 900 x 675.
+                using (var page = new System.Drawing.Bitmap(1000, 1000))
+                using (var graphics = System.Drawing.Graphics.FromImage(page))
+                {
+                    var args = new System.Drawing.Printing.PrintPageEventArgs(graphics, new System.Drawing.Rectangle(100, 100, 800, 800), new System.Drawing.Rectangle(0, 0, 1000, 1000), null);
+                    var document = host.Field<System.Drawing.Printing.PrintDocument>("printDocument");
+                    Ui.Modal("Error printing", () => typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnPrintPage", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(document, new object[] { args }), 5);
+                    Assert.Empty(Ui.Errors);
+                    Assert.Equal(new byte[] { 0, 255, 255, 0 }, new[] { page.GetPixel(37, 37).A, page.GetPixel(42, 42).A, page.GetPixel(937, 712).A, page.GetPixel(942, 717).A });
+                }
+            }
+        }
+
+        [Fact]
         public void ExitAsksThenSavesTheToolbarAndCloses()
         {
             using (var host = new MainHost())

@@ -17,6 +17,13 @@ $sudo mkdir -p "$ham"
 printf '%s\n' '<?xml version="1.0" encoding="utf-8"?>' '<HamConfig>' \
   '  <useSimulatedData>true</useSimulatedData>' '  <useFakeMeasData>false</useFakeMeasData>' \
   '  <bypassPhaseLckCheck>false</bypassPhaseLckCheck>' '</HamConfig>' | $sudo tee "$ham/HamConfig.xml" > /dev/null
+# The Windows programs the GUI starts (on-screen keyboard, network connections, date and time):
+# their stand-ins, where the program's C:\WINDOWS\system32 and c:\windows\system32 paths resolve
+# under Mono; windir points there and PATH finds a bare osk.exe.
+$sudo mkdir -p /WINDOWS/system32
+$sudo cp stubs/Windows/* /WINDOWS/system32/
+$sudo ln -sfn /WINDOWS /windows
+export windir='C:\WINDOWS' PATH="$PATH:/WINDOWS/system32"
 # The two settings that choose the family, written into the program's configuration.
 sed -i -e "/name=\"SimPersonality\"/,/<\/setting>/s#<value>[0-9]*</value>#<value>${1:-0}</value>#" \
        -e "/name=\"InstrumentType\"/,/<\/setting>/s#<value>[0-9]*</value>#<value>${2:-0}</value>#" "$bin/SolriFen.exe.config"

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -321,6 +322,48 @@ namespace SolriFen.Tests.MainFrame
                     Assert.Equal(new byte[] { 0, 255, 255, 0 }, new[] { page.GetPixel(37, 37).A, page.GetPixel(42, 42).A, page.GetPixel(937, 712).A, page.GetPixel(942, 717).A });
                 }
             }
+        }
+
+        [Fact]
+        public void TheKeyboardNetworkConnectionsAndTimeOpenTheStandInsOfTheirWindowsPrograms()
+        {
+            // The stand-ins where the program's paths resolve, and windir, as start.sh sets them.
+            string stubs = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Windows"));
+            Process.Start("sh", "-c \"mkdir -p /WINDOWS/system32 && cp '" + stubs + "'/* /WINDOWS/system32/ && ln -sfn /WINDOWS /windows\"").WaitForExit();
+            System.Environment.SetEnvironmentVariable("windir", @"C:\WINDOWS");
+            using (var host = new MainHost())
+            {
+                host.Click("contextSensitiveHelpMenuItem");
+                Button keyboard = host.Field<Button>("btn_OnScreenKeyboard");
+                keyboard.PerformClick();
+                Process started = host.Field<Process>("m_keyBoard");
+                Assert.False(started.WaitForExit(1000));
+                Assert.EndsWith("xvkbd", started.ProcessName);
+                Assert.False(keyboard.Enabled);
+                started.Kill();
+                started.WaitForExit();
+                for (int wait = 0; wait < 50 && !keyboard.Enabled; wait++, System.Threading.Thread.Sleep(100))
+                    Application.DoEvents();
+                Assert.True(keyboard.Enabled);
+
+                host.WalkPath("systemTopMenuItem", "SystemRemoteInterfaceMenuSub", "NetworkInterfaceMenuSub", "networkConnectionFunc");
+                Assert.True(CloseStandIn("Network Connections (control.exe netconnections)"));
+                typeof(ToolStripItem).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(host.Field<ToolStripItem>("timeLabel"), new object[] { System.EventArgs.Empty });
+                Assert.True(CloseStandIn("Date and Time: "));
+            }
+        }
+
+        /// <summary>Closes the stand-in window whose text begins so, once it shows; tells whether it showed.</summary>
+        private static bool CloseStandIn(string text)
+        {
+            for (int wait = 0; wait < 50; wait++, System.Threading.Thread.Sleep(100))
+                foreach (Process shown in Process.GetProcesses())
+                    if (shown.ProcessName.EndsWith("xmessage") && System.IO.File.ReadAllText("/proc/" + shown.Id + "/cmdline").Contains(text))
+                    {
+                        shown.Kill();
+                        return true;
+                    }
+            return false;
         }
 
         [Fact]

@@ -358,8 +358,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             if (!ValidatePortSelection())
             {
                 MessageBox.Show(this, "At least one port must be selected.", "Not Allowed.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // The OK button closes the dialog by its DialogResult; a refusal keeps it open.
-                DialogResult = DialogResult.None;
             }
             else
             {
@@ -369,8 +367,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         }
 
         /// <summary>
-        /// Mono closes a modal form as soon as the OK button hands it its DialogResult, before
-        /// okButton_Click runs; a choice with no port keeps the dialog open for that refusal.
+        /// The OK button closes the dialog by its DialogResult, under Mono even before
+        /// okButton_Click runs; a choice with no port is refused there and keeps the dialog open.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {

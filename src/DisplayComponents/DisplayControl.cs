@@ -770,7 +770,7 @@ namespace SolriFen.DisplayComponents
 
             // If this mode decides that graph need to update the vertical unit,
             // notify graph controller
-            for (MTEnum.TraceEnum t = MTEnum.TraceEnum.First; t <= MTEnum.TraceEnum.Twelfth; t++)
+            for (MTEnum.TraceEnum t = MTEnum.TraceEnum.First; (t <= MTEnum.TraceEnum.Twelfth) && ((int)t < TraceController.Count); t++)
             {
               if ((TraceController[t].GraphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.IFOffsetDC) ||
                   (TraceController[t].GraphType == AC_MiddleTierPublic.MTEnum.GraphTypeEnum.DACOffset))

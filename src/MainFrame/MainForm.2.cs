@@ -175,12 +175,12 @@ namespace SolriFen.MainFrame
                 // needs to run under [STAThread]
                 try
                 {
-                    // Unregistering runs on a background STA thread, so the closing form does not
-                    // wait for it. Because the thread is background, a slow driver call may be cut
-                    // off when the process exits. A throw inside it is not caught by the
+                    // Unregistering runs on a foreground STA thread, so the closing form does not
+                    // wait for it. Because the thread is foreground, the process stays alive until
+                    // the driver call finishes. A throw inside it is not caught by the
                     // surrounding try, which only covers starting the thread.
                     Thread thread = new Thread(new ThreadStart(UnregisterVNADevice));
-                    thread.IsBackground = true;
+                    thread.IsBackground = false;
                     thread.SetApartmentState(ApartmentState.STA);
                     thread.Start();
                 }

@@ -944,6 +944,11 @@ public partial class MainForm : System.Windows.Forms.Form
 
     private void DisplayLinearPowerCalInitiatedViaGpib()
     {
+        if (this.InvokeRequired)
+        {
+            this.BeginInvoke(new MethodInvoker(DisplayLinearPowerCalInitiatedViaGpib));
+            return;
+        }
         try
         {
             // The calibration type is pushed into the dialog before any dialog is switched, so the

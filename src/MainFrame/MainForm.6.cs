@@ -31,6 +31,7 @@ namespace SolriFen.MainFrame
             this.m_keyBoard = Process.Start(@"C:\WINDOWS\system32\osk.exe");
             // Without EnableRaisingEvents the Exited event is never raised, and the button would
             // stay disabled.
+            this.m_keyBoard.SynchronizingObject = this;
             this.m_keyBoard.EnableRaisingEvents = true;
             this.m_keyBoard.Exited += new EventHandler(this.m_keyBoard_Exited);
         }
@@ -471,7 +472,7 @@ namespace SolriFen.MainFrame
             else
             {
                 int num2 = 0x24;
-                this.Height -= num2;
+                this.Height += num2;
                 SetTaskbar(WinAPI.AppBarStates.AutoHide);
             }
         }

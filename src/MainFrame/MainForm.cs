@@ -204,7 +204,7 @@ using milaVel;
 
 
                     //if couldnt find any PCI Devices, Exit App
-                    if ((retStatus != WD_Vesuvius_RetType.VESUVIUS_SUCCESS) && (drvrRetStatus != WD_Driver_RetType.WD_STATUS_SUCCESS))
+                    if (((retStatus != WD_Vesuvius_RetType.VESUVIUS_SUCCESS) && (drvrRetStatus != WD_Driver_RetType.WD_STATUS_SUCCESS)) || (numPCIDevices == 0))
                     {
                         numPCIDevices = 0;
 
@@ -482,6 +482,11 @@ using milaVel;
                         DialogResult err = MessageBox.Show(this, strErrMessage);
                         throw new Exception(strErrMessage);
                     }
+                }
+                else
+                {//if simMode
+                    // The device id has no use here; the start without one sets the key and model.
+                    return HandleNIDeviceCreation(objectFactory, ref numPCIDevices);
                 }
             }
             catch (AC_MiddleTierPublic.VNAException.VNASystemException vnaSysEx)

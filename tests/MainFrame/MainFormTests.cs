@@ -389,10 +389,11 @@ namespace SolriFen.Tests.MainFrame
         [Fact]
         public void AStartWithADeviceIdIgnoresItInSimulatedMode()
         {
-            using (var host = new MainHost(0, 5))
+            using (var host = new MainHost(2, 5))
             {
                 Assert.True(host.System.IsSimulationMode);
                 Assert.True(host.ActiveMenu.Visible);
+                Assert.Equal("MainMenuKrakatoa", host.Menus.MenuCollection["MainMenu"].GetType().Name);
             }
         }
     }

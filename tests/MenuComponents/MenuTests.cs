@@ -206,6 +206,12 @@ namespace SolriFen.Tests.MenuComponents
                 Assert.True(collection[MarkerEnum.M12].IsOn);
                 MenuHost.Click(menu, "allMarkerOffFunc");
                 Assert.False(collection.IsAnyMarkerOn);
+
+                // After the active trace changes, the mode follows the new trace and not the old.
+                host.App.TraceCollection.ActiveTraceNum = TraceEnum.Tr2;
+                host.App.TraceCollection.ActiveTrace.MarkerCollection.IsDiscreteMode = true;
+                collection.IsDiscreteMode = false;
+                Assert.Equal(GUIEnum.ToggleSel.Selection1, MenuHost.Item<ToggleRMenuItem>(menu, "markerModeTO").ToggleValue);
             }
         }
     }

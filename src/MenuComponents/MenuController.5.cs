@@ -556,7 +556,7 @@ namespace SolriFen.MenuComponents
     {
       BaseRMenuItem activeItem = null;
       this.GetActiveMenuItemFromActiveMenu(out activeItem);
-      if (activeItem.ParamLabel == menuItemName)
+      if (activeItem != null && activeItem.ParamLabel == menuItemName)
         return;
       foreach (BaseRMenuItem item in this.OrderedListOfMenuItems)
       {

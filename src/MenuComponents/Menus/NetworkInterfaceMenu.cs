@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 
 using AC_MiddleTierPublic;
 using SolriFen.Events;
@@ -79,14 +80,14 @@ namespace SolriFen.MenuComponents.Menus
             this.usbProductNumSel.Selection = SystemControl.USBSetup.Product;
             this.usbSerialNumSel.Selection = SystemControl.USBSetup.SerialNum;
 
-            // Any failure lands in the catch: no interface found (null), an empty address list, or
+            // Any failure lands in the catch: no interface found (null), no IPv4 address, or
             // an empty gateway list. Fields assigned before the failure keep their new text; later
             // ones keep their old text. Each line below rescans the interfaces.
             try
             {
-                this.IPAddressSel.Selection = GetNetworkInterface().GetIPProperties().UnicastAddresses[0].Address.ToString();
+                this.IPAddressSel.Selection = GetIPv4UnicastAddress(GetNetworkInterface()).Address.ToString();
                 this.hardwareAddressSel.Selection = GetNetworkInterface().GetPhysicalAddress().ToString();
-                this.subnetMaskSel.Selection = GetNetworkInterface().GetIPProperties().UnicastAddresses[0].IPv4Mask.ToString();
+                this.subnetMaskSel.Selection = GetIPv4UnicastAddress(GetNetworkInterface()).IPv4Mask.ToString();
                 this.defaultGateWaySel.Selection = GetNetworkInterface().GetIPProperties().GatewayAddresses[0].Address.ToString();
             }
             catch (Exception ex)
@@ -122,10 +123,10 @@ namespace SolriFen.MenuComponents.Menus
             {
                 try
                 {
-                    // An out-of-range index or an interface with no unicast address throws. That
+                    // An out-of-range index or an interface with no IPv4 unicast address throws. That
                     // is treated as not found, and the scan moves to the next lower index.
                     networkInterface = NetworkInterface.GetAllNetworkInterfaces()[numInterfaces];
-                    if (networkInterface.GetIPProperties().UnicastAddresses[0].Address.ToString() != "127.0.0.1")
+                    if (GetIPv4UnicastAddress(networkInterface).Address.ToString() != "127.0.0.1")
                         interfaceFound = true;
                 }
                 catch
@@ -144,6 +145,16 @@ namespace SolriFen.MenuComponents.Menus
             }
 
             return networkInterface;
+        }
+
+        private static UnicastIPAddressInformation GetIPv4UnicastAddress(NetworkInterface ni)
+        {
+            foreach (UnicastIPAddressInformation info in ni.GetIPProperties().UnicastAddresses)
+            {
+                if (info.Address.AddressFamily == AddressFamily.InterNetwork)
+                    return info;
+            }
+            return null;
         }
 
         private void numPointSelection_NumericValueChanged(object sender, EventArgs e)

@@ -230,7 +230,15 @@ namespace SolriFen
         void selfTest_PwrUpPercentageCompleteChangeEvent(object sender, OneParamEventArg<float> e)
         {
             // Convert.ToInt16 rounds to the nearest value, so 66.6 shows as 67.
-            smoothProgressBar.Percentage = Convert.ToInt16(e.Arg1);
+            short percentage = Convert.ToInt16(e.Arg1);
+            if (InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate { smoothProgressBar.Percentage = percentage; }));
+            }
+            else
+            {
+                smoothProgressBar.Percentage = percentage;
+            }
         }
 
         private void PowerUpSelfTest_FormClosed(object sender, FormClosedEventArgs e)

@@ -35,7 +35,7 @@ namespace SolriFen
             {
                
                 ProcessStartInfo si = new ProcessStartInfo();
-                si.WorkingDirectory = @"%SystemRoot%\System32";
+                si.WorkingDirectory = Environment.ExpandEnvironmentVariables(@"%SystemRoot%\System32");
                 si.FileName = "osk.exe";
                 si.WindowStyle = ProcessWindowStyle.Normal;
                 Process.Start(si);
@@ -100,9 +100,20 @@ namespace SolriFen
                 Process[] myProcesses = Process.GetProcessesByName("osk");
                 foreach (Process myProcess in myProcesses)
                 {
-                    // Asks each on-screen keyboard to close and waits until it has exited; if one
-                    // never exits this loop does not end.
+                    // Asks each on-screen keyboard to close, ends it if it is still running, and
+                    // waits until it has exited; one that cannot be ended is skipped.
                     myProcess.CloseMainWindow();
+                    if (myProcess.HasExited != true)
+                    {
+                        try
+                        {
+                            myProcess.Kill();
+                        }
+                        catch (Exception)
+                        {
+                            continue;
+                        }
+                    }
                     while (myProcess.HasExited != true)
                     {
                         Thread.Sleep(1);

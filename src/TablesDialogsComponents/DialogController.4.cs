@@ -321,8 +321,12 @@ namespace SolriFen.TablesDialogsComponents
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                WriteErrorToEventLog("Exception caught in OpenSaveDialog of DialogController.cs", ex);
+                OnScreenKeyBoardWrapper.Instance.CloseKeyBoard();
+                MessageBox.Show("Opening the save dialog was unsuccessful.",
+                    "Unsuccesful Saving.", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
         }

@@ -444,13 +444,17 @@ namespace SolriFen.TablesDialogsComponents
             try
             {
                 progressDlg = new MarqueProgress(recallMsg, "Recalling File");
+                progressDlg.Shown += delegate { progressReady.Set(); };
                 progressDlg.ShowDialog();
             }
             catch (Exception ex)
             {
+                progressReady.Set();
                 WriteErrorToEventLog("Exception caught in ShowProgressBar() of RecallHardwareCalMenu.", ex);
             }
         }
+
+        private readonly ManualResetEvent progressReady = new ManualResetEvent(true);
 
         /// <summary>
         /// Sends setup recalls to the setup dialog. Data recalls go to the external test set
@@ -654,6 +658,7 @@ namespace SolriFen.TablesDialogsComponents
                 if (recallDialog.ShowDialog() == DialogResult.OK)
                 {
                     ShowProgressDelegateHandler showProgressDelegate = new ShowProgressDelegateHandler(ShowProgressBar);
+                    progressReady.Reset();
                     try
                     {
                         if (recallDialog.FilterIndex == 1)
@@ -671,23 +676,24 @@ namespace SolriFen.TablesDialogsComponents
                             Channels.ActiveChannel.RecallChannelSetup(recallDialog.FileName);
                         }
 
-                        // progressDlg is created on the thread-pool thread, so it may not exist
-                        // yet or may still hold an earlier instance when this line runs. An index
-                        // with no matching branch also reaches this line without a new dialog
-                        // having been started.
+                        // progressDlg is created on the thread-pool thread, so this waits until
+                        // the new dialog has been shown before closing it. An index with no
+                        // matching branch would wait here without a new dialog having been started.
+                        progressReady.WaitOne();
                         progressDlg.CloseForm();
                     }
                     catch (VNASystemException ex)
                     {
                         // The dialog is closed only if it is still visible, so an error after it
                         // has closed does not close it a second time.
+                        progressReady.WaitOne();
                         if (progressDlg.Visible)
                         {
                             progressDlg.CloseForm();
                         }
-                        // Only the incompatible hardware and unallocated memory codes get a
-                        // message box; any other VNASystemException closes the progress dialog
-                        // silently and is not logged.
+                        // The incompatible hardware and unallocated memory codes get their own
+                        // message box; any other VNASystemException is shown and logged as a
+                        // recall error.
                         if (ex.ErrorCode == ExceptionEnum.O1HardwareImcompatiableException)
                         {
                             DialogResult result1 = MessageBox.Show(ex.Message, "Incompatible Version",
@@ -698,6 +704,11 @@ namespace SolriFen.TablesDialogsComponents
                             DialogResult memoryResult = MessageBox.Show(ex.Message, "Out of Memory",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
+                        else
+                        {
+                            WriteErrorToEventLog("Error in Recalling file.", ex);
+                            DialogResult otherResult = MessageBox.Show(ex.Message, "Error in Recalling file.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -705,6 +716,7 @@ namespace SolriFen.TablesDialogsComponents
                         // original recall error is still shown and logged afterwards.
                         try
                         {
+                            progressReady.WaitOne();
                             if (progressDlg.Visible)
                             {
                                 progressDlg.CloseForm();
@@ -755,6 +767,7 @@ namespace SolriFen.TablesDialogsComponents
                     if (recallDialog.ShowDialog() == DialogResult.OK)
                     {
                         ShowProgressDelegateHandler showProgressDelegate = new ShowProgressDelegateHandler(ShowProgressBar);
+                        progressReady.Reset();
                         try
                         {
                             if (recallDialog.FilterIndex == 1)
@@ -789,10 +802,12 @@ namespace SolriFen.TablesDialogsComponents
                                 showProgressDelegate.BeginInvoke(null, null);
                                 Channels.ActiveChannel.TransmisionReflection.RFCalibrator.RecallCal(recallDialog.FileName);
                             }
+                            progressReady.WaitOne();
                             progressDlg.CloseForm();
                         }
                         catch (VNASystemException ex)
                         {
+                            progressReady.WaitOne();
                             if (progressDlg.Visible)
                             {
                                 progressDlg.CloseForm();
@@ -807,11 +822,17 @@ namespace SolriFen.TablesDialogsComponents
                                 DialogResult memoryResult = MessageBox.Show(ex.Message, "Out of Memory",
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
+                            else
+                            {
+                                WriteErrorToEventLog("Error in Recalling file.", ex);
+                                DialogResult otherResult = MessageBox.Show(ex.Message, "Error in Recalling file.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                         catch (Exception ex)
                         {
                             try
                             {
+                                progressReady.WaitOne();
                                 if (progressDlg.Visible)
                                 {
                                     progressDlg.CloseForm();

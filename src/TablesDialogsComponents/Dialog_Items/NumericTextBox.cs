@@ -89,7 +89,7 @@ namespace SolriFen.TablesDialogsComponents.Dialog_Items
 			// A blank box, or a lone point or sign, counts as 0.
 			if (Text == "" || Text == "." || Text == "-" || Text == "+") numValue = 0; // this means the box is blank
 			else
-				double.TryParse(Text, NumberStyles.Any, CultureInfo.InvariantCulture, out numValue);
+				double.TryParse(Text, NumberStyles.Any, CultureInfo.CurrentCulture, out numValue);
 
 
 			// Zero becomes 1 before clamping, so the clamp still applies. Example: with Minimum 5,

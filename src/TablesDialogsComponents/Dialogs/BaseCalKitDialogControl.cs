@@ -20,6 +20,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         private static AC_MiddleTierPublic.MTEnum.CalMethod calMethod = AC_MiddleTierPublic.MTEnum.CalMethod.SOLT;
         private static AC_MiddleTierPublic.MTEnum.LineType lineType = AC_MiddleTierPublic.MTEnum.LineType.CPW;
         private static IRFCalibrator calibrator;
+        private IRFCalibrator subscribedCalibrator;
         private ConnectorList Connector;
 
         private System.ComponentModel.IContainer components = null;
@@ -87,14 +88,18 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 this.LineType = MTCalibrator.LineType;
                 MTCalibrator.LineTypeEvent += new EventHandler(calibrator_LineTypeEvent);
                 MTCalibrator.CalMethodEvent += new EventHandler(calibrator_CalMethodEvent);
+                subscribedCalibrator = MTCalibrator;
             }
             else
             {
                 // Removing a newly created delegate works because delegates compare equal by
-                // target and method. This detaches from whichever calibrator MTCalibrator holds at
-                // this moment.
-                MTCalibrator.LineTypeEvent -= new EventHandler(calibrator_LineTypeEvent);
-                MTCalibrator.CalMethodEvent -= new EventHandler(calibrator_CalMethodEvent);
+                // target and method. This detaches from the calibrator this dialog subscribed to.
+                if (subscribedCalibrator != null)
+                {
+                    subscribedCalibrator.LineTypeEvent -= new EventHandler(calibrator_LineTypeEvent);
+                    subscribedCalibrator.CalMethodEvent -= new EventHandler(calibrator_CalMethodEvent);
+                    subscribedCalibrator = null;
+                }
             }
         }
 

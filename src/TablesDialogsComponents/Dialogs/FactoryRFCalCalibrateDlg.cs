@@ -395,7 +395,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             try
             {
                 // The whole dialog is disabled for the measurement. It is enabled again by
-                // SetMeasureComplete when CalMeasureTableEvent arrives, or by SetCheckBoxes.
+                // SetMeasureComplete when CalMeasureTableEvent arrives, or by SetCheckBoxes,
+                // or in the catch block when the measure call throws.
                 DisableEnableSelf(false);
                 UpdateStatusLabel(Color.Green, "Measuring Port1 Short. Please Wait...");
                 RfCal.MeasureShort(MTEnum.PortNumberEnum.A);
@@ -404,6 +405,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureShortOpenP1_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -423,6 +425,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureOpenP1_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -443,6 +446,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureLoadP1_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -462,6 +466,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureShortP2_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -481,6 +486,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureOpenP2_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally { SendCommit = true; }
         }
@@ -498,6 +504,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureLoadP2_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {
@@ -587,6 +594,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             catch (Exception ex)
             {
                 WriteErrorToEventLog("Exception caught in measureThru_Click of FactoryRFCalCalibrateDlg.", ex);
+                DisableEnableSelf(true);
             }
             finally
             {

@@ -245,6 +245,7 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 			catch (Exception ex)
 			{
 				WriteErrorToEventLog("Exception caught in measureThru_Click of FactoryRFCalCalibrateDlg.", ex);
+				DisableEnableSelf(true);
 			}
 			finally
 			{

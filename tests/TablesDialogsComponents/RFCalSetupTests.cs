@@ -155,6 +155,17 @@ namespace SolriFen.Tests.TablesDialogsComponents
             host.Open("FourPortCalWaveguide");
             Assert.Equal(new[] { calibrator.CalKitAccess.SSLTWaveGuideKits[calibrator.SSLTParams.WaveGuideKitId].Label }, listed);
             Assert.NotEqual(SSLTWaveGuideKitId.WRD137, calibrator.SSLTParams.WaveGuideKitId);
+
+            // SSST: the calibrator's kit.
+            calibrator.CalMethod = CalMethod.SSST;
+            calibrator.SSSTParams.WaveGuideKitId = SSSTWaveGuideKitId.WRD187;
+            Ui.WhenShown<FourPortCalWaveguide>(d =>
+            {
+                listed = new[] { Field<ComboBox>(d, "waveguideParamSel").Text };
+                d.Close();
+            });
+            host.Open("FourPortCalWaveguide");
+            Assert.Equal(new[] { calibrator.CalKitAccess.SSSTWaveGuideKits[SSSTWaveGuideKitId.WRD187].Label }, listed);
         }
 
         [Fact]

@@ -87,13 +87,17 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 case CalMethod.SOLR:
                 case CalMethod.SOLT:
-                    // The warning shows for SOLR and SOLT and is hidden for SSLT.
+                    // The warning shows for SOLR and SOLT and is hidden for SSLT and SSST.
                     warningLabel.Visible = true;
                     SOLXWaveguideId = MTCalibrator.SolxParams.WaveGuideKitId;
                     break;
                 case CalMethod.SSLT:
                     warningLabel.Visible = false;
                     SSLTWaveguideId = MTCalibrator.SSLTParams.WaveGuideKitId;
+                    break;
+                case CalMethod.SSST:
+                    warningLabel.Visible = false;
+                    SSSTWaveguideId = MTCalibrator.SSSTParams.WaveGuideKitId;
                     break;
             }
             refImpedancePE.Value = Convert.ToDecimal(MTCalibrator.RefImpedance);

@@ -105,7 +105,8 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				instrTxtBox.Visible = false;
 				
 				portPairSelectionGrpBox.Visible = true;
-				SetSelectedPort(AdapterRemoval.SelectedPort);
+				if(AdapterRemoval != null)
+					SetSelectedPort(AdapterRemoval.SelectedPort);
 				// With the external test set the pair is chosen by radio button. The X file then
 				// has the adapter on the second port of that pair and the Y file on the first.
 				adapOnXLabel.Text = "X File (adapter on 2nd port):";
@@ -352,12 +353,14 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 				}
 				catch(AC_MiddleTierPublic.VNAException.VNAArgumentException exc)
 				{
-					// Argument errors are shown to the user. Any other exception is only logged.
+					// Argument errors are shown to the user. Any other exception is logged and reported in the status bar.
 					MessageBox.Show(this, exc.Message);
 				}
 				catch(System.Exception exc)
 				{
 					WriteErrorToEventLog(exc);
+					toolStripStatusLabel.ForeColor = System.Drawing.Color.Red;
+					toolStripStatusLabel.Text = "Adapter Removal Failed.";
 				}
 				finally
 				{

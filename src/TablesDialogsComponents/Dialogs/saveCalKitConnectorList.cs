@@ -852,13 +852,31 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
 		}
 		
 		/// <summary>
-		/// Maps a position in the Vesuvius list back to an id. Positions 4 to 11 map to
-		/// UserConnector2 to UserConnector9 in sequence, without checking InUse. Any index not
-		/// listed, including negatives, returns SMA.
+		/// Maps a position in the Vesuvius list back to an id. Positions from 4 on map to the
+		/// in-use kits from UserConnector2 to UserConnector9, in the order getCoaxSOLXListVesuvius
+		/// appends them. Any index not listed, including negatives, returns SMA.
 		/// </summary>
 		public CalKitConst.SOLXConnectorId DecodeCoaxSOLX_Vesuvius(int ConnectorIndex)
 		{
 			CalKitConst.SOLXConnectorId result=CalKitConst.SOLXConnectorId.SMA;
+			
+			// Turn the compacted list position into the position the switch below expects.
+			if (ConnectorIndex >= 4)
+			{
+				int position = 4;
+				for (CalKitConst.SOLXCoaxialConnectorId connectorId = CalKitConst.SOLXCoaxialConnectorId.UserConnector2; (int)connectorId <= (int)CalKitConst.SOLXCoaxialConnectorId.UserConnector9; connectorId++)
+				{
+					if (MTCalibrator.CalKitAccess.SOLXCoaxKits[connectorId].InUse)
+					{
+						if (position == ConnectorIndex)
+						{
+							ConnectorIndex = 4 + ((int)connectorId - (int)CalKitConst.SOLXCoaxialConnectorId.UserConnector2);
+							break;
+						}
+						position++;
+					}
+				}
+			}
 			
 			switch (ConnectorIndex)
 			{

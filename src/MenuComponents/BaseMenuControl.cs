@@ -182,9 +182,13 @@ namespace SolriFen.MenuComponents
             get { return Channels.ActiveChannel; }
         }
 
+        /// <summary>
+        /// While subscribed, the trace taken on subscribing, so unsubscribing after a change of
+        /// the active trace detaches from the trace the handlers were attached to.
+        /// </summary>
         public ITrace ActiveTrace
         {
-            get { return CurrentApp.TraceCollection.ActiveTrace; }
+            get { return subscribed ? subscribedTrace : CurrentApp.TraceCollection.ActiveTrace; }
         }
 
         /// <summary>True for the Vesuvius instrument types of the InstrumentType setting.</summary>
@@ -240,7 +244,7 @@ namespace SolriFen.MenuComponents
             {
                 ActiveChanNum = Channels.ActiveChannelNumber;
                 CurrentApp = Channels.ActiveChannel.CurrentApplication;
-                subscribedTrace = ActiveTrace;
+                subscribedTrace = CurrentApp.TraceCollection.ActiveTrace;
                 Channels.ActiveChannelChangeEvent += new EventHandler(ActiveChannelOrTraceChanged);
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent += new EventHandler(ActiveChannelOrTraceChanged);
             }
@@ -253,7 +257,7 @@ namespace SolriFen.MenuComponents
 
         private void ActiveChannelOrTraceChanged(object sender, EventArgs e)
         {
-            if (!subscribed || (CurrentApp == Channels.ActiveChannel.CurrentApplication && subscribedTrace == ActiveTrace))
+            if (!subscribed || (CurrentApp == Channels.ActiveChannel.CurrentApplication && subscribedTrace == CurrentApp.TraceCollection.ActiveTrace))
                 return;
             SubscribeEvents(false);
             SubscribeEvents(true);

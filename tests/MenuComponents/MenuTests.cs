@@ -28,6 +28,9 @@ namespace SolriFen.Tests.MenuComponents
                 Assert.Equal("Smith Imped.", MenuHost.Item<SelectionRMenuItem>(menu, "traceFormatSub").Selection);
                 host.App.TraceCollection.ActiveTrace.GraphType = GraphTypeEnum.Smith;
                 Assert.Equal("Smith Imped.", MenuHost.Item<SelectionRMenuItem>(menu, "traceFormatSub").Selection);
+                // A trace the menu showed before the moves no longer reaches it.
+                host.App.TraceCollection[TraceEnum.Tr1].GraphType = GraphTypeEnum.PHASE;
+                Assert.Equal("Smith Imped.", MenuHost.Item<SelectionRMenuItem>(menu, "traceFormatSub").Selection);
 
                 MenuHost.Click(menu, "traceMaxFunc");
                 Assert.True(host.Display.DisplayControls[0].isTraceMax());

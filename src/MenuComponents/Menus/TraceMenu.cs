@@ -220,9 +220,8 @@ namespace SolriFen.MenuComponents.Menus
 
                 // Unsubscribe from Active Trace
                 ActiveTrace.GraphTypeEvent -= this.ActiveTrace_GraphTypeEvent;
-                // Unsubscribing only detaches from the ActiveTrace object current at this moment.
-                // If the active trace changed after subscribing, the handlers stay attached to the
-                // earlier trace.
+                // While subscribed, ActiveTrace is the trace taken on subscribing, so this detaches
+                // from that trace even after the active trace has changed.
                 ActiveTrace.ViewTraceModeChangeEvent -= this.ActiveTrace_ViewTraceModeChangeEvent;
             }
         }

@@ -212,12 +212,11 @@ namespace  SolriFen.MenuComponents.KrakatoaMenus
 		{
             base.SubscribeEvents(subscribe);
 
-            // The controller and the active trace's collection are fetched when subscribing.
-            // Unsubscribing therefore detaches from the objects the handlers were attached to.
-            if (subscribe || MarkerCollection == null) {
-                MarkerController = SystemControl.MarkerController;
-                MarkerCollection = ActiveTrace.MarkerCollection;
-            }
+            // The controller and the active trace's collection are fetched again on every call.
+            // While subscribed, ActiveTrace is the trace taken on subscribing, so unsubscribing
+            // detaches from the collection the handlers were attached to.
+            MarkerController = SystemControl.MarkerController;
+            MarkerCollection = ActiveTrace.MarkerCollection;
 
 			// Handlers are attached before the initial read. A change raised between reading and
 			// subscribing therefore still reaches the toggles.

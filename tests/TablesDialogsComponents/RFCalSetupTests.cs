@@ -200,11 +200,18 @@ namespace SolriFen.Tests.TablesDialogsComponents
             ILRXCal lrx = calibrator.LRXParams;
             lrx.LRXDevice[LRXDevicesNum.LRX_OMNI1].LineModel.Length = 0.010;
             lrx.LRXDevice[LRXDevicesNum.LRX_OMNI2].LineModel.Length = 0.020;
+            lrx.Band1ReflectionTypeToUse = LRXReflectionTypeUse.USE_BOTH;
             List<string> messages = new List<string>();
             decimal[] shown = null;
+            string reflection = null;
             Ui.WhenShown<TwoPortCalSetupLRLCoaxialDlgKrakatoa>(d =>
             {
                 shown = new[] { Field<NumericUpDown>(d, "device1LineLengthPE").Value, Field<NumericUpDown>(d, "device2LineLengthPE").Value };
+                reflection = Field<ComboBox>(d, "typeOfReflectionSel1").Text + ", " + Field<ComboBox>(d, "typeOfReflectionSel2").Text;
+                // Band 2 reuses standard 2, whose length is edited below; the open-like reflection is chosen.
+                Field<ComboBox>(d, "numberOfBandSel").SelectedIndex = 1;
+                Field<ComboBox>(d, "device3TypeSel").SelectedIndex = 2;
+                Field<ComboBox>(d, "typeOfReflectionSel1").SelectedIndex = 1;
                 Field<NumericUpDown>(d, "device2LineLengthPE").Value = 10;
                 Ui.WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
                 {
@@ -220,8 +227,12 @@ namespace SolriFen.Tests.TablesDialogsComponents
             host.Open("TwoPortLRLCoaxDialogKrakatoa");
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { 10m, 20m }, shown);
+            // "Use both" is not offered, and band 2 shows its stored short-like reflection.
+            Assert.Equal("Use Short-like component, Use Short-like component", reflection);
             Assert.Single(messages);
             Assert.Equal(0.025, lrx.LRXDevice[LRXDevicesNum.LRX_OMNI2].LineModel.Length, 9);
+            Assert.Equal(0.025, lrx.LRXDevice[LRXDevicesNum.LRX_CROSS1].LineModel.Length, 9);
+            Assert.Equal(LRXReflectionTypeUse.USE_OPEN, lrx.Band1ReflectionTypeToUse);
             Assert.Equal(LRXRefPlaneLocation.MIDDLE_BAND, lrx.RefPlaneLocation);
             Assert.Equal(50, calibrator.RefImpedance);
         }

@@ -181,30 +181,32 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 			device3TypeSel.SelectedIndex = (int) decodeDeviceType(MTEnum.LRXDevicesNum.LRX_CROSS1);
 			device4TypeSel.SelectedIndex = (int) decodeDeviceType(MTEnum.LRXDevicesNum.LRX_CROSS2);
 
-			// reflection component type
+			// reflection component type: item 0 is the short-like component and item 1 the
+			// open-like one. "Use both" is not in the two-item list that the device type handlers
+			// build, so it falls back to 0 as it does there.
 			//CommonReflection
             switch (LRXport.Band1ReflectionTypeToUse)
             {
                 case MTEnum.LRXReflectionTypeUse.USE_OPEN:
-                    typeOfReflectionSel1.SelectedIndex = (int)0;
-                    break;
-                case MTEnum.LRXReflectionTypeUse.USE_SHORT:
                     typeOfReflectionSel1.SelectedIndex = (int)1;
                     break;
+                case MTEnum.LRXReflectionTypeUse.USE_SHORT:
+                    typeOfReflectionSel1.SelectedIndex = (int)0;
+                    break;
                 case MTEnum.LRXReflectionTypeUse.USE_BOTH:
-                    typeOfReflectionSel1.SelectedIndex = (int)2;
+                    typeOfReflectionSel1.SelectedIndex = (int)0;
                     break;
             }  
             switch (LRXport.Band2ReflectionTypeToUse)
             {
                 case MTEnum.LRXReflectionTypeUse.USE_OPEN:
-                    typeOfReflectionSel2.SelectedIndex = (int)0;
-                    break;
-                case MTEnum.LRXReflectionTypeUse.USE_SHORT:
                     typeOfReflectionSel2.SelectedIndex = (int)1;
                     break;
+                case MTEnum.LRXReflectionTypeUse.USE_SHORT:
+                    typeOfReflectionSel2.SelectedIndex = (int)0;
+                    break;
                 case MTEnum.LRXReflectionTypeUse.USE_BOTH:
-                    typeOfReflectionSel2.SelectedIndex = (int)2;
+                    typeOfReflectionSel2.SelectedIndex = (int)0;
                     break;
             }
 			
@@ -380,13 +382,14 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 				
 				// device 2
 				encodeDeviceType(device2TypeSel.SelectedIndex, MTEnum.LRXDevicesNum.LRX_OMNI2);
+				// Standard2's length is written before the band 2 line may copy it (selection 2).
+				if (device2LineLengthPE.Visible) LRXport.LRXDevice[MTEnum.LRXDevicesNum.LRX_OMNI2].LineModel.Length = Convert.ToDouble(device2LineLengthPE.Value)/Terminator.FROM_METER_TO_MM;
 				// device 3
 				encodeDeviceType(device3TypeSel.SelectedIndex, MTEnum.LRXDevicesNum.LRX_CROSS1);
 				// device 4
 				encodeDeviceType(device4TypeSel.SelectedIndex, MTEnum.LRXDevicesNum.LRX_CROSS2);
 				
 				// device line length
-				if (device2LineLengthPE.Visible) LRXport.LRXDevice[MTEnum.LRXDevicesNum.LRX_OMNI2].LineModel.Length = Convert.ToDouble(device2LineLengthPE.Value)/Terminator.FROM_METER_TO_MM;
 				
 				// This entry is visible only for a new band 2 line. When a standard is reused, the
 				// model copied by encodeDeviceType is kept.
@@ -403,10 +406,10 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 switch (typeOfReflectionSel1.SelectedIndex)
                 {
                     case 0:
-						LRXport.Band1ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_OPEN;
+						LRXport.Band1ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_SHORT;
                         break;
                     case 1:
-						LRXport.Band1ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_SHORT;
+						LRXport.Band1ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_OPEN;
                         break;
                     case 2:
 						LRXport.Band1ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_BOTH;
@@ -416,10 +419,10 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
                 switch (typeOfReflectionSel2.SelectedIndex)
                 {
                     case 0:
-                        LRXport.Band2ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_OPEN;
+                        LRXport.Band2ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_SHORT;
                         break;
                     case 1:
-                        LRXport.Band2ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_SHORT;
+                        LRXport.Band2ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_OPEN;
                         break;
                     case 2:
                         LRXport.Band2ReflectionTypeToUse = MTEnum.LRXReflectionTypeUse.USE_BOTH;
@@ -456,6 +459,8 @@ namespace SolriFen.TablesDialogsComponents.KrakatoaDialogs
 			catch (Exception ex)
 			{
 				WriteErrorToEventLog("Error in updating TwoPortLRLCoax params: " + ex.Message);
+				// okButton_Click shows an argument error and keeps the dialog open.
+				if (ex is AC_MiddleTierPublic.VNAException.VNAArgumentException) throw;
 			}
 			finally
 			{

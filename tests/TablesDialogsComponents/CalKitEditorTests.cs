@@ -201,6 +201,13 @@ namespace SolriFen.Tests.TablesDialogsComponents
             {
                 shown = Text(d, "short2Inductance2PE");
                 Type(d, "short1Inductance0PE", "12");
+                // A polynomial term edited before the refused label is still written by the last OK.
+                Ui.WhenShown<SolriFen.TablesDialogsComponents.Dialogs.Utilities.PolynomialLoadTerms>(p =>
+                {
+                    Ui.Field<NumericTextBox[,]>(p, "terms")[0, 1].Text = "7";
+                    p.AcceptButton.PerformClick();
+                });
+                Press(d, "editPolyTermsLoad2");
                 Type(d, "connectorLabelPE", "R");
                 Ui.AnswerMessageBox(messages.Add);
                 Press(d, "applyButton");
@@ -215,6 +222,7 @@ namespace SolriFen.Tests.TablesDialogsComponents
             Assert.Equal("5", shown);
             Assert.Equal(new[] { "Connector label already exsits." }, messages);
             Assert.Equal(12.0, model.ShortsModel[0].Inductance0 * 1e12, 9);
+            Assert.Equal(7.0, model.LoadModel2.Capacitance1 * 1e27, 9);
             Assert.Equal("Q-bench", kit.Label);
         }
 

@@ -430,12 +430,6 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
             {
                 updateThisForm();
             }
-
-            // This runs on every OK, whether or not the values were saved. A later OK in the same
-            // showing has no editor left to read, so updateLoad1/2Model then writes only the base
-            // terms.
-            PolyLoad1Dlg = null; 
-            PolyLoad2Dlg = null;
         }
 
         private void validateLabel()
@@ -515,6 +509,10 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
                 Shorts[1].IsLoadS1P = false;
                 updateShort2Model();
             }
+            // Only an OK that saved the values drops the editors. After a refused label they are
+            // kept, so the next OK still writes the polynomial terms edited before it.
+            PolyLoad1Dlg = null; 
+            PolyLoad2Dlg = null;
             // This is the only place the dialog closes with OK, and it runs after every item's
             // mode and values are stored.
             DialogResult = DialogResult.OK;

@@ -585,14 +585,13 @@ namespace SolriFen.TablesDialogsComponents.Dialogs
         {
             string toReturn = "";
 
-            // This offset picks the male or female entry inside each pair in ConnectorType. User
-            // maps to 16, so type3_5 with User reads entry 16, which in the detailed coax list is
-            // the userDefine5 male label. Any sex not listed leaves the offset at 0 (male).
+            // This offset picks the male or female entry inside each pair in ConnectorType. User,
+            // like any sex not listed, leaves the offset at 0 (male), as the test-port label does.
             int connectorSexID = 0;
             switch (sex)
             {
                 case MTEnum.ConnectorSex.User:
-                    connectorSexID = 16;
+                    connectorSexID = 0;
                     break;
                 case MTEnum.ConnectorSex.Male:
                     connectorSexID = 0;

@@ -116,6 +116,16 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 shown.Host.Main.Click("traceNextTopMenuItem");
                 shown.Enter(0, XOffset, "100M");
                 Assert.Equal(new[] { "100.07 MHz", "20.1 GHz" }, new[] { shown.Cell(0, X1), shown.Cell(0, X2) });
+
+                // Put aside for another table, the table no longer follows the first trace's graph
+                // type; shown again, it holds the segment added meanwhile.
+                shown.Host.Show<ProgramHardwareTable>("ProgramHardwareTable");
+                Assert.False(shown.Table.Visible);
+                shown.Host.Main.App.TraceCollection.ActiveTrace.LimitController.AddLimitSegmentAt(1);
+                shown.Trace.GraphType = GraphTypeEnum.LogMag;
+                Assert.Equal(1, shown.Grid.RowCount);
+                shown.Host.Show<LimitLineTable>("LimitLineTable");
+                Assert.Equal(2, shown.Grid.RowCount);
             }
         }
 
@@ -155,11 +165,13 @@ namespace SolriFen.Tests.TablesDialogsComponents
                 Assert.Equal(0, shown.Grid.CurrentCell.RowIndex);
                 Assert.Equal(1e9, shown.Limits.LimitCollection[1].X1);
 
+                shown.Limits.LimitCollection[1].TestType = LimitTestType.Lower;
                 shown.RowMenu(1, "copyRowMenuItem");
                 shown.Enter(0, X2, "3G");
                 shown.RowMenu(0, "pasteRowMenuItem");
                 Assert.Equal(new[] { 1e9, 20e9 }, new[] { shown.Limits.LimitCollection[0].X1, shown.Limits.LimitCollection[0].X2 });
                 Assert.Equal(1500f, shown.Limits.LimitCollection[0].Y1);
+                Assert.Equal(LimitTestType.Lower, shown.Limits.LimitCollection[0].TestType);
                 Assert.Equal("1.5 k\u03A9", shown.Cell(0, Y1));
 
                 shown.RowMenu(0, "deleteRowMenuItem");

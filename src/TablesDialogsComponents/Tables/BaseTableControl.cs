@@ -96,9 +96,14 @@ namespace SolriFen.TablesDialogsComponents.Tables
             }
         }
 
+        /// <summary>
+        /// Subscribing takes the active channel's application; unsubscribing keeps it, so a table
+        /// detaches from the application it attached to.
+        /// </summary>
         protected virtual void SubscribeEvents(bool subscribe)
         {
-            CurrentApp = Channels.ActiveChannel.CurrentApplication;
+            if (subscribe)
+                CurrentApp = Channels.ActiveChannel.CurrentApplication;
         }
 
         protected override void OnVisibleChanged(EventArgs e)

@@ -54,6 +54,8 @@ namespace SolriFen.TablesDialogsComponents.Tables
         /// </summary>
         string[,] tempStringArray;
         private ILimitController limitController;
+        /// <summary>The trace whose graph type event the table is attached to while shown.</summary>
+        private ITrace graphTypeTrace;
         /// <summary>
         /// One numeric controller serves every cell; its TerminatorType and limits belong to the
         /// cell last entered.
@@ -105,10 +107,15 @@ namespace SolriFen.TablesDialogsComponents.Tables
         {
             base.SubscribeEvents(subscribe);
 
-            // Both subscribing and unsubscribing resolve the active channel's application and
-            // trace at call time, so removal targets whichever trace is active then.
-            CurrentApp = Channels.ActiveChannel.CurrentApplication;
-            LimitController = CurrentApp.TraceCollection.ActiveTrace.LimitController;
+            // Subscribing resolves the active channel's application and trace. Unsubscribing
+            // removes the handlers from those, which TraceCollection_ActiveTraceChangeEvent moves
+            // on to each new active trace.
+            if (subscribe)
+            {
+                CurrentApp = Channels.ActiveChannel.CurrentApplication;
+                LimitController = CurrentApp.TraceCollection.ActiveTrace.LimitController;
+                graphTypeTrace = CurrentApp.TraceCollection.ActiveTrace;
+            }
 
             if (subscribe)
             {
@@ -131,7 +138,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 LimitController.LimitSegmentUpdated += new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdated);
                 LimitController.LimitSegmentUpdateAllEvent += new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdateAllEvent);
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent += new EventHandler(TraceCollection_ActiveTraceChangeEvent);
-                CurrentApp.TraceCollection.ActiveTrace.GraphTypeEvent += new EventHandler<ThreeParamEventArgs<MTEnum.GraphTypeEnum>>(ActiveTrace_GraphTypeEvent);
+                graphTypeTrace.GraphTypeEvent += new EventHandler<ThreeParamEventArgs<MTEnum.GraphTypeEnum>>(ActiveTrace_GraphTypeEvent);
                 
             }
             else
@@ -142,7 +149,7 @@ namespace SolriFen.TablesDialogsComponents.Tables
                 LimitController.LimitSegmentUpdated -= new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdated);
                 LimitController.LimitSegmentUpdateAllEvent -= new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdateAllEvent);
                 CurrentApp.TraceCollection.ActiveTraceChangeEvent -= new EventHandler(TraceCollection_ActiveTraceChangeEvent);
-                CurrentApp.TraceCollection.ActiveTrace.GraphTypeEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.GraphTypeEnum>>(ActiveTrace_GraphTypeEvent);
+                graphTypeTrace.GraphTypeEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.GraphTypeEnum>>(ActiveTrace_GraphTypeEvent);
                 
             }
         }
@@ -279,12 +286,15 @@ namespace SolriFen.TablesDialogsComponents.Tables
             else
             {
                 // The new active trace has its own limit controller, so the reference, its
-                // segment handlers, the layout and all rows are reloaded.
+                // segment and graph type handlers, the layout and all rows are reloaded.
                 LimitController.LimitSegmentUpdated -= new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdated);
                 LimitController.LimitSegmentUpdateAllEvent -= new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdateAllEvent);
+                graphTypeTrace.GraphTypeEvent -= new EventHandler<ThreeParamEventArgs<MTEnum.GraphTypeEnum>>(ActiveTrace_GraphTypeEvent);
                 LimitController = CurrentApp.TraceCollection.ActiveTrace.LimitController;
+                graphTypeTrace = CurrentApp.TraceCollection.ActiveTrace;
                 LimitController.LimitSegmentUpdated += new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdated);
                 LimitController.LimitSegmentUpdateAllEvent += new EventHandler<ThreeParamEventArgs<ILimitSegment>>(LimitController_LimitSegmentUpdateAllEvent);
+                graphTypeTrace.GraphTypeEvent += new EventHandler<ThreeParamEventArgs<MTEnum.GraphTypeEnum>>(ActiveTrace_GraphTypeEvent);
                 updateTableFormat();
                 doNotUpdateMT = true;
                 updateLocalVariables(true);
@@ -943,11 +953,13 @@ namespace SolriFen.TablesDialogsComponents.Tables
             double totalOffsetX1 = 0, totalOffsetX2 = 0;
             switch (colIndex)
             {
-                // Column 0 carries nothing, and the test type in column 1 reaches the limit
-                // controller only through SelectedIndexChanged, so cell changes there are ignored.
+                // Column 0 carries nothing. The type combo in column 1 writes through
+                // SelectedIndexChanged; a pasted type, which no combo shows, is written here.
                 case 0:
-                case 1:
                     return;
+                case 1:
+                    LimitController.LimitCollection[rowIndex].TestType = (MTEnum.LimitTestType)Enum.Parse(typeof(MTEnum.LimitTestType), newValue);
+                    break;
                 case 2:
                     LimitController.LimitCollection[rowIndex].X1 = ConvertToBaseUnits(newValue, GetTerminatorType());
                     break;
@@ -993,11 +1005,14 @@ namespace SolriFen.TablesDialogsComponents.Tables
             double totalOffsetX1 = 0, totalOffsetX2 = 0;
             switch (colIndex)
             {
-                // Same rule as in the single-rectangle layout: changes in columns 0 and 1 are not
-                // written here.
+                // Same rule as in the single-rectangle layout, and a pasted type is kept on the
+                // lower-trace segment too, as the type combo does.
                 case 0:
-                case 1:
                     return;
+                case 1:
+                    LimitController.LimitCollection[rowIndex].TestType = (MTEnum.LimitTestType)Enum.Parse(typeof(MTEnum.LimitTestType), newValue);
+                    LimitController.LowerTraceLimitCollection[rowIndex].TestType = LimitController.LimitCollection[rowIndex].TestType;
+                    break;
                 case 2:
                     // X bounds are shared: the main segment and the lower-trace segment at the
                     // same row always get the same X1 and X2 from this table.

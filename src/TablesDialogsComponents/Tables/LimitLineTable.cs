@@ -107,18 +107,14 @@ namespace SolriFen.TablesDialogsComponents.Tables
         {
             base.SubscribeEvents(subscribe);
 
-            // Subscribing resolves the active channel's application and trace. Unsubscribing
-            // removes the handlers from those, which TraceCollection_ActiveTraceChangeEvent moves
-            // on to each new active trace.
             if (subscribe)
             {
+                // Subscribing resolves the active channel's application and trace. Unsubscribing
+                // removes the handlers from those, which TraceCollection_ActiveTraceChangeEvent
+                // moves on to each new active trace.
                 CurrentApp = Channels.ActiveChannel.CurrentApplication;
                 LimitController = CurrentApp.TraceCollection.ActiveTrace.LimitController;
                 graphTypeTrace = CurrentApp.TraceCollection.ActiveTrace;
-            }
-
-            if (subscribe)
-            {
                 doNotUpdateMT = true;
                 // The layout is set before the rows are loaded, because updateOneRowData fills
                 // cells according to tableType.

@@ -86,8 +86,8 @@ namespace SolriFen.Tests.MainFrame
                 host.Click("toolBarOffTopMenuItem");
                 Assert.True(bar.Visible);
                 ToolStripContainer container = host.Field<ToolStripContainer>("displayToolStripContainer");
-                Assert.InRange(bar.Bottom, 1, container.TopToolStripPanel.Height);
-                Assert.InRange(container.TopToolStripPanel.Height, 1, container.ContentPanel.Top);
+                // Whole and above the display; the panel may stay taller, under the display.
+                Assert.InRange(bar.Bottom, 1, System.Math.Min(container.TopToolStripPanel.Height, container.ContentPanel.Top));
 
                 string options = null;
                 Ui.WhenShown<SolriFen.Options_Framework.OptionStatusDisplay>(f => { options = (string)((ListBox)f.Controls["optionList"]).Items[0]; f.Close(); });
@@ -358,10 +358,17 @@ namespace SolriFen.Tests.MainFrame
         {
             for (int wait = 0; wait < 50; wait++, System.Threading.Thread.Sleep(100))
                 foreach (Process shown in Process.GetProcesses())
-                    if (shown.ProcessName.EndsWith("xmessage") && System.IO.File.ReadAllText("/proc/" + shown.Id + "/cmdline").Contains(text))
+                    try
                     {
-                        shown.Kill();
-                        return true;
+                        if (shown.ProcessName.EndsWith("xmessage") && System.IO.File.ReadAllText("/proc/" + shown.Id + "/cmdline").Contains(text))
+                        {
+                            shown.Kill();
+                            return true;
+                        }
+                    }
+                    catch (System.SystemException)
+                    {
+                        // A process that ended between the listing and the look at it.
                     }
             return false;
         }

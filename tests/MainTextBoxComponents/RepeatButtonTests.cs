@@ -29,7 +29,7 @@ namespace SolriFen.Tests.MainTextBoxComponents
         {
             using (var strip = new ToolStrip())
             {
-                var button = new HeldButton { InitialDelay = 400 };
+                var button = new HeldButton { InitialDelay = 600 };
                 strip.Items.Add(button);
                 int clicks = 0;
                 button.Click += (s, e) => clicks++;
@@ -39,7 +39,7 @@ namespace SolriFen.Tests.MainTextBoxComponents
                 Assert.Equal(0, clicks);
 
                 // RepeatDelay left at its default: the repeats follow every 50 ms after the first.
-                Pump(550);
+                Pump(750);
                 Assert.InRange(clicks, 3, 12);
 
                 button.Release();

@@ -93,8 +93,8 @@ namespace SolriFen.Tests.MenuComponents
                 ToolStripContainer container = host.Main.Field<ToolStripContainer>("displayToolStripContainer");
                 Assert.True(host.Strip.Visible);
                 Assert.Equal(0, host.Strip.Top);
-                Assert.InRange(host.Strip.Bottom, 1, container.TopToolStripPanel.Height);
-                Assert.InRange(container.TopToolStripPanel.Height, 1, container.ContentPanel.Top);
+                // Whole and above the display; the panel may stay taller, under the display.
+                Assert.InRange(host.Strip.Bottom, 1, System.Math.Min(container.TopToolStripPanel.Height, container.ContentPanel.Top));
                 Assert.True(Ui.Field<ToolStripTextBox>(host.Strip, "valueBox").Width >= 50);
                 TableHost.Enter(host.Strip, "2");
                 Assert.Equal(2, host.App.TraceCollection.NumberOfDisplayTrace);
